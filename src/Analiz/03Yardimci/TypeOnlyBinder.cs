@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+
+public class TypeOnlyBinder : SerializationBinder
+{
+    private static SerializationBinder defaultBinder = new BinaryFormatter().Binder;
+    private static object locker = new object();
+    private static TypeOnlyBinder _default = null;
+
+    public static TypeOnlyBinder Default
+    {
+        get
+        {
+            lock (locker)
+            {
+                if (_default == null) _default = new TypeOnlyBinder();
+            }
+            return _default;
+        }
+    }
+
+    public override Type BindToType(string assemblyName, string typeName)
+    {
+        if (assemblyName.Equals("NA"))
+            return Type.GetType(typeName);
+        else
+            return defaultBinder?.BindToType(assemblyName, typeName);
+    }
+
+    public override void BindToName(Type serializedType, out string assemblyName, out string typeName)
+    {
+        assemblyName = "NA";
+        typeName = serializedType.FullName;
+    }
+}

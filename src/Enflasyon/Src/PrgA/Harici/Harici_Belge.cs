@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Net;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+class Harici_Belge
+{
+    static string YerelDosya = "";
+    static string Belge = "";
+
+    public static void Dosya(string Dosya, string Uzanti = "Pdf")
+    {
+        Cursor.Current = Cursors.WaitCursor;
+
+        string DisDosya = Dradeto_Adres.UrlDosya;
+        YerelDosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Dradeto_Tools\Belge\";
+        if (Uzanti == "Pdf")
+        {
+            YerelDosya += @"Pdf\";
+            DisDosya += @"Pdf/";
+        }
+        else if (Uzanti == "Excel")
+        {
+            YerelDosya += @"Excel\";
+            DisDosya += @"Excel/";
+        }
+        else if (Uzanti == "Word")
+        {
+            YerelDosya += @"Word\";
+            DisDosya += @"Word/";
+        }
+        else if (Uzanti == "Monografi")
+        {
+            YerelDosya += @"Monografi\";
+            DisDosya += @"Pdf/Monografi/";
+        }
+        else if (Uzanti == "Sunum")
+        {
+            YerelDosya += @"Sunum\";
+            DisDosya += @"Sunum/";
+        }
+        else if (Uzanti == "Sirküler")
+        {
+            YerelDosya += @"Pdf\Sirkuler\";
+            DisDosya += @"Pdf/Sirkuler/";
+        }
+        else
+        {
+            YerelDosya += @"Diger\";
+            DisDosya += @"Diger/";
+        }
+
+        Belge = Dosya;
+        YerelDosya += Belge;
+        DisDosya += Belge;
+
+        if (Genel.GüncelDeğil(YerelDosya, DisDosya))
+        {
+            WebClient R = new WebClient();
+            try
+            {
+                Genel.KlasörOluştur(Path.GetDirectoryName(YerelDosya));
+                Genel.DosyaSil(YerelDosya);
+                R.DownloadFileCompleted += new AsyncCompletedEventHandler(Yükleme_Bitti);
+                R.DownloadFileAsync(new Uri(DisDosya), YerelDosya);
+            }
+            catch { }
+        }
+        else
+            System.Diagnostics.Process.Start(YerelDosya);
+    }
+
+    static private void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)
+    {
+        if (Genel.DosyaVar(YerelDosya))
+            System.Diagnostics.Process.Start(YerelDosya);
+        else
+            Genel.Uyar(Belge + " isimli dosya indirilemedi!\n\nİnternet bağlantınızın en azından bir seferlik sorunsuz olması gerekir.", "Hata");
+    }
+}
