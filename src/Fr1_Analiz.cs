@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+namespace Analiz;
+
 public partial class FrmVeri : Form
 {
     #region Menü Olayları
@@ -29,8 +31,8 @@ public partial class FrmVeri : Form
     {
         //Aktif ve pasif toplamları eşit mi diye kontrol edilir.
         string Hata = "";
-        double Aktif = Bilanço.RakamÖğren("", Konum);
-        double Pasif = Bilanço.RakamÖğren("", Konum);
+        double Aktif = Bilanço.RakamÖğren("AKTİF", Konum);
+        double Pasif = Bilanço.RakamÖğren("PASİF", Konum);
         if (Genel.RakamYaz(Aktif, true, false) != Genel.RakamYaz(Pasif, true, false))
             Hata = "Cari dönem bilançosunun toplamları eşit değil!\n"
                 + "Aktif: " + Genel.RakamYaz(Aktif, true, false) + " Pasif: " + Genel.RakamYaz(Pasif, true, false)

@@ -395,8 +395,8 @@ namespace Analiz
         private string AktifPasifKontrolu(int Konum, bool MesajVer = false)
         {
             string Sonuc = "";
-            double Aktif = Bl.RakamÖğren("", Konum);
-            double Pasif = Bl.RakamÖğren("", Konum);
+            double Aktif = Bl.RakamÖğren("AKTİF", Konum);
+            double Pasif = Bl.RakamÖğren("PASİF", Konum);
             if (Genel.RakamYaz(Aktif, true, false) != Genel.RakamYaz(Pasif, true, false))
                 Sonuc = "Bilanço toplamları eşit değil!\n" + "Aktif: " + Genel.RakamYaz(Aktif, true, false) + " Pasif: " + Genel.RakamYaz(Pasif, true, false) + "\n\n" +
                     "Fark: " + Genel.RakamYaz(Aktif - Pasif, true, false) + "\n";

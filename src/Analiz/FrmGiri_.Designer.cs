@@ -43,7 +43,7 @@ namespace Analiz {
             this.BtnGiriş = new System.Windows.Forms.Button();
             this.BtnYeni = new System.Windows.Forms.Button();
             this.BtnAç = new System.Windows.Forms.Button();
-            this.Başlik = new Analiz.Başlik();
+            this.Başlik = new Başlik();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();

@@ -18,8 +18,6 @@ internal partial class Rasyo
         public static string RasyoRtf;               //Rasyo Metni
         public static string EkBilgi;
     }
-    public static int Konum_Cari;
-    public static int Konum_Önceki;
 
     private static double PayaPaydayaEkle(double Ilk, double Ekle)
     {

@@ -5,6 +5,8 @@ using System.Management;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
+namespace Analiz;
+
 public partial class FrmVeri : System.Windows.Forms.Form {
     #region Sabit Değişkenler
 
@@ -328,37 +330,37 @@ public partial class FrmVeri : System.Windows.Forms.Form {
     }
 
     void Rasyo_TümSonuçlar() {
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
+        RasyoTürü("Brüt Kâr Oranı", false);
+        RasyoTürü("Faaliyet Kârı Oranı", false);
+        RasyoTürü("Net Kâr Oranı", false);
+        RasyoTürü("Öz Kaynakların Amortisman Oranı", false);
+        RasyoTürü("Vergi Öncesi Net Kâr / Öz Sermaye", false);
+        RasyoTürü("Ekonomik Rantabilite", false);
+        RasyoTürü("Aktif Kârlılığı", false);
+        RasyoTürü("Finansal Giderleri Karşılama (Kez)", false);
 
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
+        RasyoTürü("Cari Oran", false);
+        RasyoTürü("Asit-Test", false);
+        RasyoTürü("Nakit Oran", false);
 
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
+        RasyoTürü("Mali Borçlanma Faiz Oranı", false);
+        RasyoTürü("Alacak Devir Hızı (Kez)", false);
+        RasyoTürü("Ticari Borçların Devir Hızı (Kez)", false);
+        RasyoTürü("Net Çalışma Sermayesi Devir Hızı (Kez)", false);
+        RasyoTürü("Stok Devir Hızı (Kez)", false);
+        RasyoTürü("Duran Varlıklar Devir Hızı (Kez)", false);
+        RasyoTürü("Maddi Duran Varlıklar Devir Hızı (Kez)", false);
 
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
-        RasyoTürü("", false);
+        RasyoTürü("Finansal Kaldıraç", false);
+        RasyoTürü("Finansman Oranı", false);
+        RasyoTürü("Oto Finansman Oranı", false);
+        RasyoTürü("Öz Kaynak Oranı", false);
+        RasyoTürü("Duran Varlıklar / Devamlı Sermaye", false);
+        RasyoTürü("Uzun Vadeli Y.K./Devamlı Sermaye", false);
+        RasyoTürü("Öz Kaynaklar / Devamlı Sermaye", false);
+        RasyoTürü("Duran Varlıklar / Öz Kaynaklar", false);
+        RasyoTürü("Dönen Varlıklar / Aktif Toplamı", false);
+        RasyoTürü("Dönen Varlıklar / Duran Varlıklar", false);
 
         RasyoTürü(Cmb_AltTür.Text, true);
     }

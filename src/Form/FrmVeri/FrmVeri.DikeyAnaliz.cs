@@ -129,7 +129,7 @@ namespace Analiz
                 }
                 Bl_2.RakamlariAktar(Text, Rakam);
 
-                Lbl_Var5.BackColor = (Bl_2.RakamÖğren("", 1) > 0) ? Color.DarkGreen : Color.DarkRed;
+                Lbl_Var5.BackColor = (Bl_2.RakamÖğren("AKTİF", 1) > 0) ? Color.DarkGreen : Color.DarkRed;
 
                 //Gelir Tablosu
                 Gt_2.Dönem = "01.01." + CmbYilD.Text + " - " + Proje.TarihÖğren(Dikey_Analiz.Konum_Cari, false).ToString("dd.MM.yyyy");

@@ -96,8 +96,8 @@ namespace Analiz
                 }
                 Bl_1.RakamlariAktar(Text, Rakam);
 
-                Lbl_Var1.BackColor = (Bl_1.RakamÖğren("", 3) > 0) ? Color.DarkGreen : Color.DarkRed;
-                Lbl_Var3.BackColor = (Bl_1.RakamÖğren("", 2) > 0) ? Color.DarkGreen : Color.DarkRed;
+                Lbl_Var1.BackColor = (Bl_1.RakamÖğren("AKTİF", 3) > 0) ? Color.DarkGreen : Color.DarkRed;
+                Lbl_Var3.BackColor = (Bl_1.RakamÖğren("AKTİF", 2) > 0) ? Color.DarkGreen : Color.DarkRed;
 
                 //Gelir Tablosu
                 Gt_1.Dönem = "01.01." + CmbYilC.Text + " - " + MaliTablo.TarihÖğren(CmbÇeyrekC, CmbYilC).ToShortDateString();

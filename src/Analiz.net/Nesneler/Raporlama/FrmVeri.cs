@@ -6,33 +6,14 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 //Özel Eklentiler
-using ExtensionMethods;
-using Muhasebe.Vergi.Belgeler;
-using Muhasebe.Vergi.Beyanname;
-using NL;
-using NL.EDefter;
-using NL.EDefter.Enum;
-using NL.EDefter.XBRL.Enums;
-using NMIP;
 
-using T = NL.Dil;
-using Yardim = NL.Ortak.Yardim;
 
-using U = Analiz.NUtility;
-using R = Analiz.NUtility.Raporlama;
-using Başlk = Analiz.Başlik;
 
-using Microsoft.Office.Interop.Word;
-using Muhasebe.Banking.Analiz;
-using Muhasebe.Formlar;
-using Muhasebe.Vergi.Sektor;
-using Muhasebe.Vergi.Enflasyon;
 using System.Security.Cryptography;
 using System.Management;
 using System.Runtime.CompilerServices;
 
 
-using Application = Microsoft.Office.Interop.Word.Application;
 
 namespace Analiz
 {
@@ -60,8 +41,8 @@ namespace Analiz
             this.toolStripSeparator1=new System.Windows.Forms.ToolStripSeparator();
             this.MnHakkinda=new System.Windows.Forms.ToolStripMenuItem();
             this.Pnl_Veri=new System.Windows.Forms.Panel();
-            this.Bl=new Analiz.Mt_Bilanço();
-            this.Gt=new Analiz.Mt_GelirTablosu();
+            this.Bl=new Mt_Bilanço();
+            this.Gt=new Mt_GelirTablosu();
             this.Pnl_Mn1=new System.Windows.Forms.Panel();
             this.Cmb_Mizan=new System.Windows.Forms.ComboBox();
             this.Lbl_EDBilanço=new System.Windows.Forms.Label();
@@ -183,16 +164,16 @@ namespace Analiz
             this.Lbl_Referans=new System.Windows.Forms.Label();
             this.Lbl1Eksi=new System.Windows.Forms.Label();
             this.Pnl_R4=new System.Windows.Forms.Panel();
-            this.Grid_R4=new Analiz.NUtility.Raporlama.Ex_Grid();
+            this.Grid_R4=new Ex_Grid();
             this.label30=new System.Windows.Forms.Label();
             this.Pnl_R3=new System.Windows.Forms.Panel();
-            this.Grid_R3=new Analiz.NUtility.Raporlama.Ex_Grid();
+            this.Grid_R3=new Ex_Grid();
             this.label25=new System.Windows.Forms.Label();
             this.Pnl_R2=new System.Windows.Forms.Panel();
-            this.Grid_R2=new Analiz.NUtility.Raporlama.Ex_Grid();
+            this.Grid_R2=new Ex_Grid();
             this.label14=new System.Windows.Forms.Label();
             this.Pnl_R1=new System.Windows.Forms.Panel();
-            this.Grid_R1=new Analiz.NUtility.Raporlama.Ex_Grid();
+            this.Grid_R1=new Ex_Grid();
             this.label10=new System.Windows.Forms.Label();
             this.Lbl_Sonuç=new System.Windows.Forms.Label();
             this.Lbl_Payda=new System.Windows.Forms.Label();
@@ -249,8 +230,8 @@ namespace Analiz
             this.label41=new System.Windows.Forms.Label();
             this.tabPage7=new System.Windows.Forms.TabPage();
             this.tabPage8=new System.Windows.Forms.TabPage();
-            this.ucSektör=new Muhasebe.Formlar.UcSektör();
-            this.Başlik=new Analiz.Başlik();
+            this.ucSektör=new UcSektör();
+            this.Başlik=new Başlik();
             this.MenuS.SuspendLayout();
             this.Pnl_Veri.SuspendLayout();
             this.Pnl_Mn1.SuspendLayout();
@@ -463,7 +444,7 @@ namespace Analiz
             this.Bl.Font_Ana=new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.Bl.Font_Grup=new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.Bl.Font_Hesap=new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.Bl.Görünüm=Analiz.Mt_Bilanço.Gösterim_Modu.Cari_Dönem;
+            this.Bl.Görünüm=Mt_Bilanço.Gösterim_Modu.Cari_Dönem;
             this.Bl.Location=new System.Drawing.Point(9, 83);
             this.Bl.Name="Bl";
             this.Bl.Size=new System.Drawing.Size(600, 457);
@@ -483,7 +464,7 @@ namespace Analiz
             this.Gt.Dönem=null;
             this.Gt.Font_Grup=new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.Gt.Font_Hesap=new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.Gt.Görünüm=Analiz.Mt_GelirTablosu.Gösterim_Modu.Cari_Dönem;
+            this.Gt.Görünüm=Mt_GelirTablosu.Gösterim_Modu.Cari_Dönem;
             this.Gt.Location=new System.Drawing.Point(625, 83);
             this.Gt.Name="Gt";
             this.Gt.Size=new System.Drawing.Size(532, 457);

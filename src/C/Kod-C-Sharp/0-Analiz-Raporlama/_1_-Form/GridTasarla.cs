@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 class GridTasarla
 {
-	public static void Rasyo_Izgara(Analiz_ABK.Ex_Grid G, string Tip = "")
+	public static void Rasyo_Izgara(Ex_Grid G, string Tip = "")
 	{
 		
 		G.ReadOnly = true;
@@ -79,7 +79,7 @@ class GridTasarla
 	}
 	
 	
-	public static void Genel_Izgara(Analiz_ABK.Ex_Grid G, bool HsBitişik = false, int HsAdEn = 432)
+	public static void Genel_Izgara(Ex_Grid G, bool HsBitişik = false, int HsAdEn = 432)
 	{
 		
 		G.VarsayilanÖnDeğerler(42);
