@@ -239,7 +239,7 @@ class Ana {
     {
         try
         {
-            string sKaynakAdres = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Zentra\\Zentra_Tools\\Yavru\\Thp\\Belge\\";
+            string sKaynakAdres = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Atc\\Dradeto_Tools\\Yavru\\Thp\\Belge\\";
             Genel.KlasörOluştur(sKaynakAdres);
             string pdfDosya = sKaynakAdres + "Thp.Khp";
             if (!Genel.DosyaVar(pdfDosya))
@@ -308,11 +308,11 @@ class Ana {
     /// </summary>
     public static void YiÜfe_GüncelllikKontrolü()
     {
-        string DradetoDosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Zentra\\Zentra_Tools\\Yavru\\Endeks\\Veri\\YIUfe.Mrb";
+        string DradetoDosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Atc\\Dradeto_Tools\\Yavru\\Endeks\\Veri\\YIUfe.Mrb";
         System.Net.WebClient wClient = new System.Net.WebClient();
         try
         {
-            byte[] bytes = wClient.DownloadData(Dradeto_Adres.UrlKök + "Zentra_Tools/Yavru/YIUfe_Md5.txt");
+            byte[] bytes = wClient.DownloadData(Dradeto_Adres.UrlKök + "Dradeto_Tools/Yavru/YIUfe_Md5.txt");
             if (bytes != null)
                 if (Genel.ByteMetneÇevir(bytes) != Genel.HashHesapla(DradetoDosya, "Md5", "Hex"))
                     new FrmIndir("Endeks Dosyası",false).ShowDialog();

@@ -41,7 +41,7 @@ public class FrmIndir : Form
                     UzakDosya = Dradeto_Adres.UrlKök + "Dradeto_Tools/Yavru/Y_Doviz.Hlp";
                     break;
                 case "Endeks Dosyası":
-                    YerelDosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Dradeto\\Dradeto_Tools\\Yavru\\Endeks\\Veri\\YIUfe.Mrb";
+                    YerelDosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Atc\\Dradeto_Tools\\Yavru\\Endeks\\Veri\\YIUfe.Mrb";
                     UzakDosya = Dradeto_Adres.UrlKök + "Dradeto_Tools/Yavru/YIUfe.Hlp";
                     break;
                 case "Endeks Dosyası-2":
@@ -183,7 +183,7 @@ class Dradeto_Adres
 
     public static string ŞirketRating = "https://www.google.com.tr/search?q=site:ornekyazilim.example";
 
-    public static string Url = "https://ornekyazilim.example/";
+    public static string Url = Environment.GetEnvironmentVariable("ANALIZ_SUNUCU") ?? "https://ornekyazilim.example/";
     public static string UrlKök = "";
     public static string UzakIp = Url + "bilgi.aspx?t=Ip";
 
