@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+/// <summary>
+/// Testlerin ortak ortamı. Testler lisans denetiminin arkasından başlar: imzalı bir açılışın bıraktıklarını kurar
+/// (çalışma klasörü, kaynak dosyaları, adresler, PrgA.Abone.Cihaz), lisans ekranlarından hiç geçmez.
+/// Sunucunun yerine geçen stubs/server/sunucu.py'yi tests/run başlatır ve ANALIZ_SUNUCU ile gösterir.
+/// </summary>
+static class Ortam
+{
+    static bool Hazir;
+
+    public static void Hazirla()
+    {
+        if (Hazir) return;
+        Hazir = true;
+        PrgA.ÇalişmaKlasörü = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Analiz\";
+        Dradeto_Adres.AdresleriÖğren();
+        Ana.ResourceDosyalariAktar();
+        PrgA.Abone.Cihaz = Ek2.CihazTanim();
+    }
+
+    /// <summary>İş sürerken açılan mesaj kutularını ve verilen türdeki pencereleri (ShowDialog) kapatır; mesajların metnini verir.</summary>
+    public static List<string> Kapatarak(Action İş, params Type[] Pencereler)
+    {
+        List<string> Mesajlar = new List<string>();
+        Timer Zamanlayici = new Timer { Interval = 200 };
+        Zamanlayici.Tick += (s, e) =>
+        {
+            foreach (Form F in new List<Form>(Application.OpenForms.Cast()))
+            {
+                if (F.GetType().Name == "MessageBoxForm")
+                {
+                    Mesajlar.Add((string)F.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F));
+                    F.Close();
+                }
+                else if (Array.IndexOf(Pencereler, F.GetType()) > -1 && F.Modal) F.Close();
+            }
+        };
+        Zamanlayici.Start();
+        try { İş(); }
+        finally { Zamanlayici.Stop(); Zamanlayici.Dispose(); }
+        return Mesajlar;
+    }
+
+    static IEnumerable<Form> Cast(this FormCollection Formlar)
+    {
+        foreach (Form F in Formlar) yield return F;
+    }
+}
