@@ -250,9 +250,9 @@ class Ana {
             try
             {
                 pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\64.png";
-                Analiz.Properties.Resources.Analiz_64.Save(pdfDosya);
+                Analiz.Properties.Resources.Analiz_64.Save(pdfDosya.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\128.png";
-                Analiz.Properties.Resources.Analiz_128.Save(pdfDosya);
+                Analiz.Properties.Resources.Analiz_128.Save(pdfDosya.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             catch { }
 

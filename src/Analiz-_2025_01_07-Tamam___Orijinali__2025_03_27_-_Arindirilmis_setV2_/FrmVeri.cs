@@ -15,11 +15,13 @@ namespace Analiz
             Bl.BoşlariGöster = true;
             Bl.VeriGirilebilir = true;
             Bl.Bilanço_Tasarla();
+            Bl.VeriGirilebilirDurumu(!Ana.Bilgi.Kilit);
 
             Gt.Görünüm = Mt_GelirTablosu.Gösterim_Modu.Cari_Dönem;
             Gt.VeriGirilebilir = true;
             Gt.BoşlariGöster = true;
             Gt.GelirTablosu_Tasarla();
+            Gt.VeriGirilebilirDurumu(!Ana.Bilgi.Kilit);
 
             Chk_Kilit.Checked = Ana.Bilgi.Kilit;
             MnVeriler.PerformClick();
@@ -290,10 +292,12 @@ namespace Analiz
                     int Kolon = MaliTablo.KolonÖğren(CmbÇeyrek, CmbYil);
                     for (int Krm = 0; Krm < Ana.BlHs.Length; Krm++)
                         Ana.BlHs[Krm].Rakam[Kolon] = Uc_Defter.Bl_Rakam[Krm];
-                    AktifPasifKontrolu(0, true);
 
                     Chk_Rakamsiz.Checked = false;
                     VeriGöster();
+                    AktifPasifKontrolu(0, true);
+                    Lbl_Kaydet.Enabled = true;
+                    Proje.KaydetSorusuAktif = true;
                 }
                 else
                     Genel.Uyar("Verinin yılı (" + Yil.ToString() + ") desteklenen aralıkta değil!", "Hata");
@@ -364,6 +368,7 @@ namespace Analiz
 
                             for (int Krm = 0; Krm < Ana.BlHs.Length; Krm++)
                                 Ana.BlHs[Krm].Rakam[Kolon] = Uc_Beyan.Bl_Rakam[Krm, 0];
+                            VeriGöster();
                             AktifPasifKontrolu(0, true);
 
                             if (Uc_Beyan.ÖnceDahil && Kolon > 3)
@@ -380,6 +385,7 @@ namespace Analiz
                         Chk_Rakamsiz.Checked = false;
                         VeriGöster();
                         Lbl_Kaydet.Enabled = true;
+                        Proje.KaydetSorusuAktif = true;
                     }
                     else if (Uc_Beyan.MesajVer)
                         Genel.Uyar("Verinin yılı (" + Yil.ToString() + ") desteklenen aralıkta değil!", "Hata");
@@ -720,11 +726,10 @@ namespace Analiz
             for (int Krm = 0; Krm < Ana.GtHs.Length; Krm++)
                 Ana.GtHs[Krm].Rakam[Kolon] = Rakamlar[500 + Krm];
 
-            AktifPasifKontrolu(0, true);
-
             Chk_Rakamsiz.Checked = false;
             Bl.BoşlarinGösterimi(Chk_Rakamsiz.Checked);
             VeriGöster();
+            AktifPasifKontrolu(0, true);
             Lbl_Kaydet.Enabled = true;
             Proje.KaydetSorusuAktif = true;
         }

@@ -21,8 +21,8 @@ namespace Analiz {
         }
 
         private void TemalariÖğren() {
-            Btn_Yeni_1k.Image = Image.FromFile(PrgA.ÇalişmaKlasörü + @"Belge\64.png");
-            Btn_Yeni_1.Image = Image.FromFile(PrgA.ÇalişmaKlasörü + @"Belge\128.png");
+            Btn_Yeni_1k.Image = Image.FromFile((PrgA.ÇalişmaKlasörü + @"Belge\64.png").Replace('\\', Path.DirectorySeparatorChar));
+            Btn_Yeni_1.Image = Image.FromFile((PrgA.ÇalişmaKlasörü + @"Belge\128.png").Replace('\\', Path.DirectorySeparatorChar));
             switch (Application.ProductName) {
                 case "Denetim":
                     Text = "e-Defter, e-Fatura İşlemleri, e-Yevmiye Denetleme";

@@ -29,7 +29,7 @@ public partial class Uc_eYevmiyeden : UserControl
 
     private void Uc_eYevmiyeden_Load(object sender, EventArgs e)
     {
-        Size = new Size(559, 328);
+        Size = new Size(Math.Max(559, Width), Math.Max(328, Height));
         Visible = false;
     }
 

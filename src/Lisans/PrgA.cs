@@ -111,6 +111,7 @@ class PrgA
                 Genel.DosyaSil(DestinationPath);
 				File.Copy(SourcePath, DestinationPath);
 				Ana.ResourceDosyalariAktar();
+				Kurma.KurBeni();
 				Process.Start(DestinationPath, Genel.ParametreyiAl());
 				Environment.Exit(0);
 			}

@@ -591,8 +591,8 @@ public partial class FrmVeri : System.Windows.Forms.Form {
                 Rakam[i, 1] = Ana.BlHs[i].Rakam[Rasyo.Konum_Önceki];
             }
             Bl_3.RakamlariAktar(Hs, Rakam);
-            Lbl_Var8.BackColor = Bl_3.RakamÖğren("101", 1) > 0 ? Color.DarkGreen : Color.DarkRed;
-            Lbl_Var10.BackColor = Bl_3.RakamÖğren("101", 0) > 0 ? Color.DarkGreen : Color.DarkRed;
+            Lbl_Var8.BackColor = Bl_3.RakamÖğren("AKTİF", 1) > 0 ? Color.DarkGreen : Color.DarkRed;
+            Lbl_Var10.BackColor = Bl_3.RakamÖğren("AKTİF", 0) > 0 ? Color.DarkGreen : Color.DarkRed;
 
             Gt_3.Dönem = "01.01." + CmbYilCR.Text + " - " + MaliTablo.TarihÖğren(CmbÇeyrekCR, CmbYilCR).ToShortDateString();
             Gt_3.ÜstLabeliTasarla();

@@ -333,8 +333,8 @@ internal class Yatay_Analiz
             if ((BuD - OncD) > Fark_5 || (BuD - OncD) > Fark_4)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Duran Varlıklar Artmıştır</u><br>";
-                if ((BuD - OncD) > Fark_5) Yazi += "Bu artış uzun vadeli yabancı kaynakların artışından daha fazladır.";
-                if ((BuD - OncD) > Fark_4) Yazi += "Bu artış öz kaynakların artışından daha fazladır.";
+                if ((BuD - OncD) > Fark_4) Yazi += "Bu artış uzun vadeli yabancı kaynakların artışından daha fazladır.";
+                if ((BuD - OncD) > Fark_5) Yazi += "Bu artış öz kaynakların artışından daha fazladır.";
                 Yazi += " Duran varlıkların, öz kaynakların veya uzun vadeli yabancı kaynakların artışından daha fazla artması, işletmenin bu kaleme daha fazla kaynak bağladığını ve muhtemelen bir dış kaynak kullanımına ihtiyaç duyabileceğini göstermektedir.";
                 Yazi += BilgiEkle(Fark, BuD - OncD);
             }
@@ -495,8 +495,8 @@ internal class Yatay_Analiz
         double Fark = Durum(Rakam, OncRkm, GtTutar);
         if (Fark > 0)
         {
-            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) - Ana.RakamÖğren("61", Konum_Cari);
-            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) - Ana.RakamÖğren("61", Konum_Önceki);
+            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
+            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
             if (Rakam / OncRkm > Rakam_1 / OncRkm1)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Satılan Malın Maliyeti Artmıştır</u><br>";
@@ -515,8 +515,8 @@ internal class Yatay_Analiz
         double Fark = Durum(Rakam, OncRkm, GtTutar);
         if (Fark > 0)
         {
-            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) - Ana.RakamÖğren("61", Konum_Cari);
-            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) - Ana.RakamÖğren("61", Konum_Önceki);
+            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
+            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
             if (Rakam / OncRkm > Rakam_1 / OncRkm1)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Faaliyet Giderleri Artmıştır</u><br>";
@@ -535,8 +535,8 @@ internal class Yatay_Analiz
         double Fark = Durum(Rakam, OncRkm, GtTutar);
         if (Fark > 0)
         {
-            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) - Ana.RakamÖğren("61", Konum_Cari);
-            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) - Ana.RakamÖğren("61", Konum_Önceki);
+            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
+            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
             if (Rakam / OncRkm > Rakam_1 / OncRkm1)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Finansman Giderleri Artmıştır</u><br>";

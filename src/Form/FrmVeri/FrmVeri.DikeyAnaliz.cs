@@ -65,6 +65,7 @@ namespace Analiz
                 Cursor = Cursors.Default;
             }
             Pnl_Dikey.Tag = "Yapıldı";
+            CmbÇeyrekD.SelectedIndex = -1;
             Aktif = true;
             CmbÇeyrekD.SelectedIndex = Ana.Bilgi.Dikey_DönemD;
         }

@@ -66,6 +66,7 @@ namespace Analiz
                 CmbYilC.SelectedIndex = Ana.Bilgi.Yatay_YilC;
                 CmbÇeyrekÖ.SelectedIndex = Ana.Bilgi.Yatay_DönemÖ;
             }
+            CmbÇeyrekC.SelectedIndex = -1;
             Aktif = true;
             CmbÇeyrekC.SelectedIndex = Ana.Bilgi.Yatay_DönemC;
             RB_13.Checked = true;

@@ -86,6 +86,7 @@ namespace Analiz
 
         private void PdfBeyannamedenOku()
         {   //  Yapıştırılan formatın beyannameden alındığı kabul edilir...
+            MesajVer = true;
             ebyn_bilanco.EDHali = EDHali;
             ebyn_bilanco._Beyanname Veri = ebyn_bilanco.BeyanBilgileriniOku();
             if (Veri.Temel.Geçerli)

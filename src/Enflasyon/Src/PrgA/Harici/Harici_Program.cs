@@ -14,7 +14,7 @@ class Harici_Program
     {
         Cursor.Current = Cursors.WaitCursor;
 
-        string P = KökÖğren() + Program + @"\" + Program + @".Exe";
+        string P = KökÖğren() + Program + @"\" + Program + @".exe";
 
         if (String.IsNullOrEmpty(Parametre))
             Parametre = " -|dradeto|";

@@ -1,0 +1,141 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Analiz;
+using Xunit;
+
+/// <summary>Programın kendi kontrolleri, küçük sınıfları ve kaynakları (Ortak/, Properties/, formların .resx'leri), kullanıldıkları yerden.</summary>
+public class KontrolTests
+{
+    static T Al<T>(object Nesne, string Ad) => (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
+
+    static int BoşPort()
+    {
+        TcpListener Dinleyici = new TcpListener(IPAddress.Loopback, 0);
+        Dinleyici.Start();
+        int Port = ((IPEndPoint)Dinleyici.LocalEndpoint).Port;
+        Dinleyici.Stop();
+        return Port;
+    }
+
+    static void Olay(Control Kontrol, string Ad, EventArgs e) =>
+        typeof(Control).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Kontrol, new object[] { e });
+
+    [Fact]
+    public void FrmHakkindaKaynaklariylaAçilir()
+    {
+        Ortam.Hazirla();
+        using (FrmHakkinda F = new FrmHakkinda())
+        {
+            F.Show();
+            Assert.NotNull(F.PicLogo.Image);                  // FrmHakkinda.resx
+            Assert.Equal("27.03.2025", F.Label2.Text);        // Load, Properties.Resources'tan simgesiyle sonuna kadar
+        }
+    }
+
+    [Fact]
+    public void FrmGirişYüklenirkenResimleriVeBaşliğiKurulur()
+    {
+        // Application.Run(new FrmGiriş()) gibi: önce Load. Shown'a gidilmez, testte komut satırı xunit'in olduğu için
+        // "güncel versiyon" uyarısıyla program kapanır.
+        Ortam.Hazirla();
+        using (FrmGiriş F = new FrmGiriş())
+        {
+            typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { EventArgs.Empty });
+            Assert.Equal(new Size(128, 128), Al<Button>(F, "Btn_Yeni_1").Image.Size);   // Ana.ResourceDosyalariAktar'ın 128.png'si
+            Assert.Equal(new Size(64, 64), Al<Button>(F, "Btn_Yeni_1k").Image.Size);
+            Assert.Contains(Al<Başlik>(F, "Başlik").Controls.Cast<Control>(), K => K.Text == "Mali Tablo Analizleri");
+        }
+    }
+
+    [Fact]
+    public void BaşlikBüyütmeDüğmesiniGizlerSürükleninceFormuTaşir()
+    {
+        using (FrmVeri F = Veri())
+        {
+            Başlik B = Al<Başlik>(F, "Başlik");
+            Assert.Equal(new[] { "_", "X" }, B.Controls.Cast<Control>().Where(K => K is Label && K.Visible && K.Text.Length == 1).Select(K => K.Text).OrderBy(s => s));
+            Point Önce = F.Location;
+            Olay(B, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 100, 10, 0));
+            Olay(B, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 130, 15, 0));
+            Assert.Equal(Önce + new Size(30, 5), F.Location);
+        }
+    }
+
+    [Fact]
+    public void RasyoSeçilinceAçiklamasiVeIzgaraSatiriGelir()
+    {
+        using (FrmVeri F = Veri())
+        {
+            Ana.Bilgi.ReferansSektör = TCMB_Sektör.Indeks[1];   // rasyo ekranı sektör ister
+            // Ekran açılırken her rasyo hesaplanır: her birinin RtfAl'ı
+            Assert.Empty(Ortam.Kapatarak(() => Al<ToolStripMenuItem>(F, "MnRasyo").PerformClick()));
+            Al<ComboBox>(F, "Cmb_Tür").Text = "Likidite";
+            ComboBox Alt = Al<ComboBox>(F, "Cmb_AltTür");
+            Alt.Focus();
+            Alt.Text = "Asit-Test";
+            RichTextBox Rtf = Al<Ex_RichTextBox>(F, "Rtf_3");
+            Assert.StartsWith("Asit-Test Oranı\nStoklar satılmadan", Rtf.Text);
+            Assert.Equal(1, Al<Ex_Grid>(F, "Grid_R2").CurrentCell.RowIndex);     // Ex_Grid.Konumlan
+            Al<RadioButton>(F, "RB_R1").Checked = true;
+            Assert.StartsWith("Rasyolar Hakkında\n", Rtf.Text);
+        }
+    }
+
+    [Fact]
+    public void CihazTanimiPrgAninKarşilaştirmasindanGeçer()
+    {
+        // İmzalı açılışın sakladığı kimlik (Ortam.Hazirla) ile şimdiki; sunucu yoksa KullanimIşle doğrudan karşılaştırmaya geçer.
+        // Tutmasaydı uyarıdan sonra Environment.Exit olurdu.
+        Ortam.Hazirla();
+        string Url = Dradeto_Adres.Url;
+        Dradeto_Adres.Url = "http://127.0.0.1:" + BoşPort() + "/";
+        try { Assert.Empty(Ortam.Kapatarak(PrgA.KullanimIşle)); }
+        finally { Dradeto_Adres.Url = Url; }
+    }
+
+    [Fact]
+    public void KaraListeSunucununYanitinaGöre()
+    {
+        Assert.Empty(Ortam.Kapatarak(() => Assert.False(Yasak.KaraListe())));    // sunucunun yerine geçen: kara listede değil
+
+        int Port = BoşPort();
+        string Url = Dradeto_Adres.Url;
+        using (HttpListener Sunucu = new HttpListener())
+        {
+            Sunucu.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            Sunucu.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext İstek = Sunucu.GetContext();
+                bool Bu = İstek.Request.QueryString["t"] == "Yasak" && İstek.Request.QueryString["c"] == Ek2.CihazTanim();
+                byte[] Yanıt = Encoding.UTF8.GetBytes(Bu ? "Yasak!" : "Yok");
+                İstek.Response.OutputStream.Write(Yanıt, 0, Yanıt.Length);
+                İstek.Response.Close();
+            });
+            Dradeto_Adres.Url = "http://127.0.0.1:" + Port + "/";
+            bool Sonuç = false;
+            try
+            {
+                Assert.Contains(Ortam.Kapatarak(() => Sonuç = Yasak.KaraListe()), M => M.StartsWith("Bir engel nedeniyle"));
+                Assert.True(Sonuç);
+            }
+            finally { Dradeto_Adres.Url = Url; }
+        }
+    }
+
+    /// <summary>Yeni projenin veri ekranı, lisans denetiminin arkasından.</summary>
+    static FrmVeri Veri()
+    {
+        Ortam.Hazirla();
+        FrmVeri F = new FrmVeri(null, "Deneme");
+        F.Show();
+        return F;
+    }
+}
