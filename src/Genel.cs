@@ -96,15 +96,15 @@ static class Genel
         return Metin.Length > Uzunluk ? Metin.Substring(Metin.Length - Uzunluk) : Metin;
     }
 
-    /// <summary>Baytlar ile metin arasında birebir çevrim (her bayt bir karakter; XOR'lu baytlar da geri döner).</summary>
+    /// <summary>Baytlar ile metin arasında birebir çevrim: Türkçe Windows kod sayfası (1254), her bayt bir karakter; Türkçe harfler ve XOR'lu baytlar geri döner.</summary>
     public static string ByteMetneÇevir(byte[] Baytlar)
     {
-        return Encoding.GetEncoding(28591).GetString(Baytlar);
+        return Encoding.GetEncoding(1254).GetString(Baytlar);
     }
 
     public static byte[] MetniByteÇevir(string Metin)
     {
-        return Encoding.GetEncoding(28591).GetBytes(Metin);
+        return Encoding.GetEncoding(1254).GetBytes(Metin);
     }
     #endregion
 
