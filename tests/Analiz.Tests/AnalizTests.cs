@@ -24,18 +24,17 @@ public class AnalizTests
         (570, 500000, 300000), (590, 620000, 200000), (600, 8000000, 5000000), (610, 200000, 100000), (620, 5600000, 3500000),
         (632, 900000, 600000), (660, 500000, 150000), (690, 800000, 650000), (691, 180000, 130000) };
 
-    static T Al<T>(object Nesne, string Ad) => (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
 
     static void Tıkla(Control Kontrol) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Kontrol, new object[] { EventArgs.Empty });
 
     static void Seç(FrmVeri F, string Ad)
     {
-        RadioButton Düğme = Al<RadioButton>(F, Ad);
+        RadioButton Düğme = Ortam.Al<RadioButton>(F, Ad);
         Düğme.Focus();
         Düğme.Checked = true;
     }
 
-    static System.Collections.Generic.List<string> Menü(FrmVeri F, string Ad) => Ortam.Kapatarak(() => Al<ToolStripMenuItem>(F, Ad).PerformClick());
+    static System.Collections.Generic.List<string> Menü(FrmVeri F, string Ad) => Ortam.Kapatarak(() => Ortam.Al<ToolStripMenuItem>(F, Ad).PerformClick());
 
     /// <summary>Office'in yerine geçenin o dosyaya bu işte eklediği (gösterilen veya yazdırılan kitap).</summary>
     static string Çıktı(string Dosya, Action İş)
@@ -75,20 +74,20 @@ public class AnalizTests
     {
         using (FrmVeri F = Ekran())
         {
-            Tıkla(Al<Label>(F, "Lbl_Firma"));
-            Al<Button>(F, "BtnSektör").PerformClick();
-            UcSektör Uc = Al<UcSektör>(F, "ucSektör");
-            Al<TextBox>(Uc, "Txt_Ara").Text = "toptan";
-            Assert.Equal(new[] { "Toptan Ticaret (örnek)" }, Al<ListBox>(Uc, "LstListe").Items.Cast<object>().Select(S => S.ToString()));
-            Assert.Equal("Sektörler (1)", Al<GroupBox>(Uc, "GrpSektör").Text);
-            Al<Button>(Uc, "BtnSeç").PerformClick();
-            Al<ComboBox>(F, "CmbÖlçek").Text = "Orta";
-            Tıkla(Al<Label>(F, "Lbl_FirmaGüncelle"));
+            Tıkla(Ortam.Al<Label>(F, "Lbl_Firma"));
+            Ortam.Al<Button>(F, "BtnSektör").PerformClick();
+            UcSektör Uc = Ortam.Al<UcSektör>(F, "ucSektör");
+            Ortam.Al<TextBox>(Uc, "Txt_Ara").Text = "toptan";
+            Assert.Equal(new[] { "Toptan Ticaret (örnek)" }, Ortam.Al<ListBox>(Uc, "LstListe").Items.Cast<object>().Select(S => S.ToString()));
+            Assert.Equal("Sektörler (1)", Ortam.Al<GroupBox>(Uc, "GrpSektör").Text);
+            Ortam.Al<Button>(Uc, "BtnSeç").PerformClick();
+            Ortam.Al<ComboBox>(F, "CmbÖlçek").Text = "Orta";
+            Tıkla(Ortam.Al<Label>(F, "Lbl_FirmaGüncelle"));
 
             Assert.Empty(Menü(F, "MnRasyo"));
-            Assert.Equal("Referans Sektör: Orta ölçekli \"Toptan Ticaret (örnek)\"", Al<Label>(F, "Lbl_Referans").Text);
+            Assert.Equal("Referans Sektör: Orta ölçekli \"Toptan Ticaret (örnek)\"", Ortam.Al<Label>(F, "Lbl_Referans").Text);
             // Orta ölçek, 2020: dönen varlıklar 183.062 / kısa vadeli yabancı kaynaklar 113.856
-            Assert.Equal("1,61", Al<DataGridView>(F, "Grid_R2")[2, 0].Value);
+            Assert.Equal("1,61", Ortam.Al<DataGridView>(F, "Grid_R2")[2, 0].Value);
         }
     }
 
@@ -100,7 +99,7 @@ public class AnalizTests
             Assert.Empty(Menü(F, "MnYatay"));
             Assert.Equal((47, 43), (Yatay_Analiz.Konum_Cari, Yatay_Analiz.Konum_Önceki));
             Seç(F, "RB_10");
-            Assert.True(Al<WebBrowser>(F, "Web").Visible && Al<Label>(F, "Lbl_Word_1").Enabled && !Al<Label>(F, "Lbl_Excel_1").Enabled);
+            Assert.True(Ortam.Al<WebBrowser>(F, "Web").Visible && Ortam.Al<Label>(F, "Lbl_Word_1").Enabled && !Ortam.Al<Label>(F, "Lbl_Excel_1").Enabled);
             // Genel görünümün metni. Yi-ÜFE Aralık 2024 -> 2025: 4060 -> 5150 (%26,85); ölçek (5.320.000 + 7.800.000) / 2
             string Metin = Yatay_Analiz.AraBaşlik("Ana") + Yatay_Analiz.BilançoKalemleri() + Yatay_Analiz.GelirTablosuKalemleri();
             Assert.Contains("alınarak (6.560.000,00 TL) hesaplanmıştır", Metin);
@@ -113,13 +112,13 @@ public class AnalizTests
             Assert.Contains("<u>Satılan Malın Maliyeti Artmıştır</u>", Metin);
 
             Seç(F, "RB_11");
-            Assert.True(Al<Ex_RichTextBox>(F, "Rtf_1").Visible && !Al<Label>(F, "Lbl_Pdf_1").Enabled && !Al<Label>(F, "Lbl_Yazdir_1").Enabled);
+            Assert.True(Ortam.Al<Ex_RichTextBox>(F, "Rtf_1").Visible && !Ortam.Al<Label>(F, "Lbl_Pdf_1").Enabled && !Ortam.Al<Label>(F, "Lbl_Yazdir_1").Enabled);
             Seç(F, "RB_12");
-            string Excel = Çıktı(Göster, () => Tıkla(Al<Label>(F, "Lbl_Excel_1")));
+            string Excel = Çıktı(Göster, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_1")));
             Assert.StartsWith("===== Excel: Gt_Yatay", Excel);
             Assert.Matches(@"1- Yurtiçi Satışlar +5000000 +8000000 +3000000 +60\n", Excel);
             Seç(F, "RB_13");
-            string Baskı = Çıktı(Yazıcı, () => Tıkla(Al<Label>(F, "Lbl_Yazdir_1")));
+            string Baskı = Çıktı(Yazıcı, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Yazdir_1")));
             Assert.StartsWith("===== Excel: Bl_Yatay", Baskı);
             Assert.Matches(@"1- Banka Kredileri +350000 +1300000 +950000 +271,43\n", Baskı);
         }
@@ -132,7 +131,7 @@ public class AnalizTests
         {
             Assert.Empty(Menü(F, "MnDikey"));
             Seç(F, "RB_21");
-            Assert.True(Al<WebBrowser>(F, "Web_2").Visible && Al<Label>(F, "Lbl_Word_2").Enabled && !Al<Label>(F, "Lbl_Excel_2").Enabled);
+            Assert.True(Ortam.Al<WebBrowser>(F, "Web_2").Visible && Ortam.Al<Label>(F, "Lbl_Word_2").Enabled && !Ortam.Al<Label>(F, "Lbl_Excel_2").Enabled);
             // Genel görünümün metni; küçük ölçek, 2020: hazır değerler 13.160 / aktif 101.227, satışların maliyeti 77.951 / net satışlar 120.267
             string Metin = TCMB_Sektör.SektörBilgisi(2025, 0) + Dikey_Analiz.BilançoKalemleri() + Dikey_Analiz.GelirTablosuKalemleri();
             Assert.Contains("küçük ölçekli <i>\"Gıda Ürünleri İmalatı (örnek)\"</i> belirlenmiştir. Bu sektöre ilişkin olarak TC Merkez Bankasınca ilan edilen 2025 yılına dair veri olmadığından 2020 yılına ilişkin toplam 1.107 firmanın", Metin);
@@ -141,13 +140,13 @@ public class AnalizTests
             Assert.Contains("net çalışma sermayesi; (<font size=2>3.320.000,00 - 1.900.000,00=</font>) 1.420.000,00 TL", Metin);
 
             Seç(F, "RB_20");
-            Assert.True(Al<Ex_RichTextBox>(F, "Rtf_2").Visible && !Al<Label>(F, "Lbl_Pdf_2").Enabled);
+            Assert.True(Ortam.Al<Ex_RichTextBox>(F, "Rtf_2").Visible && !Ortam.Al<Label>(F, "Lbl_Pdf_2").Enabled);
             Seç(F, "RB_23");
-            string Excel = Çıktı(Göster, () => Tıkla(Al<Label>(F, "Lbl_Excel_2")));
+            string Excel = Çıktı(Göster, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_2")));
             Assert.StartsWith("===== Excel: Gt_Dikey", Excel);
             Assert.Matches(@"1- Satılan Mamuller Maliyeti \(-\) +5600000 +71,79\n", Excel);
             Seç(F, "RB_22");
-            string Baskı = Çıktı(Yazıcı, () => Tıkla(Al<Label>(F, "Lbl_Yazdir_2")));
+            string Baskı = Çıktı(Yazıcı, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Yazdir_2")));
             Assert.StartsWith("===== Excel: Bl_Dikey", Baskı);
             Assert.Matches(@"1- Alıcılar +1600000 +30,08\n", Baskı);
         }
@@ -159,22 +158,22 @@ public class AnalizTests
         using (FrmVeri F = Ekran("Gıda", 3))
         {
             Assert.Empty(Menü(F, "MnRasyo"));
-            DataGridView Kârlılık = Al<DataGridView>(F, "Grid_R1"), Likidite = Al<DataGridView>(F, "Grid_R2");
+            DataGridView Kârlılık = Ortam.Al<DataGridView>(F, "Grid_R1"), Likidite = Ortam.Al<DataGridView>(F, "Grid_R2");
             // Brüt kâr oranı 1 - 5.600.000 / 7.800.000; sektörde 1 - 77.951 / 120.267
             Assert.Equal(new object[] { "Brüt Kâr Oranı", "%28,21", "%35,19" }, new[] { Kârlılık[0, 0].Value, Kârlılık[1, 0].Value, Kârlılık[2, 0].Value });
             // Cari oran 3.320.000 / 1.900.000; sektörde 67.822 / 44.540
             Assert.Equal(new object[] { "Cari Oran", "1,75", "1,52" }, new[] { Likidite[0, 0].Value, Likidite[1, 0].Value, Likidite[2, 0].Value });
-            Assert.Equal(28, new[] { "Grid_R1", "Grid_R2", "Grid_R3", "Grid_R4" }.Sum(G => Al<DataGridView>(F, G).Rows.Cast<DataGridViewRow>().Count(S => S.Cells[1].Value != null)));
+            Assert.Equal(28, new[] { "Grid_R1", "Grid_R2", "Grid_R3", "Grid_R4" }.Sum(G => Ortam.Al<DataGridView>(F, G).Rows.Cast<DataGridViewRow>().Count(S => S.Cells[1].Value != null)));
 
-            ComboBox Tür = Al<ComboBox>(F, "Cmb_Tür");
+            ComboBox Tür = Ortam.Al<ComboBox>(F, "Cmb_Tür");
             Tür.Focus();
             Tür.Text = "Likidite";
-            Assert.Equal("Cari Oran", Al<ComboBox>(F, "Cmb_AltTür").Text);
-            Assert.Equal(("3.320.000,00", "1.900.000,00", "= 1,75", "= 1,52"), (Al<Label>(F, "Lbl_Pay").Text, Al<Label>(F, "Lbl_Payda").Text, Al<Label>(F, "Lbl_Sonuç").Text, Al<Label>(F, "LblR_Nor").Text));
-            Assert.StartsWith("Cari Oran\nİşletmenin kısa vadeli borçlarını", Al<Ex_RichTextBox>(F, "Rtf_3").Text);
+            Assert.Equal("Cari Oran", Ortam.Al<ComboBox>(F, "Cmb_AltTür").Text);
+            Assert.Equal(("3.320.000,00", "1.900.000,00", "= 1,75", "= 1,52"), (Ortam.Al<Label>(F, "Lbl_Pay").Text, Ortam.Al<Label>(F, "Lbl_Payda").Text, Ortam.Al<Label>(F, "Lbl_Sonuç").Text, Ortam.Al<Label>(F, "LblR_Nor").Text));
+            Assert.StartsWith("Cari Oran\nİşletmenin kısa vadeli borçlarını", Ortam.Al<Ex_RichTextBox>(F, "Rtf_3").Text);
 
             Seç(F, "RB_91");
-            string Excel = Çıktı(Göster, () => Tıkla(Al<Label>(F, "Lbl_Excel_R1")));
+            string Excel = Çıktı(Göster, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_R1")));
             Assert.StartsWith("===== Excel: Gt_Onceki", Excel);
             Assert.Matches(@"1- Yurtiçi Satışlar +5000000 +8000000\n", Excel);
         }
@@ -186,8 +185,8 @@ public class AnalizTests
         using (FrmVeri F = Ekran())
         {
             Assert.Equal(new[] { "Önce sektör bilgisi girmelisiniz!" }, Menü(F, "MnDikey"));
-            Assert.True(Al<Panel>(F, "Pnl_Firma").Visible);
-            Assert.Null(Al<Panel>(F, "Pnl_Dikey").Tag);
+            Assert.True(Ortam.Al<Panel>(F, "Pnl_Firma").Visible);
+            Assert.Null(Ortam.Al<Panel>(F, "Pnl_Dikey").Tag);
         }
     }
 
@@ -198,11 +197,11 @@ public class AnalizTests
         {
             Ana.Bilgi.Yatay_YilÖR++;    // 2023: rakam yok
             Assert.Empty(Menü(F, "MnRasyo"));
-            Label Önceki = Al<Label>(F, "Lbl_Var8"), Cari = Al<Label>(F, "Lbl_Var10");
+            Label Önceki = Ortam.Al<Label>(F, "Lbl_Var8"), Cari = Ortam.Al<Label>(F, "Lbl_Var10");
             Assert.Equal(("X", "ü"), (Önceki.Text, Cari.Text));
-            Assert.Equal("Bu dönem \"Bilanço\" yok!", Al<ToolTip>(F, "TBilgi").GetToolTip(Önceki));
+            Assert.Equal("Bu dönem \"Bilanço\" yok!", Ortam.Al<ToolTip>(F, "TBilgi").GetToolTip(Önceki));
             // Alacak devir hızı: 7.800.000 / ((1.600.000 + 0) / 2)
-            Assert.Equal("9,75", Al<DataGridView>(F, "Grid_R3")[1, 1].Value);
+            Assert.Equal("9,75", Ortam.Al<DataGridView>(F, "Grid_R3")[1, 1].Value);
         }
     }
 
@@ -223,9 +222,9 @@ public class AnalizTests
         {
             Assert.Empty(Menü(F, "MnYatay"));
             Assert.Empty(Menü(F, "MnDikey"));
-            Al<ToolStripMenuItem>(F, "MnVeriler").PerformClick();
+            Ortam.Al<ToolStripMenuItem>(F, "MnVeriler").PerformClick();
             // Veri ekranındaki bilançoda 2025'in bankaları ve sermayesi birer milyon artar (kutuya yazılınca olduğu gibi)
-            Mt_Bilanço Bl = Al<Mt_Bilanço>(F, "Bl");
+            Mt_Bilanço Bl = Ortam.Al<Mt_Bilanço>(F, "Bl");
             double[,] R = new double[Ana.BlHs.Length, 1];
             for (int i = 0; i < R.Length; i++) R[i, 0] = Ana.BlHs[i].Rakam[47] + (i == 2 || i == 400 ? 1000000 : 0);
             Bl.RakamlariAktar(Ana.BlHs.Select(H => H.Hs).ToArray(), R);
@@ -233,9 +232,9 @@ public class AnalizTests
             Assert.Equal(1300000, Ana.BlHs[2].Rakam[47]);
 
             Assert.Empty(Menü(F, "MnYatay"));
-            Assert.Equal(6320000, Al<Mt_Bilanço>(F, "Bl_1").RakamÖğren("AKTİF", 2));
+            Assert.Equal(6320000, Ortam.Al<Mt_Bilanço>(F, "Bl_1").RakamÖğren("AKTİF", 2));
             Assert.Empty(Menü(F, "MnDikey"));
-            Assert.Equal(6320000, Al<Mt_Bilanço>(F, "Bl_2").RakamÖğren("AKTİF", 1));
+            Assert.Equal(6320000, Ortam.Al<Mt_Bilanço>(F, "Bl_2").RakamÖğren("AKTİF", 1));
         }
     }
 

@@ -23,10 +23,6 @@ public class GenelTests
         Nesne.GetType().GetMethod(Olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Nesne, new object[] { Nesne, EventArgs.Empty });
     }
 
-    static T Alan<T>(object Nesne, string Ad)
-    {
-        return (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
-    }
 
     /// <summary>Ortam.Kapatarak gibi; indirme penceresi (FrmIndir) indirme bitince kendisi kapanır, kapanmazsa 20 saniye sonra kapatılır (test asılı kalmasın).</summary>
     static void İndirerek(Action İş)
@@ -69,7 +65,7 @@ public class GenelTests
 
         // Bilanço tutar kutusundan çıkınca yazılan rakam biçimlenir; sıfır ve rakam olmayan metin boş kalır (MetinRakamsal).
         Mt_Bilanço Bl = new Mt_Bilanço();
-        TextBox Kutu = Alan<TextBox>(Bl, "TKutu");
+        TextBox Kutu = Ortam.Al<TextBox>(Bl, "TKutu");
         foreach (var Durum in new[] { new[] { "1234567,8", "1.234.567,80" }, new[] { "0", "" }, new[] { "on bin", "" } })
         {
             Kutu.Text = Durum[0];
@@ -104,7 +100,7 @@ public class GenelTests
     {
         using (Analiz.FrmVeri F = new Analiz.FrmVeri(null, "Deneme"))
         {
-            TextBox VKN = Alan<TextBox>(F, "Txt_VKN"), Firma = Alan<TextBox>(F, "Txt_Firma");
+            TextBox VKN = Ortam.Al<TextBox>(F, "Txt_VKN"), Firma = Ortam.Al<TextBox>(F, "Txt_Firma");
             VKN.Text = "12345678901";                   // 11 hane: şahıs firmasında TC kimlik numarası
             Çağır(F, "Txt_VKN_Leave");
             Assert.Equal("123 456 789 01", VKN.Text);

@@ -23,23 +23,19 @@ public class GirisTests
         typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, true);
         F.Show();
         F.Visible = true;
-        Alan<Button>(F, "BtnGiriş").PerformClick();
+        Ortam.Al<Button>(F, "BtnGiriş").PerformClick();
         return F;
     }
 
-    static T Alan<T>(object Nesne, string Ad) =>
-        (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
 
-    static void Çağır(Control C, string Olay, EventArgs e) =>
-        typeof(Control).GetMethod(Olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { e });
 
-    static void Tikla(Control C) => Çağır(C, "OnClick", EventArgs.Empty);
+    static void Tikla(Control C) => Ortam.Olay(C, "OnClick", EventArgs.Empty);
 
-    static void FareIleTikla(Control C) => Çağır(C, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+    static void FareIleTikla(Control C) => Ortam.Olay(C, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
     /// <summary>Listede görünen satırlar (Lst_Dosya/Lst_Klasör panelleri; Tag dosya ya da klasör adıdır).</summary>
     static List<Panel> Satirlar(FrmGiriş F, string Liste) =>
-        Alan<Panel>(F, Liste).Controls.OfType<Panel>().Where(P => P.Visible && P.Tag != null).ToList();
+        Ortam.Al<Panel>(F, Liste).Controls.OfType<Panel>().Where(P => P.Visible && P.Tag != null).ToList();
 
     static string ProjeKaydet(string AltKlasör, string Ad, double Kasa)
     {
@@ -73,10 +69,10 @@ public class GirisTests
             Assert.Equal(new[] { C, B, A }.OrderBy(D => D), Satirlar(F, "Pnl_Lst").Select(P => (string)P.Tag).OrderBy(D => D));
             Panel Satir = Satirlar(F, "Pnl_Lst").Single(P => (string)P.Tag == B);
             FareIleTikla(Satir.Controls["Sabit"]);
-            Tikla(Alan<Label>(F, "Lbl_Sabitlenmiş"));
+            Tikla(Ortam.Al<Label>(F, "Lbl_Sabitlenmiş"));
             Assert.Equal(new[] { B }, Satirlar(F, "Pnl_Lst").Select(P => (string)P.Tag));
 
-            Tikla(Alan<Label>(F, "Lbl_SonKullanilan"));
+            Tikla(Ortam.Al<Label>(F, "Lbl_SonKullanilan"));
             FareIleTikla(Satirlar(F, "Pnl_Lst").Single(P => (string)P.Tag == A).Controls["Sil"]);
             Assert.Equal(new[] { B, C }.OrderBy(D => D), Listele.Oku().Select(D => D.DosyaAd).OrderBy(D => D));
             Assert.True(Listele.Oku().Single(D => D.DosyaAd == B).Sabit);
@@ -93,9 +89,9 @@ public class GirisTests
         FrmGiriş F = GirişEkrani();
         try
         {
-            Alan<Button>(F, "BtnAç").PerformClick();
+            Ortam.Al<Button>(F, "BtnAç").PerformClick();
             Assert.Equal(2, Satirlar(F, "Pnl_LstBelgeler").Count);
-            Tikla(Alan<Label>(F, "Lbl_A2"));
+            Tikla(Ortam.Al<Label>(F, "Lbl_A2"));
             Panel KlasörSatiri = Satirlar(F, "Pnl_Lst_Klasörler").Single();
             Assert.Equal(Path.GetDirectoryName(A), KlasörSatiri.Tag);
 
@@ -146,13 +142,13 @@ public class GirisTests
         {
             // Proje.VeriEkrani projeyi "sayaç|dosya" parametresiyle kendi sürecinde başlatır; o süreç FrmGiriş'te KopyaÇaliştir'e verir.
             typeof(FrmGiriş).GetMethod("KopyaÇaliştir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { "2|" + A });
-            Form Veri = Alan<Form>(F, "FVeri");
+            Form Veri = Ortam.Al<Form>(F, "FVeri");
             Assert.Equal(2, Proje.YeniProje);
             Assert.Equal("Firma", Veri.Text);
             Assert.Equal(1234, Ana.BlHs[0].Rakam[3]);
 
             Ana.BlHs[0].Rakam[3] = 5678;
-            List<string> Mesajlar = Ortam.Kapatarak(() => Tikla(Alan<Label>(F, "Lbl_Kaydet")));
+            List<string> Mesajlar = Ortam.Kapatarak(() => Tikla(Ortam.Al<Label>(F, "Lbl_Kaydet")));
             Assert.Contains("Mali tablo verileri kaydedildi.", Mesajlar);
             Ana.MaliTabloVerileriniOku(A, ref Ana.BlHs, ref Ana.GtHs, ref Ana.Bl_DipNot, ref Ana.Gt_DipNot);
             Assert.Equal(5678, Ana.BlHs[0].Rakam[3]);
@@ -168,7 +164,7 @@ public class GirisTests
         try
         {
             typeof(FrmGiriş).GetMethod("KopyaÇaliştir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { "|Proje3" });
-            Form Veri = Alan<Form>(F, "FVeri");
+            Form Veri = Ortam.Al<Form>(F, "FVeri");
             Assert.Equal(3, Proje.YeniProje);
             Assert.Equal("Proje3", Veri.Text);
             Veri.Dispose();
@@ -192,7 +188,7 @@ public class GirisTests
             string İçerik = "";
             List<string> Mesajlar = Ortam.Kapatarak(() =>
             {
-                Tikla(Alan<Label>(F, "Lbl_Lisans"));
+                Tikla(Ortam.Al<Label>(F, "Lbl_Lisans"));
                 for (int i = 0; i < 100 && İçerik == ""; i++)
                 {
                     Genel.Bekle(100);

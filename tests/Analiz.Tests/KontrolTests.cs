@@ -13,19 +13,8 @@ using Xunit;
 /// <summary>Programın kendi kontrolleri, küçük sınıfları ve kaynakları (Ortak/, Properties/, formların .resx'leri), kullanıldıkları yerden.</summary>
 public class KontrolTests
 {
-    static T Al<T>(object Nesne, string Ad) => (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
 
-    static int BoşPort()
-    {
-        TcpListener Dinleyici = new TcpListener(IPAddress.Loopback, 0);
-        Dinleyici.Start();
-        int Port = ((IPEndPoint)Dinleyici.LocalEndpoint).Port;
-        Dinleyici.Stop();
-        return Port;
-    }
 
-    static void Olay(Control Kontrol, string Ad, EventArgs e) =>
-        typeof(Control).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Kontrol, new object[] { e });
 
     [Fact]
     public void FrmHakkindaKaynaklariylaAçilir()
@@ -48,9 +37,9 @@ public class KontrolTests
         using (FrmGiriş F = new FrmGiriş())
         {
             typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { EventArgs.Empty });
-            Assert.Equal(new Size(128, 128), Al<Button>(F, "Btn_Yeni_1").Image.Size);   // Ana.ResourceDosyalariAktar'ın 128.png'si
-            Assert.Equal(new Size(64, 64), Al<Button>(F, "Btn_Yeni_1k").Image.Size);
-            Assert.Contains(Al<Başlik>(F, "Başlik").Controls.Cast<Control>(), K => K.Text == "Mali Tablo Analizleri");
+            Assert.Equal(new Size(128, 128), Ortam.Al<Button>(F, "Btn_Yeni_1").Image.Size);   // Ana.ResourceDosyalariAktar'ın 128.png'si
+            Assert.Equal(new Size(64, 64), Ortam.Al<Button>(F, "Btn_Yeni_1k").Image.Size);
+            Assert.Contains(Ortam.Al<Başlik>(F, "Başlik").Controls.Cast<Control>(), K => K.Text == "Mali Tablo Analizleri");
         }
     }
 
@@ -59,11 +48,11 @@ public class KontrolTests
     {
         using (FrmVeri F = Veri())
         {
-            Başlik B = Al<Başlik>(F, "Başlik");
+            Başlik B = Ortam.Al<Başlik>(F, "Başlik");
             Assert.Equal(new[] { "_", "X" }, B.Controls.Cast<Control>().Where(K => K is Label && K.Visible && K.Text.Length == 1).Select(K => K.Text).OrderBy(s => s));
             Point Önce = F.Location;
-            Olay(B, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 100, 10, 0));
-            Olay(B, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 130, 15, 0));
+            Ortam.Olay(B, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 100, 10, 0));
+            Ortam.Olay(B, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 130, 15, 0));
             Assert.Equal(Önce + new Size(30, 5), F.Location);
         }
     }
@@ -73,17 +62,18 @@ public class KontrolTests
     {
         using (FrmVeri F = Veri())
         {
-            Ana.Bilgi.ReferansSektör = TCMB_Sektör.Indeks[1];   // rasyo ekranı sektör ister
+            Ana.Bilgi.ReferansSektör = TCMB_Sektör.Indeks[1];   // rasyo ekranı sektör ister, rakamı olan bir ölçekle
+            Ana.Bilgi.Ölçek = (byte)Array.FindIndex(Ana.Bilgi.ReferansSektör.DosyaKonum, K => K > 0);
             // Ekran açılırken her rasyo hesaplanır: her birinin RtfAl'ı
-            Assert.Empty(Ortam.Kapatarak(() => Al<ToolStripMenuItem>(F, "MnRasyo").PerformClick()));
-            Al<ComboBox>(F, "Cmb_Tür").Text = "Likidite";
-            ComboBox Alt = Al<ComboBox>(F, "Cmb_AltTür");
+            Assert.Empty(Ortam.Kapatarak(() => Ortam.Al<ToolStripMenuItem>(F, "MnRasyo").PerformClick()));
+            Ortam.Al<ComboBox>(F, "Cmb_Tür").Text = "Likidite";
+            ComboBox Alt = Ortam.Al<ComboBox>(F, "Cmb_AltTür");
             Alt.Focus();
             Alt.Text = "Asit-Test";
-            RichTextBox Rtf = Al<Ex_RichTextBox>(F, "Rtf_3");
+            RichTextBox Rtf = Ortam.Al<Ex_RichTextBox>(F, "Rtf_3");
             Assert.StartsWith("Asit-Test Oranı\nStoklar satılmadan", Rtf.Text);
-            Assert.Equal(1, Al<Ex_Grid>(F, "Grid_R2").CurrentCell.RowIndex);     // Ex_Grid.Konumlan
-            Al<RadioButton>(F, "RB_R1").Checked = true;
+            Assert.Equal(1, Ortam.Al<Ex_Grid>(F, "Grid_R2").CurrentCell.RowIndex);     // Ex_Grid.Konumlan
+            Ortam.Al<RadioButton>(F, "RB_R1").Checked = true;
             Assert.StartsWith("Rasyolar Hakkında\n", Rtf.Text);
         }
     }
@@ -95,7 +85,7 @@ public class KontrolTests
         // Tutmasaydı uyarıdan sonra Environment.Exit olurdu.
         Ortam.Hazirla();
         string Url = Dradeto_Adres.Url;
-        Dradeto_Adres.Url = "http://127.0.0.1:" + BoşPort() + "/";
+        Dradeto_Adres.Url = "http://127.0.0.1:" + Ortam.BoşPort() + "/";
         try { Assert.Empty(Ortam.Kapatarak(PrgA.KullanimIşle)); }
         finally { Dradeto_Adres.Url = Url; }
     }
@@ -105,7 +95,7 @@ public class KontrolTests
     {
         Assert.Empty(Ortam.Kapatarak(() => Assert.False(Yasak.KaraListe())));    // sunucunun yerine geçen: kara listede değil
 
-        int Port = BoşPort();
+        int Port = Ortam.BoşPort();
         string Url = Dradeto_Adres.Url;
         using (HttpListener Sunucu = new HttpListener())
         {

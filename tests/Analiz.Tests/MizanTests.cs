@@ -9,8 +9,6 @@ using Xunit;
 /// <summary>Mizandan aktarma (Uc_Mizan) veri ekranında, kullanıcının yaptığı gibi: yıl ve çeyrek, mizan biçimi, "Mizan", pano, "Aktar".</summary>
 public class MizanTests
 {
-    static T Al<T>(object Nesne, string Ad) =>
-        (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
 
     static FrmVeri VeriEkrani()
     {
@@ -18,18 +16,18 @@ public class MizanTests
         Ana.ProjeVarsayilanBilgileri();
         FrmVeri F = new FrmVeri(null, "Mizan Deneme");
         F.Show();
-        Al<ComboBox>(F, "CmbYil").SelectedItem = 2023;
-        Al<ComboBox>(F, "CmbÇeyrek").SelectedItem = "2. Çeyrek";
+        Ortam.Al<ComboBox>(F, "CmbYil").SelectedItem = 2023;
+        Ortam.Al<ComboBox>(F, "CmbÇeyrek").SelectedItem = "2. Çeyrek";
         return F;
     }
 
     /// <summary>Biçimi seçer, "Mizan"a tıklar, metni panoya koyar ve "Aktar"a tıklar; çıkan mesajları verir.</summary>
     static List<string> Aktar(FrmVeri F, string Biçim, string Metin)
     {
-        Al<ComboBox>(F, "Cmb_Mizan").SelectedItem = Biçim;
+        Ortam.Al<ComboBox>(F, "Cmb_Mizan").SelectedItem = Biçim;
         typeof(FrmVeri).GetMethod("Lbl_Mizandan_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { null, EventArgs.Empty });
         Clipboard.SetText(Metin);
-        Button BtnAktar = (Button)Al<Uc_Mizan>(F, "Uc_Mizan").Controls["BtnAktar"];
+        Button BtnAktar = (Button)Ortam.Al<Uc_Mizan>(F, "Uc_Mizan").Controls["BtnAktar"];
         return Ortam.Kapatarak(() => BtnAktar.PerformClick());
     }
 
@@ -54,15 +52,15 @@ public class MizanTests
             "620\tSATILAN MAMULLER MALİYETİ\t2.000,00\t\t2.000,00\t\n" +
             "\tTOPLAM\t15.400,00\t15.400,00\t10.400,00\t10.400,00\n");
 
-        Mt_Bilanço Bl = Al<Mt_Bilanço>(F, "Bl");
-        Mt_GelirTablosu Gt = Al<Mt_GelirTablosu>(F, "Gt");
+        Mt_Bilanço Bl = Ortam.Al<Mt_Bilanço>(F, "Bl");
+        Mt_GelirTablosu Gt = Ortam.Al<Mt_GelirTablosu>(F, "Gt");
         Assert.Equal(new double[] { 1000, 5000, 2400, 400, 1000, 5000 },
             new[] { "100", "102", "255", "257", "320", "500" }.Select(H => Bl.RakamÖğren(H, 0)));
         Assert.Equal(new double[] { 4000, 2000 }, new[] { "600", "620" }.Select(H => Gt.RakamÖğren(H, 0)));
         // Gelir tablosu hesapları kapanmadığından bilanço tutmaz: denetim yeni rakamlar üzerinden uyarır
         Assert.Equal(new[] { "Bilanço toplamları eşit değil!\nAktif: 8.000,00 Pasif: 6.000,00\n\nFark: 2.000,00\n" }, Mesajlar);
 
-        Al<ComboBox>(F, "CmbÇeyrek").SelectedItem = "1. Çeyrek";
+        Ortam.Al<ComboBox>(F, "CmbÇeyrek").SelectedItem = "1. Çeyrek";
         Assert.Equal(0, Bl.RakamÖğren("AKTİF", 0));
         F.Hide();
     }
@@ -72,7 +70,7 @@ public class MizanTests
     {
         FrmVeri F = VeriEkrani();
         Aktar(F, "Klasik (Brüt)", "100;Kasa;1.500,00;500,00;;\n320;Satıcılar;200,00;1.200,00;;\n");
-        Mt_Bilanço Bl = Al<Mt_Bilanço>(F, "Bl");
+        Mt_Bilanço Bl = Ortam.Al<Mt_Bilanço>(F, "Bl");
         Assert.Equal(new double[] { 1000, 1000 }, new[] { Bl.RakamÖğren("100", 0), Bl.RakamÖğren("320", 0) });
         F.Hide();
     }
@@ -86,7 +84,7 @@ public class MizanTests
     {
         FrmVeri F = VeriEkrani();
         Aktar(F, Biçim, Metin);
-        Mt_Bilanço Bl = Al<Mt_Bilanço>(F, "Bl");
+        Mt_Bilanço Bl = Ortam.Al<Mt_Bilanço>(F, "Bl");
         Assert.Equal(new double[] { 1000, 1000 }, new[] { Bl.RakamÖğren("100", 0), Bl.RakamÖğren("320", 0) });
         F.Hide();
     }
@@ -96,7 +94,7 @@ public class MizanTests
     {
         FrmVeri F = VeriEkrani();
         bool Verildi = false;
-        Al<Uc_Mizan>(F, "Uc_Mizan").RakamGirildi += R => Verildi = true;
+        Ortam.Al<Uc_Mizan>(F, "Uc_Mizan").RakamGirildi += R => Verildi = true;
         List<string> Mesajlar = Aktar(F, "Klasik", "Sayın yetkili,\n100 adet fatura ektedir.\n");
         Assert.Equal(new[] { "Kopyalanan metin Klasik mizan biçimine (Hesap Kodu | Hesap Adı | Borç | Alacak | Borç Bakiye | Alacak Bakiye) uymuyor!" }, Mesajlar);
         Assert.False(Verildi);

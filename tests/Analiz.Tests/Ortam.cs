@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -43,6 +45,23 @@ static class Ortam
         try { İş(); }
         finally { Zamanlayici.Stop(); Zamanlayici.Dispose(); }
         return Mesajlar;
+    }
+
+    /// <summary>Bir nesnenin özel alanı (formların kontrolleri, sınıfların iç durumu).</summary>
+    public static T Al<T>(object Nesne, string Ad) => (T)Nesne.GetType().GetField(Ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Nesne);
+
+    /// <summary>Kontrolün korumalı olay yöntemini (OnClick, OnLeave ...) bir kullanıcı eyleminin çağırdığı gibi çağırır.</summary>
+    public static void Olay(Control Kontrol, string Ad, EventArgs e) =>
+        typeof(Control).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Kontrol, new object[] { e });
+
+    /// <summary>Bu makinede boş bir TCP portu (ikinci bir sunucu ya da kapalı bir adres için).</summary>
+    public static int BoşPort()
+    {
+        TcpListener Dinleyici = new TcpListener(IPAddress.Loopback, 0);
+        Dinleyici.Start();
+        int Port = ((IPEndPoint)Dinleyici.LocalEndpoint).Port;
+        Dinleyici.Stop();
+        return Port;
     }
 
     static IEnumerable<Form> Cast(this FormCollection Formlar)

@@ -76,7 +76,7 @@ public class SunucuTests
         EndeksleriUnut();
 
         string UrlKök = Dradeto_Adres.UrlKök;
-        Dradeto_Adres.UrlKök = "http://127.0.0.1:" + BoşPort() + "/assets/program/";
+        Dradeto_Adres.UrlKök = "http://127.0.0.1:" + Ortam.BoşPort() + "/assets/program/";
         double Fark = 0;
         List<string> Mesajlar;
         try
@@ -120,7 +120,7 @@ public class SunucuTests
         using (Stream S = Zip.CreateEntry("Analiz.exe").Open())
             S.Write(PaketExe, 0, PaketExe.Length);
 
-        int Port = BoşPort();
+        int Port = Ortam.BoşPort();
         Process Sunucu = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Kök(), "stubs/server/sunucu.py") + "\" " + Port + " \"" + Klasör + "\"")
         { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
         string UrlKök = Dradeto_Adres.UrlKök;
@@ -165,14 +165,6 @@ public class SunucuTests
         typeof(Enf_Düz).GetField("YIÜfe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
-    static int BoşPort()
-    {
-        TcpListener Dinleyici = new TcpListener(IPAddress.Loopback, 0);
-        Dinleyici.Start();
-        int Port = ((IPEndPoint)Dinleyici.LocalEndpoint).Port;
-        Dinleyici.Stop();
-        return Port;
-    }
 
     /// <summary>Deponun kökü (stubs/ klasörünü içeren ilk üst klasör).</summary>
     static string Kök()
