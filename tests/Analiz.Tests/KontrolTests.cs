@@ -13,9 +13,6 @@ using Xunit;
 /// <summary>Programın kendi kontrolleri, küçük sınıfları ve kaynakları (Ortak/, Properties/, formların .resx'leri), kullanıldıkları yerden.</summary>
 public class KontrolTests
 {
-
-
-
     [Fact]
     public void FrmHakkindaKaynaklariylaAçilir()
     {

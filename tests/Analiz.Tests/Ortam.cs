@@ -16,6 +16,7 @@ static class Ortam
 
     public static void Hazirla()
     {
+        Application.DoEvents();     // önceki testte kapanan FrmVeri'nin Application.Exit'i bıraktığı çıkış iletisi
         if (Hazir) return;
         Hazir = true;
         PrgA.ÇalişmaKlasörü = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Analiz\";
@@ -28,6 +29,7 @@ static class Ortam
     public static List<string> Kapatarak(Action İş, params Type[] Pencereler)
     {
         List<string> Mesajlar = new List<string>();
+        Application.DoEvents();
         Timer Zamanlayici = new Timer { Interval = 200 };
         Zamanlayici.Tick += (s, e) =>
         {
