@@ -184,8 +184,8 @@ namespace Microsoft.Office.Interop.Excel
         internal string Metin()
         {
             StringBuilder M = new StringBuilder("[" + Name + "]\n");
-            int SonK = SonSütun;
-            for (int S = 1; S <= SonSatır; S++)
+            int SonS = SonSatır, SonK = SonSütun;
+            for (int S = 1; S <= SonS; S++)
             {
                 StringBuilder Satır = new StringBuilder(S.ToString().PadLeft(4));
                 for (int K = 1; K <= SonK; K++) Satır.Append(' ').Append(Yazı(S, K).PadRight((int)Math.Ceiling(Genişlik(K))));
@@ -241,9 +241,10 @@ namespace Microsoft.Office.Interop.Excel
 
         public void AutoFit()
         {
-            for (int K = K1; K <= Math.Min(K2, Sayfa.SonSütun); K++)
+            int SonS = Sayfa.SonSatır, SonK = Math.Min(K2, Sayfa.SonSütun);
+            for (int K = K1; K <= SonK; K++)
             {
-                int En = Enumerable.Range(1, Sayfa.SonSatır).Max(S => Sayfa.Yazı(S, K).Length);
+                int En = Enumerable.Range(1, SonS).Max(S => Sayfa.Yazı(S, K).Length);
                 if (En > 0) Sayfa.Genişlikler[K] = En;
             }
         }

@@ -16,9 +16,6 @@ public class AktarmaTests
 {
     static readonly string Klasör = Path.Combine(Path.GetTempPath(), "aktarma_" + Guid.NewGuid().ToString("N"));
 
-    internal static void Tikla(object Nesne, string Olay) =>
-        Nesne.GetType().GetMethod(Olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Nesne, new object[] { null, EventArgs.Empty });
-
     internal static FrmVeri VeriEkrani(string Ad = "Proje1")
     {
         Ortam.Hazirla();
@@ -85,7 +82,7 @@ public class AktarmaTests
 
     static List<string> Beyandan(FrmVeri F, string Dosya, bool KlasörSeç = false, bool Pdf = false)
     {
-        Tikla(F, "Lbl_Beyandan_Click");
+        Ortam.İşleyici(F, "Lbl_Beyandan_Click");
         Uc_Beyannameden U = Ortam.Al<Uc_Beyannameden>(F, "Uc_Beyan");
         (Pdf ? Ortam.Al<RadioButton>(U, "Rd_Pdf") : Ortam.Al<RadioButton>(U, "Rd_Xml")).Checked = true;
         Ortam.Al<CheckBox>(U, "Chk_Klasör").Checked = KlasörSeç;
@@ -198,7 +195,7 @@ public class AktarmaTests
 
     static List<string> Defterden(FrmVeri F, string Dosya, bool Aktar = true)
     {
-        Tikla(F, "Lbl_eYevmiyeden_Click");
+        Ortam.İşleyici(F, "Lbl_eYevmiyeden_Click");
         Uc_eYevmiyeden U = Ortam.Al<Uc_eYevmiyeden>(F, "Uc_Defter");
         List<string> Mesajlar = Diyalog.Yanitla(() => Ortam.Al<Button>(U, "BtneYevmiye").PerformClick(), Dosya);
         if (Aktar) Mesajlar.AddRange(Diyalog.Yanitla(() => Ortam.Al<Button>(U, "BtnYevmiye").PerformClick()));
@@ -262,7 +259,7 @@ public class AktarmaTests
         Enf_Düz.Kaydet(Dosya, ref BlHs, ref BlTarih, false);
 
         FrmVeri F = VeriEkrani();
-        Tikla(F, "Lbl_EDBilanço_Click");
+        Ortam.İşleyici(F, "Lbl_EDBilanço_Click");
         Uc_EDBilançodan U = Ortam.Al<Uc_EDBilançodan>(F, "Uc_Enflasyon");
         Assert.Equal(new[] { "500" }, Diyalog.Yanitla(() => Ortam.Al<Button>(U, "BtnMükellef").PerformClick(), Dosya));
         Assert.Equal(1000, Ortam.Al<Enf_Düz._BlHs[]>(U, "BilHs")[0].Rakam[K]);

@@ -24,9 +24,6 @@ public class AnalizTests
         (570, 500000, 300000), (590, 620000, 200000), (600, 8000000, 5000000), (610, 200000, 100000), (620, 5600000, 3500000),
         (632, 900000, 600000), (660, 500000, 150000), (690, 800000, 650000), (691, 180000, 130000) };
 
-
-    static void Tıkla(Control Kontrol) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Kontrol, new object[] { EventArgs.Empty });
-
     static void Seç(FrmVeri F, string Ad)
     {
         RadioButton Düğme = Ortam.Al<RadioButton>(F, Ad);
@@ -74,7 +71,7 @@ public class AnalizTests
     {
         using (FrmVeri F = Ekran())
         {
-            Tıkla(Ortam.Al<Label>(F, "Lbl_Firma"));
+            Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Firma"));
             Ortam.Al<Button>(F, "BtnSektör").PerformClick();
             UcSektör Uc = Ortam.Al<UcSektör>(F, "ucSektör");
             Ortam.Al<TextBox>(Uc, "Txt_Ara").Text = "toptan";
@@ -82,7 +79,7 @@ public class AnalizTests
             Assert.Equal("Sektörler (1)", Ortam.Al<GroupBox>(Uc, "GrpSektör").Text);
             Ortam.Al<Button>(Uc, "BtnSeç").PerformClick();
             Ortam.Al<ComboBox>(F, "CmbÖlçek").Text = "Orta";
-            Tıkla(Ortam.Al<Label>(F, "Lbl_FirmaGüncelle"));
+            Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_FirmaGüncelle"));
 
             Assert.Empty(Menü(F, "MnRasyo"));
             Assert.Equal("Referans Sektör: Orta ölçekli \"Toptan Ticaret (örnek)\"", Ortam.Al<Label>(F, "Lbl_Referans").Text);
@@ -114,11 +111,11 @@ public class AnalizTests
             Seç(F, "RB_11");
             Assert.True(Ortam.Al<Ex_RichTextBox>(F, "Rtf_1").Visible && !Ortam.Al<Label>(F, "Lbl_Pdf_1").Enabled && !Ortam.Al<Label>(F, "Lbl_Yazdir_1").Enabled);
             Seç(F, "RB_12");
-            string Excel = Çıktı(Göster, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_1")));
+            string Excel = Çıktı(Göster, () => Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_1")));
             Assert.StartsWith("===== Excel: Gt_Yatay", Excel);
             Assert.Matches(@"1- Yurtiçi Satışlar +5000000 +8000000 +3000000 +60\n", Excel);
             Seç(F, "RB_13");
-            string Baskı = Çıktı(Yazıcı, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Yazdir_1")));
+            string Baskı = Çıktı(Yazıcı, () => Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Yazdir_1")));
             Assert.StartsWith("===== Excel: Bl_Yatay", Baskı);
             Assert.Matches(@"1- Banka Kredileri +350000 +1300000 +950000 +271,43\n", Baskı);
         }
@@ -142,11 +139,11 @@ public class AnalizTests
             Seç(F, "RB_20");
             Assert.True(Ortam.Al<Ex_RichTextBox>(F, "Rtf_2").Visible && !Ortam.Al<Label>(F, "Lbl_Pdf_2").Enabled);
             Seç(F, "RB_23");
-            string Excel = Çıktı(Göster, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_2")));
+            string Excel = Çıktı(Göster, () => Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_2")));
             Assert.StartsWith("===== Excel: Gt_Dikey", Excel);
             Assert.Matches(@"1- Satılan Mamuller Maliyeti \(-\) +5600000 +71,79\n", Excel);
             Seç(F, "RB_22");
-            string Baskı = Çıktı(Yazıcı, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Yazdir_2")));
+            string Baskı = Çıktı(Yazıcı, () => Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Yazdir_2")));
             Assert.StartsWith("===== Excel: Bl_Dikey", Baskı);
             Assert.Matches(@"1- Alıcılar +1600000 +30,08\n", Baskı);
         }
@@ -173,7 +170,7 @@ public class AnalizTests
             Assert.StartsWith("Cari Oran\nİşletmenin kısa vadeli borçlarını", Ortam.Al<Ex_RichTextBox>(F, "Rtf_3").Text);
 
             Seç(F, "RB_91");
-            string Excel = Çıktı(Göster, () => Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_R1")));
+            string Excel = Çıktı(Göster, () => Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Excel_R1")));
             Assert.StartsWith("===== Excel: Gt_Onceki", Excel);
             Assert.Matches(@"1- Yurtiçi Satışlar +5000000 +8000000\n", Excel);
         }

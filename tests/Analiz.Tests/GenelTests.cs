@@ -18,12 +18,6 @@ public class GenelTests
 
     public GenelTests() { Ortam.Hazirla(); }
 
-    static void Çağır(object Nesne, string Olay)
-    {
-        Nesne.GetType().GetMethod(Olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Nesne, new object[] { Nesne, EventArgs.Empty });
-    }
-
-
     /// <summary>Ortam.Kapatarak gibi; indirme penceresi (FrmIndir) indirme bitince kendisi kapanır, kapanmazsa 20 saniye sonra kapatılır (test asılı kalmasın).</summary>
     static void İndirerek(Action İş)
     {
@@ -69,7 +63,7 @@ public class GenelTests
         foreach (var Durum in new[] { new[] { "1234567,8", "1.234.567,80" }, new[] { "0", "" }, new[] { "on bin", "" } })
         {
             Kutu.Text = Durum[0];
-            Çağır(Bl, "T_Leave");
+            Ortam.İşleyici(Bl, "T_Leave");
             Assert.Equal(Durum[1], Kutu.Text);
         }
     }
@@ -102,10 +96,10 @@ public class GenelTests
         {
             TextBox VKN = Ortam.Al<TextBox>(F, "Txt_VKN"), Firma = Ortam.Al<TextBox>(F, "Txt_Firma");
             VKN.Text = "12345678901";                   // 11 hane: şahıs firmasında TC kimlik numarası
-            Çağır(F, "Txt_VKN_Leave");
+            Ortam.İşleyici(F, "Txt_VKN_Leave");
             Assert.Equal("123 456 789 01", VKN.Text);
             Firma.Text = "ÖRNEK IŞIK ltd. ŞTİ.";
-            Çağır(F, "Lbl_Oto_Click");
+            Ortam.İşleyici(F, "Lbl_Oto_Click");
             Assert.Equal("Örnek Işık Ltd. Şti.", Firma.Text);
         }
     }

@@ -27,10 +27,6 @@ public class GirisTests
         return F;
     }
 
-
-
-    static void Tikla(Control C) => Ortam.Olay(C, "OnClick", EventArgs.Empty);
-
     static void FareIleTikla(Control C) => Ortam.Olay(C, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
     /// <summary>Listede görünen satırlar (Lst_Dosya/Lst_Klasör panelleri; Tag dosya ya da klasör adıdır).</summary>
@@ -69,10 +65,10 @@ public class GirisTests
             Assert.Equal(new[] { C, B, A }.OrderBy(D => D), Satirlar(F, "Pnl_Lst").Select(P => (string)P.Tag).OrderBy(D => D));
             Panel Satir = Satirlar(F, "Pnl_Lst").Single(P => (string)P.Tag == B);
             FareIleTikla(Satir.Controls["Sabit"]);
-            Tikla(Ortam.Al<Label>(F, "Lbl_Sabitlenmiş"));
+            Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Sabitlenmiş"));
             Assert.Equal(new[] { B }, Satirlar(F, "Pnl_Lst").Select(P => (string)P.Tag));
 
-            Tikla(Ortam.Al<Label>(F, "Lbl_SonKullanilan"));
+            Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_SonKullanilan"));
             FareIleTikla(Satirlar(F, "Pnl_Lst").Single(P => (string)P.Tag == A).Controls["Sil"]);
             Assert.Equal(new[] { B, C }.OrderBy(D => D), Listele.Oku().Select(D => D.DosyaAd).OrderBy(D => D));
             Assert.True(Listele.Oku().Single(D => D.DosyaAd == B).Sabit);
@@ -91,7 +87,7 @@ public class GirisTests
         {
             Ortam.Al<Button>(F, "BtnAç").PerformClick();
             Assert.Equal(2, Satirlar(F, "Pnl_LstBelgeler").Count);
-            Tikla(Ortam.Al<Label>(F, "Lbl_A2"));
+            Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_A2"));
             Panel KlasörSatiri = Satirlar(F, "Pnl_Lst_Klasörler").Single();
             Assert.Equal(Path.GetDirectoryName(A), KlasörSatiri.Tag);
 
@@ -148,7 +144,7 @@ public class GirisTests
             Assert.Equal(1234, Ana.BlHs[0].Rakam[3]);
 
             Ana.BlHs[0].Rakam[3] = 5678;
-            List<string> Mesajlar = Ortam.Kapatarak(() => Tikla(Ortam.Al<Label>(F, "Lbl_Kaydet")));
+            List<string> Mesajlar = Ortam.Kapatarak(() => Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Kaydet")));
             Assert.Contains("Mali tablo verileri kaydedildi.", Mesajlar);
             Ana.MaliTabloVerileriniOku(A, ref Ana.BlHs, ref Ana.GtHs, ref Ana.Bl_DipNot, ref Ana.Gt_DipNot);
             Assert.Equal(5678, Ana.BlHs[0].Rakam[3]);
@@ -188,7 +184,7 @@ public class GirisTests
             string İçerik = "";
             List<string> Mesajlar = Ortam.Kapatarak(() =>
             {
-                Tikla(Ortam.Al<Label>(F, "Lbl_Lisans"));
+                Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Lisans"));
                 for (int i = 0; i < 100 && İçerik == ""; i++)
                 {
                     Genel.Bekle(100);

@@ -25,7 +25,7 @@ public class MizanTests
     static List<string> Aktar(FrmVeri F, string Biçim, string Metin)
     {
         Ortam.Al<ComboBox>(F, "Cmb_Mizan").SelectedItem = Biçim;
-        typeof(FrmVeri).GetMethod("Lbl_Mizandan_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { null, EventArgs.Empty });
+        Ortam.İşleyici(F, "Lbl_Mizandan_Click");
         Clipboard.SetText(Metin);
         Button BtnAktar = (Button)Ortam.Al<Uc_Mizan>(F, "Uc_Mizan").Controls["BtnAktar"];
         return Ortam.Kapatarak(() => BtnAktar.PerformClick());

@@ -56,6 +56,13 @@ static class Ortam
     public static void Olay(Control Kontrol, string Ad, EventArgs e) =>
         typeof(Control).GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Kontrol, new object[] { e });
 
+    /// <summary>Formun kendi olay işleyicisini (Lbl_Kaydet_Click, Txt_VKN_Leave ...) adıyla çağırır.</summary>
+    public static void İşleyici(object Nesne, string Ad) =>
+        Nesne.GetType().GetMethod(Ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Nesne, new object[] { null, EventArgs.Empty });
+
+    /// <summary>Kontrole bir tıklamanın yaptığı gibi tıklar (OnClick).</summary>
+    public static void Tıkla(Control Kontrol) => Olay(Kontrol, "OnClick", EventArgs.Empty);
+
     /// <summary>Bu makinede boş bir TCP portu (ikinci bir sunucu ya da kapalı bir adres için).</summary>
     public static int BoşPort()
     {

@@ -165,7 +165,6 @@ public class SunucuTests
         typeof(Enf_Düz).GetField("YIÜfe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
-
     /// <summary>Deponun kökü (stubs/ klasörünü içeren ilk üst klasör).</summary>
     static string Kök()
     {

@@ -61,10 +61,10 @@ public class VeriTests
         Gir(Ortam.Al<Mt_Bilanço>(F, "Bl"), "100", "700");
         Assert.True(Ortam.Al<Label>(F, "Lbl_Kaydet").Enabled);
 
-        Tikla(F, "Lbl_Firma_Click");
+        Ortam.İşleyici(F, "Lbl_Firma_Click");
         Ortam.Al<TextBox>(F, "Txt_Firma").Text = "Deneme Ticaret AŞ";
         Ortam.Al<TextBox>(F, "Txt_VKN").Text = "9876543210";
-        Tikla(F, "Txt_VKN_Leave");
+        Ortam.İşleyici(F, "Txt_VKN_Leave");
         Assert.Equal("987 654 3210", Ortam.Al<TextBox>(F, "Txt_VKN").Text);
         Ortam.Al<Button>(F, "BtnSektör").PerformClick();
         UcSektör Sektör = Ortam.Al<UcSektör>(F, "ucSektör");
@@ -75,10 +75,10 @@ public class VeriTests
         Assert.Equal(new[] { "Genel", "Küçük" }, Ölçek.Items.Cast<string>());
         Ölçek.SelectedItem = "Küçük";
         Ortam.Al<RadioButton>(F, "RB_F1").Checked = true;
-        Tikla(F, "Lbl_FirmaGüncelle_Click");
+        Ortam.İşleyici(F, "Lbl_FirmaGüncelle_Click");
         Ortam.Al<CheckBox>(F, "Chk_Rakamsiz").Checked = false;
 
-        Assert.Equal(new[] { "Mali tablo verileri kaydedildi." }, Diyalog.Yanitla(() => Tikla(F, "Lbl_Kaydet_Click"), Dosya));
+        Assert.Equal(new[] { "Mali tablo verileri kaydedildi." }, Diyalog.Yanitla(() => Ortam.İşleyici(F, "Lbl_Kaydet_Click"), Dosya));
         F.Hide();
 
         F = Aç(Dosya);
@@ -105,7 +105,7 @@ public class VeriTests
         Gir(Ortam.Al<Mt_Bilanço>(F, "Bl"), "100", "5");
         Assert.Equal(0, Ortam.Al<Mt_Bilanço>(F, "Bl").RakamÖğren("100", 0));
         Assert.Equal(new[] { false, false, false, false }, new[] { "Lbl_Beyandan", "Lbl_Mizandan", "Lbl_eYevmiyeden", "Lbl_Firma" }.Select(L => Ortam.Al<Label>(F, L).Enabled));
-        Diyalog.Yanitla(() => Tikla(F, "Lbl_Kaydet_Click"), Dosya);
+        Diyalog.Yanitla(() => Ortam.İşleyici(F, "Lbl_Kaydet_Click"), Dosya);
         F.Hide();
 
         F = Aç(Dosya);
