@@ -220,7 +220,7 @@ namespace Analiz {
             if (x > 4 && x < 10) return "Günaydın";
             if (x > 9 && x < 17) return "İyi günler";
             if (x > 16 && x < 22) return "İyi akşamlar";
-            if (x > 23 || x < 5) return "İyi geceler";
+            if (x > 21 || x < 5) return "İyi geceler";
             return "Hoş geldiniz.";
         }
 
@@ -234,7 +234,7 @@ namespace Analiz {
 
         #region Giriş Ekranı
         private void GirişListele(string Tip = "Son Kullanılanlar") {
-            Pnl_Lst.Controls.OfType<Panel>().ToList().ForEach(P => P.Visible = false);
+            Pnl_Lst.Controls.OfType<Panel>().ToList().ForEach(P => P.Dispose());
             int Yükseklik = 0;
             Listele._Dosya[] Dosyalar = Listele.Oku();
             if (Dosyalar == null) Lbl_Yok.Text = "Kaydedilmiş proje bulunamadı!";
@@ -427,7 +427,7 @@ namespace Analiz {
         }
 
         private void BelgelerListele() {
-            Pnl_LstBelgeler.Controls.OfType<Panel>().ToList().ForEach(P => P.Visible = false);
+            Pnl_LstBelgeler.Controls.OfType<Panel>().ToList().ForEach(P => P.Dispose());
             Listele._Dosya[] Dosyalar = Listele.Oku();
             if (Dosyalar == null) {
                 Lbl_As1.Text = "Kaydedilmiş proje bulunamadı!";
@@ -494,7 +494,7 @@ namespace Analiz {
 
         private void KlasörlerEkrani() {
             Pnl_Klasörler.BringToFront();
-            Pnl_Lst_Klasörler.Controls.OfType<Panel>().ToList().ForEach(P => P.Visible = false);
+            Pnl_Lst_Klasörler.Controls.OfType<Panel>().ToList().ForEach(P => P.Dispose());
             int Yükseklik = Lbl_As3.Top;
 
             List<string> S1 = KlasörleriÖğren(Sabitlenmiş: true);
@@ -548,7 +548,7 @@ namespace Analiz {
         }
 
         private void KlasörListele() {
-            Pnl_LstKlasörler.Controls.OfType<Panel>().ToList().ForEach(P => P.Visible = false);
+            Pnl_LstKlasörler.Controls.OfType<Panel>().ToList().ForEach(P => P.Dispose());
             int Yükseklik = 0;
             BtnYukari.Enabled = BtnKlasör.Text != "Bu bilgisayar";
             if (BtnKlasör.Text == "Bu bilgisayar") {
@@ -562,6 +562,7 @@ namespace Analiz {
                 Yükseklik += 30;
                 DriveInfo[] Sürücüler = DriveInfo.GetDrives();
                 for (int i = 0; i < Sürücüler.Length; i++) {
+                    if (!Sürücüler[i].IsReady) continue;
                     L = new Lst_Klasör();
                     L.Oluştur(Pnl_LstKlasörler, Yükseklik, Sürücüler[i].VolumeLabel + " (" + Sürücüler[i].RootDirectory.FullName.Replace("\\", "") + ")");
                     L.Tiklandi += P_Tiklandi;
@@ -575,7 +576,14 @@ namespace Analiz {
                 if (D.IndexOf(D2) > -1) D = D.Replace(D2, "Masaüstü");
                 TBilgi.SetToolTip(BtnKlasör, D);
                 BtnKlasör.Text = D.Replace("\\", " » ");
-                string[] Klasörler = Directory.GetDirectories(AktifKlasör);
+                string[] Klasörler;
+                try {
+                    Klasörler = Directory.GetDirectories(AktifKlasör);
+                } catch (UnauthorizedAccessException) {
+                    Genel.Uyar(AktifKlasör + "\nBu klasörü açma yetkiniz yok!", "Dikkat");
+                    BtnYukari_Click(null, null);
+                    return;
+                }
                 for (int i = 0; i < Klasörler.Length; i++) {
                     if ((new DirectoryInfo(Klasörler[i]).Attributes & FileAttributes.Hidden) != FileAttributes.Hidden) {
                         Lst_Klasör L = new Lst_Klasör();
@@ -600,7 +608,7 @@ namespace Analiz {
 
         private void P_Tiklandi(string Ad) {
             if (Ad.EndsWith(":)")) {
-                AktifKlasör = Ad.Substring(Ad.IndexOf("(") + 1, 2) + @"\";
+                AktifKlasör = Ad.Substring(Ad.LastIndexOf("(") + 1, 2) + @"\";
                 BtnKlasör.Text = AktifKlasör;
                 KlasörListele();
             } else {

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Analiz;
 using Xunit;
@@ -54,6 +57,17 @@ public class GirisTests
 
     static void Kapat(Form F) => Ortam.Kapatarak(() => F.Close());
 
+    [DllImport("libc")] static extern int setfsuid(uint Kullanici);
+    [DllImport("libc")] static extern int chmod(string Yol, uint Kip);
+
+    /// <summary>İşi bu iş parçacığında root değil "nobody" kullanıcısının dosya yetkileriyle yapar (testler root olarak koşar).</summary>
+    static void YetkisizKullanıcıyla(Action İş)
+    {
+        setfsuid(65534);
+        try { İş(); }
+        finally { setfsuid(0); }
+    }
+
     [Fact]
     public void GirişEkraniSonProjeleriListelerSabitlerVeListedenKaldirir()
     {
@@ -63,6 +77,8 @@ public class GirisTests
         try
         {
             Assert.Equal(new[] { C, B, A }.OrderBy(D => D), Satirlar(F, "Pnl_Lst").Select(P => (string)P.Tag).OrderBy(D => D));
+            for (int i = 0; i < 3; i++) F.Width += 10;      // her boyut değişikliği listeyi yeniler
+            Assert.Equal(3, Ortam.Al<Panel>(F, "Pnl_Lst").Controls.OfType<Panel>().Count());
             Panel Satir = Satirlar(F, "Pnl_Lst").Single(P => (string)P.Tag == B);
             FareIleTikla(Satir.Controls["Sabit"]);
             Ortam.Tıkla(Ortam.Al<Label>(F, "Lbl_Sabitlenmiş"));
@@ -82,6 +98,9 @@ public class GirisTests
         ListeyiBoşalt();
         string A = ProjeKaydet("Klasör", "A.Mtz", 1), B = ProjeKaydet("Klasör", "B.Mtz", 2);
         File.WriteAllText(Path.Combine(Klasör, "Klasör", "not.txt"), "proje değil");
+        string Yasak = Path.Combine(Klasör, "Klasör", "Yasak");
+        Directory.CreateDirectory(Yasak);
+        chmod(Yasak, 0);     // kimse listeleyemez; root, dosya yetkilerini aşar
         FrmGiriş F = GirişEkrani();
         try
         {
@@ -92,7 +111,13 @@ public class GirisTests
             Assert.Equal(Path.GetDirectoryName(A), KlasörSatiri.Tag);
 
             FareIleTikla(KlasörSatiri);
-            Assert.Equal(new[] { A, B }, Satirlar(F, "Pnl_LstKlasörler").Select(P => (string)P.Tag).OrderBy(D => D));
+            Assert.Equal(new[] { A, B, Yasak }, Satirlar(F, "Pnl_LstKlasörler").Select(P => (string)P.Tag).OrderBy(D => D));
+
+            // Listeleme yetkisi olmayan klasöre girilince uyarılır ve bir üst klasör listelenir
+            List<string> Mesajlar = Ortam.Kapatarak(() => YetkisizKullanıcıyla(() =>
+                FareIleTikla(Satirlar(F, "Pnl_LstKlasörler").Single(P => (string)P.Tag == Yasak))));
+            Assert.Equal(new[] { Yasak + "\nBu klasörü açma yetkiniz yok!" }, Mesajlar);
+            Assert.Equal(new[] { A, B, Yasak }, Satirlar(F, "Pnl_LstKlasörler").Select(P => (string)P.Tag).OrderBy(D => D));
         }
         finally { Kapat(F); }
     }
@@ -126,6 +151,22 @@ public class GirisTests
         Listele._Dosya[] Liste = Listele.Oku();
         Assert.Equal(new[] { "/a/Eski.Mtz", "/a/Yeni.Mtz" }, Liste.Select(D => D.DosyaAd));
         Assert.True(Liste[0].Sabit);
+    }
+
+    [Fact]
+    public void ProjeListesiBaşkaBölgeAyarındaYazılmışsaDaOkunur()
+    {
+        ListeyiBoşalt();
+        CultureInfo Kültür = Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Listele.Kaydet("/a/Proje.Mtz");
+        }
+        finally { Thread.CurrentThread.CurrentCulture = Kültür; }
+        Listele._Dosya Kayit = Listele.Oku().Single();
+        Assert.Equal("/a/Proje.Mtz", Kayit.DosyaAd);
+        Assert.InRange(Kayit.Zaman, DateTime.Now.AddMinutes(-1), DateTime.Now);
     }
 
     [Fact]

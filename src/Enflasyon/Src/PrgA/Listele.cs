@@ -1,9 +1,11 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 class Listele
 {
     static string ProjeListesi = PrgA.ÇalişmaKlasörü + "Proje.Ini";
+    static readonly CultureInfo Tr = new CultureInfo("tr-TR");     // zaman, bölge ayarından bağımsız yazılıp okunur
 
     public struct _Dosya
     {
@@ -32,7 +34,7 @@ class Listele
                         for (int i = 0; i < C; i++)
                         {
                             D[i].DosyaAd = BR.ReadString();
-                            D[i].Zaman = Convert.ToDateTime(BR.ReadString());
+                            D[i].Zaman = Convert.ToDateTime(BR.ReadString(), Tr);
                             D[i].Sabit = BR.ReadBoolean();
                         }
                     }
@@ -113,7 +115,12 @@ class Listele
         Array.Sort(D, delegate (_Dosya X, _Dosya Y) { return Y.Zaman.CompareTo(X.Zaman); });
 
         if (D.Length > 50)
+        {
+            // Sabitlenmiş projeler, eski de olsalar listede kalır
+            Array.Sort(D, delegate (_Dosya X, _Dosya Y) { return X.Sabit != Y.Sabit ? Y.Sabit.CompareTo(X.Sabit) : Y.Zaman.CompareTo(X.Zaman); });
             Array.Resize(ref D, 50);
+            Array.Sort(D, delegate (_Dosya X, _Dosya Y) { return Y.Zaman.CompareTo(X.Zaman); });
+        }
 
 
         using (FileStream FR = new FileStream(ProjeListesi, FileMode.Create, FileAccess.Write))
@@ -126,7 +133,7 @@ class Listele
                 for (int i = 0; i < D.Length; i++)
                 {
                     BW.Write(D[i].DosyaAd);
-                    BW.Write(D[i].Zaman.ToString());
+                    BW.Write(D[i].Zaman.ToString(Tr));
                     BW.Write(D[i].Sabit);
                 }
                 BW.Close();

@@ -22,7 +22,7 @@ class Lst_Dosya : Panel
         if (Sabitler || !Sabit)
             DüğmeOluştur(P, "Sabit", Sabit);
 
-        if (!(new DirectoryInfo(Ad)).Attributes.HasFlag(FileAttributes.Directory))
+        if (!Directory.Exists(Ad))
             DüğmeOluştur(P, "Sil");
 
         return P;
@@ -75,7 +75,7 @@ class Lst_Dosya : Panel
     {
         P.Tag = Ad;
         Image Simge;
-        if (Ad.EndsWith(":)") || (new DirectoryInfo(Ad)).Attributes.HasFlag(FileAttributes.Directory))
+        if (Ad.EndsWith(":)") || Directory.Exists(Ad))
             Simge = Lst_Img.ImgAl("Klasör");
         else
             Simge = Lst_Img.ImgAl("Analiz");
@@ -91,6 +91,7 @@ class Lst_Dosya : Panel
         string A = Ad.EndsWith(":\\") ? Ad : Path.GetFileName(Ad);
         G.DrawString(A, F, FR, new Rectangle(25, 2, P.Width - 144, 22));
 
+        F.Dispose();
         F = new Font("Times New Roman", 12);
         FR = Brushes.DimGray;
         string K = Ad.EndsWith(":\\") ? "" : Path.GetDirectoryName(Ad).Replace(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Belgeler")
@@ -100,10 +101,12 @@ class Lst_Dosya : Panel
 
         if (!Ad.EndsWith(":\\") && new DirectoryInfo(Ad).LastWriteTime.Year > 1900)
         {
-            string D = new System.IO.DirectoryInfo(Ad).LastWriteTime.ToString("dd.MM.yyyy hh:mm");
+            string D = new System.IO.DirectoryInfo(Ad).LastWriteTime.ToString("dd.MM.yyyy HH:mm");
             FR = Brushes.Black;
             G.DrawString(D, F, FR, P.Width - 120, 2);
         }
+        F.Dispose();
+        G.Dispose();
         P.BackgroundImage = Bit;
     }
 

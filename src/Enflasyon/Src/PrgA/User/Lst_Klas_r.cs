@@ -85,10 +85,13 @@ class Lst_Klasör : Panel
 
         if (!Ad.EndsWith(":)") && new DirectoryInfo(Ad).LastWriteTime.Year > 1900)
         {
-            string D = new System.IO.DirectoryInfo(Ad).LastWriteTime.ToString("dd.MM.yyyy hh:mm");
+            string D = new System.IO.DirectoryInfo(Ad).LastWriteTime.ToString("dd.MM.yyyy HH:mm");
+            F.Dispose();
             F = new Font("Times New Roman", 12);
             G.DrawString(D, F, FR, P.Width - 120, 6);
         }
+        F.Dispose();
+        G.Dispose();
         P.BackgroundImage = Bit;
     }
 }
