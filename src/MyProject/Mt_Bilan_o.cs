@@ -20,7 +20,7 @@ public class Mt_Bilanço : Panel
         Denetim = 8
     }
 
-    private int _Tipi;
+    private int _Tipi = (int)Gösterim_Modu.Cari_Dönem;
     public string Unvan { get; set; }
     public string VKN { get; set; }
     public DateTime Tarih { get; set; }
@@ -81,14 +81,13 @@ public class Mt_Bilanço : Panel
 
     protected override void OnHandleCreated(EventArgs e)
     {
-        if (_Tipi == 0)
-        {
-            BoşlariGöster = false;
-            VeriGirilebilir = false;
+        base.OnHandleCreated(e);
+        if (Font_Ana == null)
             Font_Ana = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+        if (Font_Grup == null)
             Font_Grup = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+        if (Font_Hesap == null)
             Font_Hesap = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-        }
         PopUpMenüOluştur();
     }
 
@@ -142,7 +141,7 @@ public class Mt_Bilanço : Panel
     public void ÜstLabeliTasarla()
     {
         Bitmap bmp = new Bitmap(Pnl_Üst.Width, Pnl_Üst.Height);
-        Graphics g = Graphics.FromImage(bmp);
+        using Graphics g = Graphics.FromImage(bmp);
         g.Clear(ArkaRengiÖğren());
         Rectangle Rct = new Rectangle(0, 0, this.Width, 17);
         g.FillRectangle(YFirça, Rct);
@@ -193,7 +192,9 @@ public class Mt_Bilanço : Panel
             Konum = ÜstGenişlik - X + (KutuGenişlik - g.MeasureString(Etiket, YFnt).Width) / 2F;
             g.DrawString(Etiket, YFnt, Brushes.White, Konum, 19);
         }
+        Image Eski = Pnl_Üst.BackgroundImage;
         Pnl_Üst.BackgroundImage = bmp;
+        Eski?.Dispose();
     }
 
     private void SüreçTasarla()
@@ -356,6 +357,7 @@ public class Mt_Bilanço : Panel
 
         Pnl_Iç.Controls.Clear();
         Bitmap bmp = new Bitmap(Pnl_Iç.Width, Pnl_Iç.Height);
+        Gr?.Dispose();
         Gr = Graphics.FromImage(bmp);
 
         Gr.Clear(ArkaRengiÖğren());
@@ -378,7 +380,9 @@ public class Mt_Bilanço : Panel
                 Ys += 21;
             }
         }
+        Image Eski = Pnl_Iç.BackgroundImage;
         Pnl_Iç.BackgroundImage = bmp;
+        Eski?.Dispose();
         ÜstLabeliTasarla();
     }
 
@@ -502,6 +506,7 @@ public class Mt_Bilanço : Panel
 
     private void HesaplariNoktala()
     {
+        Gr?.Dispose();
         Gr = Pnl_Iç.CreateGraphics();
 
         int En = HesapAdGenişlik();
@@ -746,7 +751,10 @@ public class Mt_Bilanço : Panel
 
     private void TKutuyaRakamÇiz(int Konum)
     {
+        if (Göster[Konum] == 0)
+            return;
         Bitmap bmp = new Bitmap(Pnl_Iç.BackgroundImage);
+        Gr?.Dispose();
         Gr = Graphics.FromImage(bmp);
         Font Fnt = Font_Hesap;
         Brush Frç = Brushes.White;
@@ -770,7 +778,9 @@ public class Mt_Bilanço : Panel
         if (Fnt.Bold)
             KW *= 1.056f;
         Gr.DrawString(Tip, Fnt, Brushes.DarkBlue, TKutu.Left + TKutu.Width - KW, CK + 3);
+        Image Eski = Pnl_Iç.BackgroundImage;
         Pnl_Iç.BackgroundImage = bmp;
+        Eski?.Dispose();
     }
 
     private void T_Leave(object sender, EventArgs e)
@@ -838,7 +848,8 @@ public class Mt_Bilanço : Panel
                 {
                     case 1:
                     case 5:
-                        YTop += 21;
+                        if (Göster[Sy] > 0)
+                            YTop += 21;
                         break;
                     case 2:
                         if (Göster[Sy] > 0)
@@ -865,7 +876,8 @@ public class Mt_Bilanço : Panel
                 {
                     case 1:
                     case 5:
-                        YTop -= 21;
+                        if (Göster[Sy] > 0)
+                            YTop -= 21;
                         break;
                     case 2:
                         if (Göster[Sy] > 0)
@@ -952,7 +964,7 @@ public class Mt_Bilanço : Panel
         int Siniri = HesapAd.Length;
         for (int Sy = 0; Sy < Siniri; Sy++)
         {
-            double C = System.Math.Round(Tutar[Sy, 1] / A * 100d, 2);
+            double C = A == 0 ? 0 : System.Math.Round(Tutar[Sy, 1] / A * 100d, 2);
             Tutar[Sy, 0] = C;
         }
     }
@@ -1105,6 +1117,7 @@ public class Mt_Bilanço : Panel
     private void MnKlavyeden_Click(object sender, EventArgs e)
     {
         VeriGirilebilirDurumu(!VeriGirilebilir);
+        MnKlavyeden.Visible = true;
     }
 
     private void MnYazdir_Click(object sender, EventArgs e)
@@ -1401,9 +1414,10 @@ public class Mt_Bilanço : Panel
             }
             else
             {
-                ClsExcel.PdfOlarakKaydet(Çikti, false, false);
+                bool Kaydedildi = ClsExcel.PdfOlarakKaydet(Çikti, false, false);
                 ClsExcel.Kapat();
-                Process.Start(Çikti);
+                if (Kaydedildi)
+                    Process.Start(Çikti);
             }
         }
         else
@@ -1491,9 +1505,10 @@ public class Mt_Bilanço : Panel
             }
             else
             {
-                ClsExcel.PdfOlarakKaydet(Çikti, false, false);
+                bool Kaydedildi = ClsExcel.PdfOlarakKaydet(Çikti, false, false);
                 ClsExcel.Kapat();
-                Process.Start(Çikti);
+                if (Kaydedildi)
+                    Process.Start(Çikti);
             }
         }
         else
@@ -1524,10 +1539,10 @@ public class Mt_Bilanço : Panel
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Bilanço" + " (" + Tarih.ToString("dd MMMM yyyy") + ")";
             double Aktif = RakamÖğren("1", 0) + RakamÖğren("2", 0);
             ClsExcel.xlSheet.Range["C8"].Value = Aktif;
-            ClsExcel.xlSheet.Range["B8"].Value = 100;
+            ClsExcel.xlSheet.Range["B8"].Value = RakamÖğren("1", 1) + RakamÖğren("2", 1);
             Aktif = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
             ClsExcel.xlSheet.Range["G8"].Value = Aktif;
-            ClsExcel.xlSheet.Range["F8"].Value = 100;
+            ClsExcel.xlSheet.Range["F8"].Value = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
 
             Süreç.Maximum = HesapAd.Length;
             int X2 = 4; int X3 = 4; int SonSatir = 7;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 class Mt_GelirTablosu : Panel
 {
-    private int _Tipi; // 1:Cari, 2:Önceki Dönem, 3:Yatay Analiz, 4:Dikey Analiz, 5: Dört Dönem, 6: Beş Dönem, 7: Trend Analizi
+    private int _Tipi = 1; // 1:Cari, 2:Önceki Dönem, 3:Yatay Analiz, 4:Dikey Analiz, 5: Dört Dönem, 6: Beş Dönem, 7: Trend Analizi
     private Panel Pnl_Üst, Pnl_Iç;
     private Graphics Gr;
     private Ex_Süreç Süreç = new Ex_Süreç();
@@ -61,11 +61,9 @@ class Mt_GelirTablosu : Panel
 
     protected override void OnHandleCreated(EventArgs e)
     {
-        if (_Tipi == 0)
-        {
-            Font_Grup = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
-            Font_Hesap = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-        }
+        base.OnHandleCreated(e);
+        if (Font_Grup == null) Font_Grup = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+        if (Font_Hesap == null) Font_Hesap = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
     }
 
     // Genel
@@ -123,7 +121,7 @@ class Mt_GelirTablosu : Panel
     public void ÜstLabeliTasarla()
     {
         Bitmap B1 = new Bitmap(Pnl_Üst.Width, Pnl_Üst.Height);
-        Graphics G1 = Graphics.FromImage(B1);
+        using Graphics G1 = Graphics.FromImage(B1);
         G1.Clear(ArkaRengiÖğren());
         Rectangle Br = new Rectangle(0, 0, Width, 17);
         G1.FillRectangle(YFirça, Br);
@@ -189,7 +187,9 @@ class Mt_GelirTablosu : Panel
             }
         }
 
+        Image Eski = Pnl_Üst.BackgroundImage;
         Pnl_Üst.BackgroundImage = B1;
+        Eski?.Dispose();
     }
 
     private void SüreçTasarla()
@@ -321,6 +321,7 @@ class Mt_GelirTablosu : Panel
         Pnl_Iç.Controls.Clear();
 
         Bitmap B1 = new Bitmap(Pnl_Iç.Width, Pnl_Iç.Height);
+        Gr?.Dispose();
         Gr = Graphics.FromImage(B1);
         Gr.Clear(ArkaRengiÖğren());
         int R = 0;
@@ -335,7 +336,9 @@ class Mt_GelirTablosu : Panel
                 R += 21;
             }
         }
+        Image Eski = Pnl_Iç.BackgroundImage;
         Pnl_Iç.BackgroundImage = B1;
+        Eski?.Dispose();
         ÜstLabeliTasarla();
     }
 
@@ -429,6 +432,7 @@ class Mt_GelirTablosu : Panel
 
     private void HesaplariNoktala()
     {
+        Gr?.Dispose();
         Gr = Pnl_Iç.CreateGraphics();
         int Gnl = HesapAdGenişlik();
         Font Fnt = Font_Hesap;
@@ -613,7 +617,9 @@ class Mt_GelirTablosu : Panel
 
     void TKutuyaRakamÇiz(int Konum)
     {
+        if (Göster[Konum] == 0) return; // Gizli satır çizilmez
         Bitmap B1 = new Bitmap(Pnl_Iç.BackgroundImage);
+        Gr?.Dispose();
         Gr = Graphics.FromImage(B1);
         Font Fnt = Font_Hesap;
         Brush DFircasi = Brushes.White;
@@ -632,7 +638,9 @@ class Mt_GelirTablosu : Panel
         float Gys = Gr.MeasureString(Ky, Fnt).Width;
         if (Fnt.Bold) Gys *= 1.056f;
         Gr.DrawString(Ky, Fnt, Brushes.DarkBlue, TKutu.Left + TKutu.Width - Gys, Y1 + 3);
+        Image Eski = Pnl_Iç.BackgroundImage;
         Pnl_Iç.BackgroundImage = B1;
+        Eski?.Dispose();
     }
 
     void T_Leave(object sender, EventArgs e)
@@ -693,7 +701,7 @@ class Mt_GelirTablosu : Panel
                 switch (Yr)
                 {
                     case 2: // yy
-                            Top += 21;
+                        if (Göster[i] > 0) Top += 21;
                         break;
                     case 3: // xxx
                         if (Göster[i] > 0)
@@ -715,7 +723,7 @@ class Mt_GelirTablosu : Panel
                 switch (Yr)
                 {
                     case 2: // yy
-                            Top -= 21;
+                        if (Göster[i] > 0) Top -= 21;
                         break;
                     case 3: // xxx
                         if (Göster[i] > 0)
@@ -794,7 +802,7 @@ class Mt_GelirTablosu : Panel
         int Boy = HesapAd.Length;
         for (int i = 0; i < Boy; i++)
         {
-            double Y = Math.Round((Tutar[i, 1] / B) * 100, 2);
+            double Y = (B == 0) ? 0 : Math.Round((Tutar[i, 1] / B) * 100, 2);
             Tutar[i, 0] = Y;
         }
     }
@@ -895,6 +903,7 @@ class Mt_GelirTablosu : Panel
     private void MnKlavyeden_Click(object sender, EventArgs e)
     {
         VeriGirilebilirDurumu(!VeriGirilebilir);
+        MnKlavyeden.Visible = true;
     }
 
     void MnYazdir_Click(object sender, EventArgs e)

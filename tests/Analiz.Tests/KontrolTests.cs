@@ -117,6 +117,33 @@ public class KontrolTests
         }
     }
 
+    [Fact]
+    public void MaliTablolarTutamaçSonradanOluşuncaAyarlarıKorur()
+    {
+        // Tasarımcının yaptığı gibi: görünüm, yazı tipi ve ayarlar pencere tutamacı oluşmadan (form gösterilmeden) verilir.
+        Ortam.Hazirla();
+        using (Form F = new Form())
+        {
+            Font Büyük = new Font("Microsoft Sans Serif", 10f);
+            Mt_Bilanço Bl = new Mt_Bilanço { Parent = F, Size = new Size(600, 400), Görünüm = Mt_Bilanço.Gösterim_Modu.Dikey_Analiz };
+            Mt_GelirTablosu Gt = new Mt_GelirTablosu { Parent = F, Size = new Size(600, 400), Görünüm = Mt_GelirTablosu.Gösterim_Modu.Dikey_Analiz };
+            Mt_Bilanço Veri = new Mt_Bilanço { Parent = F, Size = new Size(600, 400), VeriGirilebilir = true, Font_Hesap = Büyük };
+            int Oluşan = 0;
+            foreach (Control K in new Control[] { Bl, Gt, Veri }) K.HandleCreated += (s, e) => Oluşan++;
+            F.Show();
+            Assert.Equal(3, Oluşan);
+            Assert.True(Veri.VeriGirilebilir);
+            Assert.Same(Büyük, Veri.Font_Hesap);
+            // Yazı tipi verilmeyen analiz tabloları rakamlarıyla çizilir
+            Bl.Bilanço_Tasarla();
+            Bl.RakamlariAktar(new[] { "100", "320" }, new double[,] { { 0, 1000 }, { 0, 1000 } });
+            Assert.Equal(100, Bl.RakamÖğren("1", 0));
+            Gt.GelirTablosu_Tasarla();
+            Gt.RakamlariAktar(new[] { "600", "632" }, new double[,] { { 0, 1000 }, { 0, 250 } });
+            Assert.Equal(25, Gt.RakamÖğren("63", 0));
+        }
+    }
+
     /// <summary>Yeni projenin veri ekranı, lisans denetiminin arkasından.</summary>
     static FrmVeri Veri()
     {

@@ -135,6 +135,34 @@ public class OfficeTests
     }
 
     [Fact]
+    public void DikeyAnalizTablolarıExceleToplamlarıylaÇıkar()
+    {
+        using (FrmVeri F = Ekran())
+        {
+            string Excel()
+            {
+                string Önce = Oku(Göster);
+                Ortam.İşleyici(F, "CmbYilD_SelectedIndexChanged");     // seçili dönemin rakamları yeniden
+                ((RadioButton)Al(F, "RB_22")).Checked = true;          // bilanço: Excel'e Ver
+                typeof(FrmVeri).GetMethod("Lbl_Word_2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new[] { Al(F, "Lbl_Excel_2"), EventArgs.Empty });
+                ((RadioButton)Al(F, "RB_23")).Checked = true;          // gelir tablosu: Excel'e Ver
+                typeof(FrmVeri).GetMethod("Lbl_Word_2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new[] { Al(F, "Lbl_Excel_2"), EventArgs.Empty });
+                return Oku(Göster).Substring(Önce.Length);
+            }
+            Assert.Empty(Ortam.Kapatarak(() => ((ToolStripMenuItem)Al(F, "MnDikey")).PerformClick()));
+            string Metin = Excel();
+            Assert.Matches(@"AKTİF TOPLAMI +10000000 +100 +PASİF TOPLAMI +10000000 +100\n", Metin);   // tutar ve yüzde sütunları
+            Assert.Matches(@"Genel Yönetim Giderleri \(-\) +2500000 +20,83\n", Metin);
+            // Net satışı olmayan dönem (gelir tablosu) ve aktifi olmayan dönem (bilanço): yüzdeler sıfıra bölünmez
+            Ana.GtHs[0].Rakam[47] = 0;
+            foreach (var Hs in Ana.BlHs) Hs.Rakam[47] = 0;
+            Metin = Excel();
+            Assert.Matches(@"Genel Yönetim Giderleri \(-\) +2500000\n", Metin);
+            Assert.DoesNotContain("NaN", Metin);
+        }
+    }
+
+    [Fact]
     public void ŞablonYoksaRaporYerineUyarıÇıkar()
     {
         Ortam.Hazirla();
