@@ -318,5 +318,6 @@ class Ana {
                     new FrmIndir("Endeks Dosyası",false).ShowDialog();
         }
         catch (Exception) { }
+        finally { wClient.Dispose(); }
     }
 }

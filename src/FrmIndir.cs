@@ -64,6 +64,7 @@ public class FrmIndir : Form
         }
         catch
         {
+            Close();
         }
     }
 
@@ -80,7 +81,7 @@ public class FrmIndir : Form
 
     private void Yükleme_Bitti(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
     {
-        if (BağimsizProgram)
+        if (BağimsizProgram && e.Error == null && !e.Cancelled)
         {
             string İndirilen = Harici_Program.KökÖğren() + Uygulama + "\\Indirilen\\" + Uygulama + ".exe";
             Zip.ZipiAç(YerelDosya, İndirilen, "");

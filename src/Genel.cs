@@ -235,14 +235,14 @@ static class Genel
     /// <summary>Sunucunun gördüğü ip adresi; sunucuya ulaşılamazsa "".</summary>
     public static string UzakIpÖğren()
     {
-        try { return ByteMetneÇevir(new WebClient().DownloadData(Dradeto_Adres.UzakIp)); }
+        try { using (WebClient W = new WebClient()) return ByteMetneÇevir(W.DownloadData(Dradeto_Adres.UzakIp)); }
         catch { return ""; }
     }
 
-    /// <summary>Bu exe'nin çalışan kopyalarını (bu süreç dahil) kapatır.</summary>
+    /// <summary>Bu exe'nin çalışan kopyalarını (bu süreç dahil, o en son) kapatır.</summary>
     public static void ÇalişiyorsaKapat(string Exe)
     {
-        foreach (Process Süreç in Process.GetProcesses())
+        foreach (Process Süreç in Process.GetProcesses().OrderBy(S => S.Id == Process.GetCurrentProcess().Id))
             try { if (string.Equals(TamYol(SüreçExe(Süreç)), TamYol(Exe), StringComparison.OrdinalIgnoreCase)) Süreç.Kill(); }
             catch { }
     }

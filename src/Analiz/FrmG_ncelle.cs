@@ -51,12 +51,13 @@ public class FrmGüncelle : Form {
 		// Önce indirip sonra depolayalım
 		WebClient Wc_ =new WebClient ();
 		try {
+			BtnIndirveKur.Enabled =false;
 			Süreç.Visible =true;
 			Wc_.DownloadProgressChanged +=new DownloadProgressChangedEventHandler (Yükleme_Süreci);
 			Wc_.DownloadFileCompleted +=new System.ComponentModel.AsyncCompletedEventHandler (Yükleme_Bitti);
 			Wc_.DownloadFileAsync (new Uri (UzakDosya), YerelDosya);
 			}
-		catch { ;}
+		catch { İndirilemedi (); }
 		}
 	private void Yükleme_Süreci(object sender, DownloadProgressChangedEventArgs e) {
 		Süreç.Maximum =(int.Parse (e.TotalBytesToReceive.ToString ()));
@@ -75,6 +76,7 @@ public class FrmGüncelle : Form {
 		Process.Start (Dradeto_Adres.Url);
 		}
 	private void Yükleme_Bitti(object sender, System.ComponentModel.AsyncCompletedEventArgs e) {
+		if (e.Error !=null || e.Cancelled) { İndirilemedi (); return; }
 		string ExeDosya =PrgA.ÇalişmaKlasörü +"Indirilen\\" +Application.ProductName +".exe";
 		Zip.ZipiAç (YerelDosya, ExeDosya, "");
 		Process.Start (ExeDosya);
@@ -91,6 +93,11 @@ public class FrmGüncelle : Form {
 			if (BtDizi !=null) Rtf_1.Rtf =Genel.ByteMetneÇevir (BtDizi);
 			}
 		catch { ;}
+		}
+	void İndirilemedi() {
+		Süreç.Visible =false;
+		BtnIndirveKur.Enabled =true;
+		Genel.Uyar ("Yeni versiyon indirilemedi!\n\nİnternet bağlantınızı kontrol edip yeniden deneyiniz ya da web adresinden indirip manuel güncelleyiniz.", "Hata");
 		}
 	#endregion
 	#region %%%%%%%%%  Özelden Metodlar  %%%%%%%%%%

@@ -40,8 +40,13 @@ public class StartTests
             string Kisayol = File.ReadAllText(Path.Combine(Kök, "home", "Desktop", "Mali Analiz.lnk"));
             Assert.Contains("TargetPath=" + Path.Combine(Kök, "cfg"), Kisayol);
             if (Kurma.AdminYetkisiVar())
+            {
                 Assert.Contains(Directory.GetFiles(Path.Combine(Kök, "reg"), "values.xml", SearchOption.AllDirectories),
                     D => File.ReadAllText(D).Contains("Analiz.exe uninstall"));
+                // App Paths anahtarı exe'nin adını taşır: "Analiz" komutu onunla bulunur
+                Assert.Contains(Directory.GetDirectories(Path.Combine(Kök, "reg"), "*", SearchOption.AllDirectories),
+                    K => K.ToLowerInvariant().EndsWith(Path.Combine("app paths", "analiz.exe")));
+            }
         }
         finally
         {
@@ -49,6 +54,36 @@ public class StartTests
             Genel.ÇalişiyorsaKapat(Kopya);
             Directory.Delete(Kök, true);
         }
+    }
+
+    [Fact]
+    public void ÇalişanKopyalarKapatilirkenSonraBaşlayanKopyaDaKapanir()
+    {
+        // Aynı exe'nin (Mono'nun C# kabuğu, geçici bir klasörde) iki kopyası: önce başlayan, Genel.ÇalişiyorsaKapat ile
+        // kendi exe'sinin kopyalarını kapatır; kendini de kapatmadan önce sonra başlayanı kapatmalı.
+        string Kök = Path.Combine(Path.GetTempPath(), "kapat_" + Guid.NewGuid().ToString("N"));
+        string Exe = Path.Combine(Kök, "csharp.exe");
+        Directory.CreateDirectory(Kök);
+        File.Copy(Path.Combine(Path.GetDirectoryName(typeof(object).Assembly.Location), "csharp.exe"), Exe);
+        Process Kapatan = Kabuk(Exe, "System.Threading.Thread.Sleep(3000); System.Reflection.Assembly.LoadFrom(\"" + typeof(Genel).Assembly.Location
+            + "\").GetType(\"Genel\").GetMethod(\"ÇalişiyorsaKapat\").Invoke(null, new object[] { \"" + Exe + "\" });");
+        Process Diğer = Kabuk(Exe, "System.Threading.Thread.Sleep(60000);");
+        try
+        {
+            Assert.True(Kapatan.WaitForExit(30000), "kapatan kopya kapanmadı");
+            Assert.True(Diğer.WaitForExit(2000), "sonra başlayan kopya kapanmadı");
+        }
+        finally
+        {
+            if (!Diğer.HasExited) Diğer.Kill();
+            if (!Kapatan.HasExited) Kapatan.Kill();
+            Directory.Delete(Kök, true);
+        }
+    }
+
+    static Process Kabuk(string Exe, string Kod)
+    {
+        return Process.Start(new ProcessStartInfo("mono", "\"" + Exe + "\" -e \"" + Kod.Replace("\"", "\\\"") + "\"") { UseShellExecute = false });
     }
 
     static bool KopyaÇalişiyor(string Kök)

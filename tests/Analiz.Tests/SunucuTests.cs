@@ -11,7 +11,7 @@ using Xunit;
 
 /// <summary>
 /// Satıcının sunucusundan gelenler, programın kendi koduyla, sunucunun yerine geçen stubs/server/sunucu.py'ye karşı
-/// (tests/run başlatır, ANALIZ_SUNUCU gösterir): sektör rakamları, Yi-ÜFE endeksi, güncelleme denetimi, ulaşılamayan sunucu.
+/// (tests/run başlatır, ANALIZ_SUNUCU gösterir): sektör rakamları, Yi-ÜFE endeksi, güncelleme denetimi, indirilemeyen paket, ulaşılamayan sunucu.
 /// Beklenen değerler örnek verilerin tablolarından: stubs/veri/sektor.txt ve stubs/veri/yiufe.txt.
 /// </summary>
 public class SunucuTests
@@ -101,6 +101,50 @@ public class SunucuTests
     public void GüncellemeDenetimiPaketBuExeIkenGüncellemeBulmaz()
     {
         Assert.False(GüncellemeDenetimi(File.ReadAllBytes(Application.ExecutablePath)));
+    }
+
+    [Fact]
+    public void GüncellemePaketiIndirilemezseKurulmazVeUyarilir()
+    {
+        // Sunucuda Analiz/Analiz.zip yok (404): "İndir ve Kur" paketi indiremez
+        FrmGüncelle F = new FrmGüncelle();
+        F.Show();
+        try
+        {
+            var Mesajlar = Ortam.Kapatarak(() =>
+            {
+                Ortam.İşleyici(F, "BtnIndirveKur_Click");
+                for (int i = 0; i < 100 && Ortam.Al<Ex_Süreç>(F, "Süreç").Visible; i++) Genel.Bekle(100);
+            }, typeof(ThreadExceptionDialog));
+
+            Assert.Contains(Mesajlar, M => M.StartsWith("Yeni versiyon indirilemedi!"));
+            Assert.False(Ortam.Al<bool>(F, "Güncellendi"));
+        }
+        finally
+        {
+            // güncellemeden kapanan FrmGüncelle programı kapatır (Environment.Exit)
+            typeof(FrmGüncelle).GetField("Güncellendi", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, true);
+            F.Dispose();
+        }
+    }
+
+    [Fact]
+    public void ProgramIndirilemezseKuruluProgramYerindeKalir()
+    {
+        // Sunucuda Dradeto_Tools/Yavru/Thp.zip yok (404): indirme formu kapanır, kurulu Thp.exe yerinde kalır
+        string Kurulu = Harici_Program.KökÖğren() + @"Thp\Thp.exe";
+        Genel.KlasörOluştur(Path.GetDirectoryName(Kurulu));
+        File.WriteAllText(Kurulu, "kurulu");
+        bool Kendisi = true;
+        using (FrmIndir F = new FrmIndir("Thp"))
+        using (Timer Süre = new Timer { Interval = 10000 })
+        {
+            Süre.Tick += (s, e) => { Kendisi = false; F.Close(); };
+            Süre.Start();
+            Ortam.Kapatarak(() => F.ShowDialog(), typeof(ThreadExceptionDialog));
+        }
+        Assert.True(Kendisi, "indirme formu kendisi kapanmadı");
+        Assert.Equal("kurulu", File.ReadAllText(Kurulu));
     }
 
     /// <summary>

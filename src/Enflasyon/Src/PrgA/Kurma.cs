@@ -118,7 +118,7 @@ class Kurma
         else
             Ayar = @"SOFTWARE\Microsoft\Windows\CurrentVersion\";
 
-        string AnaAyar = Ayar + @"App Paths\" + TaniticiBilgi;
+        string AnaAyar = Ayar + @"App Paths\" + Path.GetFileName(Hedef);
 
         KayitDefteriVeriYaz(Registry.LocalMachine, AnaAyar, "", Hedef);
         KayitDefteriVeriYaz(Registry.LocalMachine, AnaAyar, "Path", Path.GetDirectoryName(Hedef));
@@ -134,7 +134,7 @@ class Kurma
 
     static void BelgeTürüKaydet(string Uzanti, string TaniticiBilgi, string Simgesi, string Programi)
     {
-        RegistryKey RK = Registry.ClassesRoot.OpenSubKey(Uzanti);
+        RegistryKey RK = Registry.ClassesRoot.OpenSubKey(Uzanti, true);
         if (RK == null)
             RK = Registry.ClassesRoot.CreateSubKey(Uzanti);
         RK.SetValue("", TaniticiBilgi);

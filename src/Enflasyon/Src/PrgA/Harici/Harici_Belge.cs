@@ -65,7 +65,7 @@ class Harici_Belge
                 R.DownloadFileCompleted += new AsyncCompletedEventHandler(Yükleme_Bitti);
                 R.DownloadFileAsync(new Uri(DisDosya), YerelDosya);
             }
-            catch { }
+            catch { Genel.Uyar(Belge + " isimli dosya indirilemedi!\n\nİnternet bağlantınızın en azından bir seferlik sorunsuz olması gerekir.", "Hata"); }
         }
         else
             System.Diagnostics.Process.Start(YerelDosya);
@@ -73,9 +73,12 @@ class Harici_Belge
 
     static private void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)
     {
-        if (Genel.DosyaVar(YerelDosya))
+        if (e.Error == null && !e.Cancelled && Genel.DosyaVar(YerelDosya))
             System.Diagnostics.Process.Start(YerelDosya);
         else
+        {
+            Genel.DosyaSil(YerelDosya);    // yarım kalan dosya bir sonraki istekte güncel sayılmasın
             Genel.Uyar(Belge + " isimli dosya indirilemedi!\n\nİnternet bağlantınızın en azından bir seferlik sorunsuz olması gerekir.", "Hata");
+        }
     }
 }
