@@ -125,6 +125,7 @@ namespace Analiz
 
             Proje.KaydetSorusuAktif = true;
             Lbl_Kaydet.Enabled = true;
+            EkranBilgileriResetle();
         }
 
         private void Lbl_Kaydet_Click(object sender, EventArgs e)
@@ -298,6 +299,7 @@ namespace Analiz
                     AktifPasifKontrolu(0, true);
                     Lbl_Kaydet.Enabled = true;
                     Proje.KaydetSorusuAktif = true;
+                    EkranBilgileriResetle();
                 }
                 else
                     Genel.Uyar("Verinin yılı (" + Yil.ToString() + ") desteklenen aralıkta değil!", "Hata");
@@ -386,6 +388,7 @@ namespace Analiz
                         VeriGöster();
                         Lbl_Kaydet.Enabled = true;
                         Proje.KaydetSorusuAktif = true;
+                        EkranBilgileriResetle();
                     }
                     else if (Uc_Beyan.MesajVer)
                         Genel.Uyar("Verinin yılı (" + Yil.ToString() + ") desteklenen aralıkta değil!", "Hata");
@@ -732,6 +735,7 @@ namespace Analiz
             AktifPasifKontrolu(0, true);
             Lbl_Kaydet.Enabled = true;
             Proje.KaydetSorusuAktif = true;
+            EkranBilgileriResetle();
         }
 
         private void PanelAyarla(Panel P)

@@ -122,6 +122,19 @@ public class AnalizTests
     }
 
     [Fact]
+    public void YatayAnalizdeSıfıraDüşenKalemYüzdeYüzAzalışOlarakYorumlanır()
+    {
+        using (FrmVeri F = Ekran())
+        {
+            Ana.BlHs[0].Rakam[47] = Ana.BlHs[2].Rakam[47] = 0;     // 2025'te kasa ve bankalar boş (2024'te 450.000)
+            Ana.BlHs[400].Rakam[47] -= 320000;                      // sermaye de o kadar az: bilanço tutar
+            Assert.Empty(Menü(F, "MnYatay"));
+            Assert.Contains("<u>Hazır Değerler Azalmıştır</u>", Yatay_Analiz.BilançoKalemleri());
+            Assert.Contains("<font size=3>Azalış: -450.000,00 TL (%-100,00)</font>", Yatay_Analiz.BilançoKalemleri());
+        }
+    }
+
+    [Fact]
     public void DikeyAnalizSektörleKarşılaştırılırGörünümleriExceleVeYazıcıyaÇıkar()
     {
         using (FrmVeri F = Ekran("Gıda", 3))
@@ -232,6 +245,35 @@ public class AnalizTests
             Assert.Equal(6320000, Ortam.Al<Mt_Bilanço>(F, "Bl_1").RakamÖğren("AKTİF", 2));
             Assert.Empty(Menü(F, "MnDikey"));
             Assert.Equal(6320000, Ortam.Al<Mt_Bilanço>(F, "Bl_2").RakamÖğren("AKTİF", 1));
+        }
+    }
+
+    [Fact]
+    public void GelirTablosuDeğişinceVeMizandanAktarılıncaRasyolarYenidenHesaplanır()
+    {
+        using (FrmVeri F = Ekran("Gıda", 3))
+        {
+            Assert.Empty(Menü(F, "MnRasyo"));
+            Ortam.Al<ToolStripMenuItem>(F, "MnVeriler").PerformClick();
+            // Veri ekranındaki gelir tablosunda 2025'in yurt içi satışları bir milyon artar (kutuya yazılınca olduğu gibi)
+            Mt_GelirTablosu Gt = Ortam.Al<Mt_GelirTablosu>(F, "Gt");
+            double[,] R = new double[Ana.GtHs.Length, 1];
+            for (int i = 0; i < R.Length; i++) R[i, 0] = Ana.GtHs[i].Rakam[47] + (i == 0 ? 1000000 : 0);
+            Gt.RakamlariAktar(Ana.GtHs.Select(H => H.Hs).ToArray(), R);
+            typeof(Mt_GelirTablosu).GetMethod("Değişti_Tetikle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Gt, null);
+            Assert.Equal(9000000, Ana.GtHs[0].Rakam[47]);
+            Assert.Empty(Menü(F, "MnRasyo"));
+            // Brüt kâr oranı 1 - 5.600.000 / 8.800.000
+            Assert.Equal("%36,36", Ortam.Al<DataGridView>(F, "Grid_R1")[1, 0].Value);
+
+            // Mizandan 2025'e aktarılan rakamlar: satışlar 10.000.000, satışların maliyeti yine 5.600.000
+            Ortam.Al<ToolStripMenuItem>(F, "MnVeriler").PerformClick();
+            double[] Mizan = Ana.BlHs.Select(H => H.Rakam[47]).Concat(Ana.GtHs.Select(H => H.Rakam[47])).ToArray();
+            Mizan[500] = 10000000;
+            Assert.Empty(Ortam.Kapatarak(() => typeof(FrmVeri).GetMethod("Uc_Mizan_RakamGirildi", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { Mizan })));
+            Assert.Empty(Menü(F, "MnRasyo"));
+            // 1 - 5.600.000 / 9.800.000
+            Assert.Equal("%42,86", Ortam.Al<DataGridView>(F, "Grid_R1")[1, 0].Value);
         }
     }
 

@@ -88,7 +88,7 @@ internal class Yatay_Analiz
         {
             double Anlık = Math.Round(((Cari / Önceki) - 1) * 100, 2);
             if (Önceki == 0) Anlık = 100;
-            else if (Cari == 0) Anlık = 0;
+            else if (Cari == 0) Anlık = -100;
             if ((Anlık > Enf_10 | -Anlık > 10) & (Fark >= Tutar | -Fark >= Tutar))
                 if (Fark != 0) return Anlık;
         }
