@@ -761,6 +761,8 @@ namespace Analiz
                 Pnl_Rasyolar.Visible = false;
             if (!P.Equals(Pnl_Trend))
                 Pnl_Trend.Visible = false;
+            if (!P.Equals(Pnl_Ussal))
+                Pnl_Ussal.Visible = false;
         }
         private void FrmVeri_Load(object sender, EventArgs e)
         {

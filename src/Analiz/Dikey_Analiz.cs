@@ -31,7 +31,7 @@ class Dikey_Analiz
             if (HsNo.Substring(0, 1) == "6") Payda = NetSatişlar; else Payda = AktifToplami;
             }
         double Pay = Ana.RakamÖğren(HsNo, Konum_Cari);
-        return Pay == 0 ? 0 : Math.Round((Pay / Payda) * 100, 2);
+        return Pay == 0 || Payda == 0 ? 0 : Math.Round((Pay / Payda) * 100, 2);
         }
     static double SektörOrani(string HsNo, string PaydaHs = "")
         {
@@ -389,7 +389,7 @@ class Dikey_Analiz
         double SektorOz = SektörOrani("5");
         double FirmaYab = FirmaOrani("3") + FirmaOrani("4");
         string Metin = Analiz_Ortak.WebSatir(2) + "Firma bilançosuna göre; kısa ve uzun vadeli yabancı kaynakların oranı %" + Genel.RakamYaz(FirmaYab, true, false) + " iken öz kaynakların oranı %" + Genel.RakamYaz(FirmaOz, true, false) + " şeklinde hesaplanmaktadır." + ReferansDeğeri(SektorOz);
-        if (FirmaOz < SektorOz * 1.1)
+        if (FirmaOz < SektorOz * 0.9)
             Metin += Analiz_Ortak.WebSatir(2) + "Öz kaynakların toplam pasif içindeki payının sektöre göre düşük olması işletmenin sermaye gücünün düşük olabileceğini göstermektedir.";
         return Metin;
         }

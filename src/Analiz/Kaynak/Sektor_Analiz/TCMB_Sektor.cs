@@ -140,7 +140,7 @@ class TCMB_Sektör
         for (int i = 0; i < Veri.GelirTablosu.Length; i++)
         {
             int Kod = Veri.GelirTablosu[i].Kodu;
-            for (int j = 0; j < YilSayi; j++) GtHs[Kod - 600].Rakam[j] = Math.Round(Veri.GelirTablosu[i].Rakam[j]);
+            for (int j = 0; j < YilSayi; j++) GtHs[Kod - 600].Rakam[j] = Math.Round(Veri.GelirTablosu[i].Rakam[j], 2);
         }
     }
 
@@ -291,7 +291,7 @@ class TCMB_Sektör
             }
 
             double Tutar = RakamAl(HsNo);
-            if (Tutar == 0)
+            if (Tutar == 0 || PaydaRakam == 0)
                 return 0;
             else
                 return Math.Round((Tutar / PaydaRakam) * 100, 2);
