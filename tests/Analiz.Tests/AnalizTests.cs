@@ -216,6 +216,19 @@ public class AnalizTests
     }
 
     [Fact]
+    public void SektörVerisiİndirilemezseDikeyAnalizUyarırVeAçılır()
+    {
+        using (FrmVeri F = Ekran("Gıda", 3))
+        {
+            string Adres = Dradeto_Adres.MB_Data;
+            Dradeto_Adres.MB_Data = "http://127.0.0.1:" + Ortam.BoşPort() + "/MB_Data.Zip";    // sunucuya ulaşılamıyor
+            try { Assert.Contains("TCMB Sektör bilançoları sağlıklı indirilememiş!\nİnternet bağlantınızı kontrol edin ve tekrar deneyin.", Menü(F, "MnDikey")); }
+            finally { Dradeto_Adres.MB_Data = Adres; }
+            Assert.True(Ortam.Al<Panel>(F, "Pnl_Dikey").Visible);
+        }
+    }
+
+    [Fact]
     public void BilançoToplamlarıTutmazsaAnalizEkranıUyarır()
     {
         using (FrmVeri F = Ekran())

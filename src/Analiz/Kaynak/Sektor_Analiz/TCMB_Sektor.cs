@@ -115,6 +115,7 @@ class TCMB_Sektör
 
     private static void Yükleme_Bitti(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
     {
+        if (e.Error != null) Genel.DosyaSil(YerelDosya);    // İndirilemeyen dosyanın boş kalanı okunmaz, VeriOku uyarır
         VeriOku();
         Süreç.Parent.Visible = false;
     }
