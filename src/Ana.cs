@@ -133,6 +133,7 @@ class Ana {
                     if (Ver == "1.02" || Ver == "1.01")
                     {
                         System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        formatter.Binder = new TypeOnlyBinder(typeof(_Bilgi), typeof(TCMB_Sektör._Indeks));    // dosyadan yalnız proje bilgisi okunur
                         if (Ver == "1.02")
                         {
                             Bilgi = (_Bilgi)formatter.Deserialize(fOku);

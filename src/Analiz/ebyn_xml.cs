@@ -138,7 +138,7 @@ internal class ebyn_xml
 
     private static _Kişi KişiBilgileri(XmlNode NKişi)
     {
-        _Kişi Kişi = new _Kişi();
+        _Kişi Kişi = new _Kişi { VKN = "" };    // vergi ya da kimlik numarası yoksa boş kalır
         if (NKişi != null)
         {
             string Ad = "", Soyad = "";

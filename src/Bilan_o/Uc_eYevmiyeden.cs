@@ -83,7 +83,8 @@ public partial class Uc_eYevmiyeden : UserControl
 
             Lst_Yev_1.EndUpdate();
 
-            if (Kayit[0].Tarih.Month == 1) Lst_Yev_1.SelectedIndex = 0;
+            if (Kayit.Length == 0) BtnYevmiye.Enabled = false;     // defterde kayıt yok: aktarılacak bir şey de yok
+            else if (Kayit[0].Tarih.Month == 1) Lst_Yev_1.SelectedIndex = 0;
             else Lst_Yev_1.SelectedIndex = Lst_Yev_1.Items.Count - 1;
 
             Lst_Yev_2.Items.AddRange(Lst_Yev_1.Items);

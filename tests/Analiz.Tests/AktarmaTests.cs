@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Analiz;
 using Xunit;
@@ -175,6 +177,30 @@ public class AktarmaTests
     }
 
     [Fact]
+    public void PdfMetniBilançoylaBitseDeTekRakamliSatirdaDaOkunur()
+    {
+        FrmVeri F = VeriEkrani();
+        string Metin = PdfMetni("2222222222");
+        Clipboard.SetText(Metin.Substring(0, Metin.IndexOf("AKTİF TOPLAMI")).Replace("3. Bankalar 0,00 800,00", "3. Bankalar 800,00"));
+        Assert.StartsWith("Bilanço toplamları eşit değil!", Assert.Single(Beyandan(F, null, Pdf: true)));     // pasif yok
+        Assert.Equal(new double[] { 400, 800, 300 }, new[] { Rakam("100", 2023), Rakam("102", 2023), Rakam("100", 2022) });
+        F.Hide();
+    }
+
+    [Fact]
+    public void PdfMetnindeTelefonVeEPostaSatırSonuTaşımaz_DönemYiliOkunamazsaUyarilir()
+    {
+        FrmVeri F = VeriEkrani();
+        Clipboard.SetText(PdfMetni("2222222222").Replace("0 (216) 5551234", "(0216) 555 12 34"));
+        ebyn_ortak._Kişi Kişi = ebyn_bilanco.BeyanBilgileriniOku().Temel.Mükellef;
+        Assert.Equal(new[] { "(0216)", "555 12 34", "muhasebe@pdf.example" }, new[] { Kişi.TSN, Kişi.Tel, Kişi.ePosta });
+
+        Clipboard.SetText(PdfMetni("2222222222").Replace("\r\n", "\n").Replace("Yılı 2023", "Yılı"));
+        Assert.StartsWith("Bu beyanname standart formatta olmadığından", Assert.Single(Beyandan(F, null, Pdf: true)));
+        F.Hide();
+    }
+
+    [Fact]
     public void DesteklenmeyenBeyannameUyarilir()
     {
         string Dosya = Beyanname("kdv.xml", "KDV1_23", 2023, "1111111111", "1003:0:999.00");
@@ -241,6 +267,62 @@ public class AktarmaTests
         Assert.Equal(new[] { "Verinin yılı (2013) desteklenen aralıkta değil!" }, Defterden(F, Dosya));
         Assert.False(Proje.KaydetSorusuAktif);
         F.Hide();
+    }
+
+    [Fact]
+    public void KayitsizDefterYüklenirAmaAktarilmaz_DövizTutariVeKuruNoktayla()
+    {
+        FrmVeri F = VeriEkrani();
+        Assert.Empty(Defterden(F, Yevmiye("1234567890-202402-Y-000001.xml", "1234567890")));
+        Uc_eYevmiyeden U = Ortam.Al<Uc_eYevmiyeden>(F, "Uc_Defter");
+        Assert.True(Ortam.Al<Button>(U, "BtneYevmiye").Enabled);
+        Assert.False(Ortam.Al<Button>(U, "BtnYevmiye").Enabled);
+        Assert.False(Ortam.Al<Control>(U, "Süreç").Visible);
+        Assert.False(Proje.KaydetSorusuAktif);
+
+        string Dosya = Yevmiye("1234567890-202403-Y-000001.xml", "1234567890", "2024-03-01|1|102:3250.00:D;300:3250.00:C");
+        File.WriteAllText(Dosya, File.ReadAllText(Dosya).Replace("xmlns:gl-bus", "xmlns:gl-muc=\"http://www.xbrl.org/int/gl/muc/2006-10-25\" xmlns:gl-bus")
+            .Replace("<gl-cor:debitCreditCode>D", "<gl-muc:amountOriginalAmount>100.50" +
+            "</gl-muc:amountOriginalAmount><gl-muc:amountOriginalExchangeRate>32.3383</gl-muc:amountOriginalExchangeRate><gl-cor:debitCreditCode>D"));
+        Defterden(F, Dosya, Aktar: false);
+        e_Defter.YDetayDöviz Döviz = e_Defter.Senelik.Yevmiyeler[0].Detay[0].Döviz;
+        Assert.Equal(new[] { 100.5, 32.3383 }, new[] { Döviz.Tutar, Döviz.Kur });
+        F.Hide();
+    }
+
+    [Serializable]
+    public class BaşkaTür
+    {
+        public static bool Oluştu;
+        [OnDeserialized] void Oluşunca(StreamingContext Bağlam) { Oluştu = true; }
+    }
+
+    [Fact]
+    public void BaşkaTürTutanProjeVeEnflasyonDosyasiOkunmaz()
+    {
+        Ortam.Hazirla();
+        Directory.CreateDirectory(Klasör);
+        foreach (string Ad in new[] { "baska.Mtz", "baska.enz" })
+        {
+            string Dosya = Path.Combine(Klasör, Ad), İç = Path.ChangeExtension(Dosya, Ad.EndsWith(".Mtz") ? ".Mtb" : ".Enf");
+            using (FileStream Akış = File.Create(İç))
+            {
+                new BinaryWriter(Akış).Write(Ad.EndsWith(".Mtz") ? "1.02" : "1.06");
+                new BinaryFormatter().Serialize(Akış, new BaşkaTür());
+            }
+            Zip.Zipla(Dosya, İç);
+            BaşkaTür.Oluştu = false;
+            MaliTablo._MtHs[] BlHs = null, GtHs = null;
+            string[] BlNot = null, GtNot = null;
+            Enf_Düz._BlHs[] EnfHs = null;
+            DateTime[,] BlTarih = null;
+            Assert.Throws<SerializationException>(() =>
+            {
+                if (Ad.EndsWith(".Mtz")) Ana.MaliTabloVerileriniOku(Dosya, ref BlHs, ref GtHs, ref BlNot, ref GtNot);
+                else Enf_Düz.EnflasyonBilançolariniOku(Dosya, ref EnfHs, ref BlTarih);
+            });
+            Assert.False(BaşkaTür.Oluştu);
+        }
     }
 
     [Fact]

@@ -75,7 +75,8 @@ public class GenelTests
         File.WriteAllText(Dosya, "<?xml version=\"1.0\" encoding=\"ISO-8859-9\"?><beyanname kodVer=\"KURUMLAR_23\"><genel>" +
             "<idari><donem><yil>2023</yil></donem></idari>" +
             "<mukellef><vergiNo>1234567890</vergiNo><soyadi>IŞIK İNŞAAT TİCARET</soyadi><adi>ANONİM ŞİRKETİ</adi></mukellef>" +
-            "<hsv><tcKimlikNo>12345678901</tcKimlikNo><adi>ışıl İPEK</adi><soyadi>yiğit</soyadi></hsv></genel>" +
+            "<hsv><tcKimlikNo>12345678901</tcKimlikNo><adi>ışıl İPEK</adi><soyadi>yiğit</soyadi></hsv>" +
+            "<duzenleyen><soyadi>DENEME MALİ MÜŞAVİRLİK</soyadi></duzenleyen></genel>" +
             "<tdhpAktif><tdhpAktifSatiri><kod>1003</kod><cd>1234567.89</cd><od>yok</od></tdhpAktifSatiri></tdhpAktif></beyanname>",
             Encoding.GetEncoding("iso-8859-9"));
         ebyn_xml._Beyanname B = ebyn_xml.BeyanBilgileriniOku(Dosya);
@@ -84,6 +85,7 @@ public class GenelTests
         Assert.Equal(0, B.BlRakam[0, 1]);               // "yok"
         Assert.Equal("Işık İnşaat Ticaret Anonim Şirketi", B.Mükellef.Unvan);    // kurum: ilk harfler büyük
         Assert.Equal("Işıl İpek YİĞİT", B.Gönderen.Unvan);                       // kişi (TC kimlik no): soyadı büyük
+        Assert.Equal("Deneme Mali Müşavirlik", B.Düzenleyen.Unvan.Trim());        // vergi numarası yazılmamış
 
         File.Delete(Dosya);
         Assert.False(ebyn_xml.BeyanBilgileriniOku(Dosya).Geçerli);
@@ -165,6 +167,21 @@ public class GenelTests
         Assert.False(Directory.Exists(İndirilen));
         Proje.KaydetmeSorusu();                         // klasör yokken de sessiz
         File.Delete(ZipDosya);
+    }
+
+    [Fact]
+    public void ZipKendiKlasörüneAçılır_HedefBaşkaKlasördeyseOradakiDosyaSilinmez()
+    {
+        string ZipKlasörü = Path.Combine(AppData, "GenelTests_zip"), Başka = Path.Combine(AppData, "GenelTests_baska");
+        Directory.CreateDirectory(ZipKlasörü);
+        Directory.CreateDirectory(Başka);
+        string ZipDosya = Path.Combine(ZipKlasörü, "veri.zip"), Hedef = Path.Combine(Başka, "veri.txt");
+        File.WriteAllText(Hedef, "yeni");
+        Zip.Zipla(ZipDosya, Hedef);
+        File.WriteAllText(Path.Combine(ZipKlasörü, "veri.txt"), "eski");      // önceki açılıştan kalan
+        Zip.ZipiAç(ZipDosya, Hedef);
+        Assert.Equal("yeni", File.ReadAllText(Path.Combine(ZipKlasörü, "veri.txt")));
+        Assert.True(File.Exists(Hedef));
     }
 
     [Fact]

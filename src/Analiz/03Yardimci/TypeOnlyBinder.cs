@@ -7,6 +7,10 @@ public class TypeOnlyBinder : SerializationBinder
     private static SerializationBinder defaultBinder = new BinaryFormatter().Binder;
     private static object locker = new object();
     private static TypeOnlyBinder _default = null;
+    private Type[] İzinliTürler;
+
+    /// <summary>Türler verilirse dosyadan yalnız onlar okunur; başka bir tür okunmadan reddedilir.</summary>
+    public TypeOnlyBinder(params Type[] İzinli) { İzinliTürler = İzinli; }
 
     public static TypeOnlyBinder Default
     {
@@ -22,6 +26,8 @@ public class TypeOnlyBinder : SerializationBinder
 
     public override Type BindToType(string assemblyName, string typeName)
     {
+        if (İzinliTürler.Length > 0)
+            return Array.Find(İzinliTürler, Tür => Tür.FullName == typeName) ?? throw new SerializationException(typeName + " türü bu dosyada okunamaz.");
         if (assemblyName.Equals("NA"))
             return Type.GetType(typeName);
         else

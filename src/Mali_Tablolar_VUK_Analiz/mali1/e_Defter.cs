@@ -340,6 +340,7 @@ public class e_Defter
 
     public static bool ProjeyiKaydet(string Dosya)
     {
+        bool Yazildi = true;
         using (FileStream fileStream = new FileStream(Dosya, FileMode.Create, FileAccess.Write))
         {
             using (BinaryWriter binaryWriter = new BinaryWriter(fileStream))
@@ -380,10 +381,12 @@ public class e_Defter
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    Yazildi = false;
                 }
                 binaryWriter.Close();
             }
         }
+        if (!Yazildi) { Genel.DosyaSil(Dosya); return false; }     // yarım kalan dosya eski projenin yerine konmaz
         Zip.Zipla(Dosya + ".Yp_", Dosya);
         Genel.DosyaSil(Dosya);
         return Genel.DosyaVar(Dosya + ".Yp_");
@@ -391,6 +394,7 @@ public class e_Defter
 
     public static bool ProjeyiOku(string Dosya)
     {
+        bool Okundu = false;
         string DZipDosyasi = Dosya + ".Yp_";
         if (Genel.DosyaVar(DZipDosyasi))
             Zip.ZipiAç(DZipDosyasi, Dosya, "");
@@ -422,8 +426,7 @@ public class e_Defter
                         Senelik.Katipler = (string[])formatter.Deserialize(fileStream);
 
                         int ParaBirimSayi = binaryReader.ReadInt32();
-                        if (ParaBirimSayi > -1)
-                            Senelik.Paralar = (string[])formatter.Deserialize(fileStream);
+                        Senelik.Paralar = ParaBirimSayi > -1 ? (string[])formatter.Deserialize(fileStream) : null;
                         Senelik.DefterBilgi = (DefterBilgi_[])formatter.Deserialize(fileStream);
                         Senelik.IşletmeBilgi = (IsletmeBilgi[])formatter.Deserialize(fileStream);
                         int num = binaryReader.ReadInt32();
@@ -433,21 +436,22 @@ public class e_Defter
                             Ilerleme = i * 100 / Senelik.Yevmiyeler.Length;
                             Senelik.Yevmiyeler[i] = (YevKaydi)formatter.Deserialize(fileStream);
                         }
+                        Okundu = true;
                     }
                 }
             }
             Genel.DosyaSil(Dosya);
         }
-        return true;
+        return Okundu;
     }
 
     public static void EDefter_Oku(string Dosya)
     {
         if (Genel.DosyaVar(Dosya))
         {
-            StreamReader streamReader = new StreamReader(Dosya);
-            string Satir = streamReader.ReadToEnd();
-            streamReader.Close();
+            string Satir;
+            using (StreamReader streamReader = new StreamReader(Dosya))
+                Satir = streamReader.ReadToEnd();
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
             xmlDocument.LoadXml(Satir);
@@ -608,13 +612,13 @@ public class e_Defter
                                         value3.Döviz.KurTarihi = Convert.ToDateTime(Dege3);
                                         continue;
                                     case "gl-muc:amountOriginalAmount":
-                                        value3.Döviz.Tutar = Dege3.RakamDeğeri();
+                                        value3.Döviz.Tutar = Dege3.Replace(".", ",").RakamDeğeri();
                                         continue;
                                     case "gl-muc:amountOriginalCurrency":
                                         value3.Döviz.ParaBirimi = ParaBirimNoÖğren(Dege3);
                                         continue;
                                     case "gl-muc:amountOriginalExchangeRate":
-                                        value3.Döviz.Kur = Dege3.RakamDeğeri();
+                                        value3.Döviz.Kur = Dege3.Replace(".", ",").RakamDeğeri();
                                         continue;
                                     case "gl-muc:amountOriginalExchangeRateSource":
                                         value3.Döviz.Kaynak = Dege3;
@@ -664,7 +668,7 @@ public class e_Defter
                                                     case "gl-bus: measurableCodeDescription":
                                                         break;
                                                     case "gl-bus:measurableQuantity":
-                                                        value3.Ölçüm.Miktar = Dege6.RakamDeğeri();
+                                                        value3.Ölçüm.Miktar = Dege6.Replace(".", ",").RakamDeğeri();
                                                         break;
                                                     case "gl-bus:measurableQualifier":
                                                         value3.Ölçüm.Niteleyici = MiktarNiteliyiciÖğren(Dege6);
@@ -673,7 +677,7 @@ public class e_Defter
                                                         value3.Ölçüm.Birim = MiktarBirimiÖğren(Dege6);
                                                         break;
                                                     case "gl-bus:measurableCostPerUnit":
-                                                        value3.Ölçüm.BirimFiyat = Dege6.RakamDeğeri();
+                                                        value3.Ölçüm.BirimFiyat = Dege6.Replace(".", ",").RakamDeğeri();
                                                         break;
                                                 }
                                             }
@@ -1594,8 +1598,8 @@ public class e_Defter
             {
                 Gelen = Gelen.Substring(num + 1);
                 num = Gelen.IndexOf("<");
-                if (num > 1)
-                    return Gelen.Trim().Substring(0, num);
+                if (num > 0)
+                    return Gelen.Substring(0, num).Trim();
             }
         }
         return "";

@@ -19,7 +19,7 @@ class ebyn_bilanco
         ebyn_bilanco.Bey.Temel = ebyn_ortak.BeyanBilgileriniOku();
         if (!ebyn_bilanco.Bey.Temel.Geçerli)
             return new ebyn_bilanco._Beyanname();
-        ebyn_bilanco.Yil = Genel.SayiDeğeri(ebyn_bilanco.Bey.Temel.Dönem.Substring(0, 4));
+        ebyn_bilanco.Yil = Genel.SayiDeğeri(ebyn_bilanco.Bey.Temel.Dönem.Substring(0, System.Math.Min(4, ebyn_bilanco.Bey.Temel.Dönem.Length)));
         if (!Cari && ebyn_bilanco.Bey.Temel.Tür.IndexOf("Geçici") > -1)
             Genel.Uyar("Geçici vergi beyannamesinde önceki dönem beyanı bulunmaz!\n\nCari dönem beyanı okunacaktır.", "Dikkat");
         ebyn_bilanco.CariDönem = ebyn_bilanco.Bey.Temel.Tür.IndexOf("Geçici") == -1 ? Cari : true;
@@ -28,7 +28,7 @@ class ebyn_bilanco
         int num1 = Metin.IndexOf("BILANÇO");
         if (num1 > -1)
             ebyn_bilanco.BilançoyuOku(Metin.Substring(num1));
-        int num2 = Metin.IndexOf("GELIR TABLOSU", num1 + 120);
+        int num2 = Metin.IndexOf("GELIR TABLOSU", System.Math.Min(num1 + 120, Metin.Length));
         if (num2 > -1)
         {
             ebyn_bilanco.GelirTablosuOku(Metin.Substring(num2));
@@ -366,7 +366,7 @@ class ebyn_bilanco
         int num = Gelen.IndexOf(Önce);
         if (num > -1)
         {
-            Gelen = Gelen.Substring(num + Önce.Length + 1);
+            Gelen = Gelen.Substring(System.Math.Min(num + Önce.Length + 1, Gelen.Length));
             Gelen = Gelen.Replace("\r", "");
             string str;
             if (Ikinci)
@@ -376,7 +376,7 @@ class ebyn_bilanco
                 str = Gelen.Substring(Gelen.IndexOf(" ") + 1);
             }
             else
-                str = Gelen.Substring(0, Gelen.IndexOf(" "));
+                str = Gelen;    // önceki dönem: ilk rakam, aşağıda ilk boşlukta kesilir
             int num1 = str.IndexOf(" ");
             if (num1 > -1)
                 str = str.Substring(0, num1);

@@ -108,18 +108,18 @@ internal class ebyn_ortak
         else
             k.Mükellef.VKN = Genel.VergiNoFormatli(k.Mükellef.VKN);
 
-        k.Mükellef.Tel = Satırlar[x + 3];
+        k.Mükellef.Tel = Satırlar[x + 3].Replace("\r", "");
         if (k.Mükellef.Tel.Length > 15)
         {
             y = k.Mükellef.Tel.IndexOf(" ");
             if (y > 1)
             {
-                k.Mükellef.TSN = k.Mükellef.Tel.Substring(0, y - 1);
+                k.Mükellef.TSN = k.Mükellef.Tel.Substring(0, y);
                 k.Mükellef.Tel = k.Mükellef.Tel.Substring(y + 1);
             }
         }
 
-        k.Mükellef.ePosta = Satırlar[x + 4];
+        k.Mükellef.ePosta = Satırlar[x + 4].Replace("\r", "");
         if (k.Mükellef.ePosta.Length < 2 || k.Mükellef.ePosta.IndexOf("@", 2) == -1)
             k.Mükellef.ePosta = "";
 
@@ -133,7 +133,7 @@ internal class ebyn_ortak
         if (num <= -1)
             return "";
 
-        Gelen = Gelen.Substring(num + Önce.Length + 1);
+        Gelen = Gelen.Substring(Math.Min(num + Önce.Length + 1, Gelen.Length));
         if (!Ikinci)
             return Gelen;
         return Gelen.Substring(Gelen.IndexOf(" ") + 1);

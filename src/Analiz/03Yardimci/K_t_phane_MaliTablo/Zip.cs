@@ -41,13 +41,13 @@ class Zip
 
     /// <summary>
     /// Zip dosyayı kendi klasörüne Hedef adıyla açar; Kaynak verilmemişse Hedef adındaki girdi aranır.
-    /// Hedef varsa önce silinir...
+    /// Orada Hedef adında bir dosya varsa önce silinir...
     /// </summary>
     public static void ZipiAç(string ZipDosya, string Hedef, string Kaynak = "")
     {
         if (DosyaVar(ZipDosya))
         {
-            DosyaSil(Hedef);
+            DosyaSil(Path.Combine(Path.GetDirectoryName(ZipDosya), Path.GetFileName(Hedef)));
 
             if (string.IsNullOrEmpty(Kaynak)) Kaynak = Hedef;
             string Dizin = Path.GetDirectoryName(ZipDosya);

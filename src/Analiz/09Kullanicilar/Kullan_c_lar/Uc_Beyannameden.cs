@@ -158,7 +158,9 @@ namespace Analiz
         }
         private void KlasörOku(string Klasör)
         {   //  dizin ağacındaki xml uzantılı tüm dosyaları okuyacak...
-            string[] Dizinler = Directory.GetDirectories(Klasör);
+            string[] Dizinler;
+            try { Dizinler = Directory.GetDirectories(Klasör); }
+            catch (UnauthorizedAccessException) { return; }     // okuma izni olmayan klasör geçilir
             foreach (string dizin in Dizinler)
                 KlasörOku(dizin);
             string[] DosyaListesi = Directory.GetFiles(Klasör);

@@ -265,8 +265,8 @@ public class Enf_Düz
 					if (Bilgi == "1.06" | Bilgi == "1.05" | Bilgi == "1.04" | Bilgi == "1.03" | Bilgi == "1.02" | Bilgi == "1.01" | Bilgi == "1.00")
 					{
 						System.Runtime.Serialization.IFormatter Form = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-						if (Bilgi == "1.06") { Form.Binder = TypeOnlyBinder.Default; }
-						else { if (Application.ProductName != "Enflasyon") { Genel.Uyar("Enflasyon düzeltmesi dosyası versiyonu çok eski!\nDosyayı \"Enflasyon Düzeltmesi\" uygulamasıyla açıp-tekrar kaydediniz ve sonra bu işlemi deneyiniz.", "Hata"); return; } }
+						Form.Binder = new TypeOnlyBinder(typeof(Ana._Bilgi), typeof(TCMB_Sektör._Indeks), typeof(_Stok), typeof(_Atik), typeof(_Genel), typeof(_Giriş), typeof(_Rofm), typeof(_Tenzil), typeof(_Amort));
+						if (Bilgi != "1.06") { if (Application.ProductName != "Enflasyon") { Genel.Uyar("Enflasyon düzeltmesi dosyası versiyonu çok eski!\nDosyayı \"Enflasyon Düzeltmesi\" uygulamasıyla açıp-tekrar kaydediniz ve sonra bu işlemi deneyiniz.", "Hata"); Oku.Close(); Genel.DosyaSil(DosyaAdi); return; } }
 
 						if (Bilgi == "1.06" | Bilgi == "1.05" | Bilgi == "1.04" | Bilgi == "1.03") { Ana.Bilgi = (Ana._Bilgi)Form.Deserialize(fs); }
 
@@ -274,8 +274,8 @@ public class Enf_Düz
 						double[,] EndeksCarpan = new double[Kolon, 60];
 						for (int K = 0; K < Kolon; K++)
 						{
-							BlTarih[K, 0] = Convert.ToDateTime(Oku.ReadString());
-							BlTarih[K, 1] = Convert.ToDateTime(Oku.ReadString());
+							BlTarih[K, 0] = DateTime.ParseExact(Oku.ReadString(), "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
+							BlTarih[K, 1] = DateTime.ParseExact(Oku.ReadString(), "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 							for (int A = 0; A < 60; A++) { EndeksCarpan[K, A] = TaşimaKatsayisi(BlTarih[K, 0], BlTarih[K, 0].AddMonths(-A)); }
 						}
 
