@@ -414,7 +414,7 @@ public class e_Defter
                     if (Surum == "1.01")
                     {
                         IFormatter formatter = new BinaryFormatter();
-                        formatter.Binder = (SerializationBinder)TypeOnlyBinder.Default;
+                        formatter.Binder = new TypeOnlyBinder(typeof(e_Defter).GetNestedTypes().Concat(new[] { typeof(Ana._Bilgi), typeof(TCMB_Sektör._Indeks) }).ToArray());    // dosyadan yalnız defterin kendi türleri okunur
                         Ana.Bilgi = (Ana._Bilgi)formatter.Deserialize(fileStream);
                         Senelik.MükellefBilgi = (MükellefBilgi[])formatter.Deserialize(fileStream);
                         Senelik.OrgBilgi = (OrgBilgi_[])formatter.Deserialize(fileStream);
