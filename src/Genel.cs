@@ -242,7 +242,8 @@ static class Genel
     /// <summary>Bu exe'nin çalışan kopyalarını (bu süreç dahil, o en son) kapatır.</summary>
     public static void ÇalişiyorsaKapat(string Exe)
     {
-        foreach (Process Süreç in Process.GetProcesses().OrderBy(S => S.Id == Process.GetCurrentProcess().Id))
+        int Bu = Process.GetCurrentProcess().Id;
+        foreach (Process Süreç in Process.GetProcesses().OrderBy(S => S.Id == Bu))
             try { if (string.Equals(TamYol(SüreçExe(Süreç)), TamYol(Exe), StringComparison.OrdinalIgnoreCase)) Süreç.Kill(); }
             catch { }
     }

@@ -47,10 +47,10 @@ class Zip
     {
         if (DosyaVar(ZipDosya))
         {
-            DosyaSil(Path.Combine(Path.GetDirectoryName(ZipDosya), Path.GetFileName(Hedef)));
+            string Dizin = Path.GetDirectoryName(ZipDosya);
+            DosyaSil(Path.Combine(Dizin, Path.GetFileName(Hedef)));
 
             if (string.IsNullOrEmpty(Kaynak)) Kaynak = Hedef;
-            string Dizin = Path.GetDirectoryName(ZipDosya);
             using (ZipArchive archive = ZipFile.OpenRead(ZipDosya))
             {
                 if (archive.Entries.Count == 1)
