@@ -125,6 +125,7 @@ public class SunucuTests
             // güncellemeden kapanan FrmGüncelle programı kapatır (Environment.Exit)
             typeof(FrmGüncelle).GetField("Güncellendi", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F, true);
             F.Dispose();
+            Directory.Delete(PrgA.ÇalişmaKlasörü + "Indirilen", true);     // indirilemeyen paketin boş kalanı
         }
     }
 
