@@ -1,5 +1,5 @@
 // Stand-in (yerine geçen) for IWshRuntimeLibrary (Windows Script Host Object Model, Windows' own COM library), which no
-// registry serves. Only what Kurma (src/Enflasyon/Src/PrgA/Kurma.cs) uses: WshShell.CreateShortcut and IWshShortcut's
+// registry serves. Only what Kurma (src/Kurma.cs) uses: WshShell.CreateShortcut and IWshShortcut's
 // Description, WorkingDirectory, TargetPath and Save. Save writes the shortcut's target, folder and description as text
 // lines to the shortcut's file.
 using System.IO;

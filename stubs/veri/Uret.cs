@@ -10,7 +10,7 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 
-// TCMB_Sektör'ün (src/Analiz/Kaynak/Sektor_Analiz/TCMB_Sektor.cs) yazılan türleri: TypeOnlyBinder yalnızca ada göre bağlar.
+// TCMB_Sektör'ün (src/TCMB_Sektör.cs) yazılan türleri: TypeOnlyBinder yalnızca ada göre bağlar.
 class TCMB_Sektör
 {
     [Serializable]
@@ -32,7 +32,7 @@ class TCMB_Sektör
     }
 }
 
-// src/Analiz/03Yardimci/TypeOnlyBinder.cs gibi yazar: derleme adı "NA", tür adı tam adı.
+// src/TypeOnlyBinder.cs gibi yazar: derleme adı "NA", tür adı tam adı.
 class TypeOnlyBinder : SerializationBinder
 {
     public override Type BindToType(string assemblyName, string typeName)
