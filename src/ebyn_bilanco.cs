@@ -1,3 +1,5 @@
+using System;
+
 class ebyn_bilanco
 {
     public struct _Beyanname
@@ -13,39 +15,39 @@ class ebyn_bilanco
     private static int Yil = 0;
     private static bool HesapBulundu;
 
-    public static ebyn_bilanco._Beyanname BeyanBilgileriniOku(bool Cari = true)
+    public static _Beyanname BeyanBilgileriniOku(bool Cari = true)
     {
-        ebyn_bilanco.Bey = new ebyn_bilanco._Beyanname();
-        ebyn_bilanco.Bey.Temel = ebyn_ortak.BeyanBilgileriniOku();
-        if (!ebyn_bilanco.Bey.Temel.Geçerli)
-            return new ebyn_bilanco._Beyanname();
-        ebyn_bilanco.Yil = Genel.SayiDeğeri(ebyn_bilanco.Bey.Temel.Dönem.Substring(0, System.Math.Min(4, ebyn_bilanco.Bey.Temel.Dönem.Length)));
-        if (!Cari && ebyn_bilanco.Bey.Temel.Tür.IndexOf("Geçici") > -1)
+        Bey = new _Beyanname();
+        Bey.Temel = ebyn_ortak.BeyanBilgileriniOku();
+        if (!Bey.Temel.Geçerli)
+            return new _Beyanname();
+        Yil = Genel.SayiDeğeri(Bey.Temel.Dönem.Substring(0, Math.Min(4, Bey.Temel.Dönem.Length)));
+        if (!Cari && Bey.Temel.Tür.IndexOf("Geçici") > -1)
             Genel.Uyar("Geçici vergi beyannamesinde önceki dönem beyanı bulunmaz!\n\nCari dönem beyanı okunacaktır.", "Dikkat");
-        ebyn_bilanco.CariDönem = ebyn_bilanco.Bey.Temel.Tür.IndexOf("Geçici") == -1 ? Cari : true;
+        CariDönem = Bey.Temel.Tür.IndexOf("Geçici") == -1 ? Cari : true;
         string Metin = System.Windows.Forms.Clipboard.GetText();
         Metin = Metin.Replace("İ", "I").Replace("Ğ", "G").Replace("Ş", "S").Replace("ğ", "g").Replace("ş", "s");
-        int num1 = Metin.IndexOf("BILANÇO");
-        if (num1 > -1)
-            ebyn_bilanco.BilançoyuOku(Metin.Substring(num1));
-        int num2 = Metin.IndexOf("GELIR TABLOSU", System.Math.Min(num1 + 120, Metin.Length));
-        if (num2 > -1)
+        int BilançoKonum = Metin.IndexOf("BILANÇO");
+        if (BilançoKonum > -1)
+            BilançoyuOku(Metin.Substring(BilançoKonum));
+        int GtKonum = Metin.IndexOf("GELIR TABLOSU", Math.Min(BilançoKonum + 120, Metin.Length));
+        if (GtKonum > -1)
         {
-            ebyn_bilanco.GelirTablosuOku(Metin.Substring(num2));
+            GelirTablosuOku(Metin.Substring(GtKonum));
         }
         else
         {
             if (Metin.IndexOf("BILANÇO") != -1)
-                return ebyn_bilanco.Bey;
+                return Bey;
             Genel.Uyar("Bu beyannamede bilanço veya gelir tablosu yok!", "Dikkat");
-            ebyn_bilanco.Bey.Temel.Geçerli = false;
+            Bey.Temel.Geçerli = false;
         }
-        return ebyn_bilanco.Bey;
+        return Bey;
     }
 
     private static void BilançoAnaGrupOku(int AnaGrup, string Bilanço)
     {
-        string[] strArray1 = new string[8]
+        string[] GrupBaşliklari = new string[8]
         {
       "",
       "I. Dönen Varlıklar",
@@ -56,27 +58,27 @@ class ebyn_bilanco
       "PASIF TOPLAMI",
       ""
         };
-        int num1 = Bilanço.IndexOf(strArray1[AnaGrup]);
-        if (num1 > -1)
+        int Baş = Bilanço.IndexOf(GrupBaşliklari[AnaGrup]);
+        if (Baş > -1)
         {
-            int num2 = Bilanço.IndexOf(strArray1[AnaGrup + 1]);
-            if (num2 == -1)
-                num2 = Bilanço.IndexOf(strArray1[AnaGrup + 2]);
-            if (num2 > num1)
+            int Son = Bilanço.IndexOf(GrupBaşliklari[AnaGrup + 1]);
+            if (Son == -1)
+                Son = Bilanço.IndexOf(GrupBaşliklari[AnaGrup + 2]);
+            if (Son > Baş)
             {
-                Bilanço = Bilanço.Substring(num1, num2 - num1);
-                string[] strArray3 = Bilanço.Split('\n');
-                string[] strArray4 = MaliTablo.BilançoHesapAdlari(false, false);
-                int num3 = AnaGrup * 100;
-                for (int index1 = 0; index1 < strArray4.Length; ++index1)
+                Bilanço = Bilanço.Substring(Baş, Son - Baş);
+                string[] Satirlar = Bilanço.Split('\n');
+                string[] HesapAdlari = MaliTablo.BilançoHesapAdlari(false, false);
+                int IlkHesap = AnaGrup * 100;
+                for (int i = 0; i < HesapAdlari.Length; ++i)
                 {
-                    int num4 = strArray4[index1].IndexOf(" ");
-                    if (num4 == 3)
+                    int Boşluk = HesapAdlari[i].IndexOf(" ");
+                    if (Boşluk == 3)
                     {
-                        int hesapNo = Genel.SayiDeğeri(strArray4[index1].Substring(0, 3));
-                        if (hesapNo >= num3 && hesapNo < num3 + 100)
+                        int hesapNo = Genel.SayiDeğeri(HesapAdlari[i].Substring(0, 3));
+                        if (hesapNo >= IlkHesap && hesapNo < IlkHesap + 100)
                         {
-                            string Ad = strArray4[index1].Substring(num4 + 1);
+                            string Ad = HesapAdlari[i].Substring(Boşluk + 1);
                             string Metin = Ad.Replace("â", "a").Replace("ğ", "g").Replace("İ", "I").Replace("ş", "s").Replace("Ş", "S");
                             string Ad1 = Metin.Replace("Kdv", "KDV");
                             switch (hesapNo)
@@ -120,7 +122,7 @@ class ebyn_bilanco
                                     Ad1 = "6. Baglı Ortaklıklar";
                                     break;
                                 case 247:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "7. Baglı Ortaklıklar Sermaye";
                                         break;
@@ -133,7 +135,7 @@ class ebyn_bilanco
                                     Ad1 = "8. Birikmis Amortismanlar (-)";
                                     break;
                                 case 267:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "6. Diger Maddi Olmayan Duran";
                                         break;
@@ -147,14 +149,14 @@ class ebyn_bilanco
                                     break;
                                 case 350:
                                     Ad1 = "1. Yıllara Yaygın Insaat ve Onarım Hakedis Bedelleri";
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "1. Yıllara Yaygın Insaat ve Onarım";
                                         break;
                                     }
                                     break;
                                 case 112:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "Kamu Kesimi Tahvil, Senet ve";
                                         break;
@@ -188,7 +190,7 @@ class ebyn_bilanco
                                     Ad1 = "3. Ertelenmis Finansal Kiralama Borçlanma";
                                     break;
                                 case 303:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "4. Uzun Vadeli Kredilerin Anapara";
                                         break;
@@ -196,7 +198,7 @@ class ebyn_bilanco
                                     Ad1 = "4. Uzun Vadeli Kredilerin Anapara Taksitleri ve";
                                     break;
                                 case 361:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "2. Ödenecek Sosyal Güvenlik";
                                         break;
@@ -206,14 +208,14 @@ class ebyn_bilanco
                                     Ad1 = "Vadesi Geçmis Ertelenmis veya Taksitlendirilmis Vergi ve Diger";
                                     break;
                                 case 370:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "1. Dönem Karı Vergi ve Diger Yasal";
                                         break;
                                     }
                                     break;
                                 case 371:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "2. Dönem Karının Pesin Ödenen";
                                         break;
@@ -239,7 +241,7 @@ class ebyn_bilanco
                                     Ad1 = "1. Sermaye";
                                     break;
                                 case 502:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "3. Sermaye Düzeltmesi Olumlu";
                                         break;
@@ -247,7 +249,7 @@ class ebyn_bilanco
                                     Ad1 = "3. Sermaye Düzeltmesi Olumlu Farkları";
                                     break;
                                 case 503:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "4. Sermaye Düzeltmesi Olumsuz";
                                         break;
@@ -255,7 +257,7 @@ class ebyn_bilanco
                                     Ad1 = "4. Sermaye Düzeltmesi Olumsuz Farkları";
                                     break;
                                 case 522:
-                                    if (ebyn_bilanco.Yil == 2023)
+                                    if (Yil == 2023)
                                     {
                                         Ad1 = "3. Maddi Duran Varlık Yeniden";
                                         break;
@@ -274,8 +276,7 @@ class ebyn_bilanco
                                     Ad1 = "1. Dönem Net Karı";
                                     break;
                             }
-                            double num5 = ebyn_bilanco.RakamÖğren(strArray3, Ad1, hesapNo);
-                            ebyn_bilanco.Bey.BlRakam[hesapNo - 100] = num5;
+                            Bey.BlRakam[hesapNo - 100] = RakamÖğren(Satirlar, Ad1, hesapNo);
                         }
                     }
                 }
@@ -285,77 +286,76 @@ class ebyn_bilanco
 
     private static void BilançoyuOku(string Bilanço)
     {
-        ebyn_bilanco.Bey.BlRakam = new double[500];
+        Bey.BlRakam = new double[500];
         for (int AnaGrup = 1; AnaGrup < 6; ++AnaGrup)
-            ebyn_bilanco.BilançoAnaGrupOku(AnaGrup, Bilanço);
+            BilançoAnaGrupOku(AnaGrup, Bilanço);
     }
 
     private static void GelirTablosuOku(string GTablo)
     {
-        ebyn_bilanco.Bey.GtRakam = new double[100];
-        string[] strArray = MaliTablo.GtHesapAdlari();
+        Bey.GtRakam = new double[100];
+        string[] HesapAdlari = MaliTablo.GtHesapAdlari();
 
 
-        for (int index = 0; index < strArray.Length; ++index)
+        for (int i = 0; i < HesapAdlari.Length; ++i)
         {
-            int num1 = strArray[index].IndexOf(" ");
-            if (num1 == 3)
+            int Boşluk = HesapAdlari[i].IndexOf(" ");
+            if (Boşluk == 3)
             {
-                int hesapNo = Genel.SayiDeğeri(strArray[index].Substring(0, 3));
-                string Ad = strArray[index].Substring(num1 + 1);
+                int hesapNo = Genel.SayiDeğeri(HesapAdlari[i].Substring(0, 3));
+                string Ad = HesapAdlari[i].Substring(Boşluk + 1);
                 string Metin = Ad.Replace("â", "a").Replace("ğ", "g").Replace("İ", "I").Replace("ş", "s");
-                double num2 = ebyn_bilanco.RakamÖğren(GTablo.Split('\n'), Metin, hesapNo);
-                ebyn_bilanco.Bey.GtRakam[hesapNo - 600] = num2;
+                Bey.GtRakam[hesapNo - 600] = RakamÖğren(GTablo.Split('\n'), Metin, hesapNo);
             }
         }
     }
 
     private static double RakamÖğren(string[] Metin, string Ad, int HesapNo = 0)
     {
-        ebyn_bilanco.HesapBulundu = false;
-        for (int index = 0; index < Metin.Length; ++index)
+        HesapBulundu = false;
+        for (int i = 0; i < Metin.Length; ++i)
         {
-            if (Metin[index].IndexOf(Ad) > -1)
+            if (Metin[i].IndexOf(Ad) > -1)
             {
-                ebyn_bilanco.HesapBulundu = true;
-                return Genel.RakamDeğeri(ebyn_bilanco.BilgiAl(Metin[index], Ad, ebyn_bilanco.CariDönem));
+                HesapBulundu = true;
+                return Genel.RakamDeğeri(BilgiAl(Metin[i], Ad, CariDönem));
             }
         }
         switch (HesapNo)
         {
             case 103:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 111:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 129:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 151:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 133:
             case 233:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 170:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 246:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 294:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 302:
             case 402:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 368:
-                double num1 = ebyn_bilanco.RakamÖğren(Metin, "");
-                if (num1 == 0.0 && !ebyn_bilanco.HesapBulundu)
-                    num1 = ebyn_bilanco.RakamÖğren(Metin, "");
-                return num1;
+                double Rakam = RakamÖğren(Metin, "");
+                if (Rakam == 0.0 && !HesapBulundu)
+                    Rakam = RakamÖğren(Metin, "");
+                return Rakam;
             case 370:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 371:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 438:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             case 691:
-                return ebyn_bilanco.RakamÖğren(Metin, "");
+                return RakamÖğren(Metin, "");
             default:
                 return 0.0;
         }
@@ -363,24 +363,24 @@ class ebyn_bilanco
 
     private static string BilgiAl(string Gelen, string Önce, bool Ikinci = false)
     {
-        int num = Gelen.IndexOf(Önce);
-        if (num > -1)
+        int Konum = Gelen.IndexOf(Önce);
+        if (Konum > -1)
         {
-            Gelen = Gelen.Substring(System.Math.Min(num + Önce.Length + 1, Gelen.Length));
+            Gelen = Gelen.Substring(Math.Min(Konum + Önce.Length + 1, Gelen.Length));
             Gelen = Gelen.Replace("\r", "");
-            string str;
+            string Rakam;
             if (Ikinci)
             {
-                if (ebyn_bilanco.EDHali)
+                if (EDHali)
                     Gelen = Gelen.Substring(Gelen.IndexOf(" ") + 1);
-                str = Gelen.Substring(Gelen.IndexOf(" ") + 1);
+                Rakam = Gelen.Substring(Gelen.IndexOf(" ") + 1);
             }
             else
-                str = Gelen;    // önceki dönem: ilk rakam, aşağıda ilk boşlukta kesilir
-            int num1 = str.IndexOf(" ");
-            if (num1 > -1)
-                str = str.Substring(0, num1);
-            return str;
+                Rakam = Gelen;    // önceki dönem: ilk rakam, aşağıda ilk boşlukta kesilir
+            int Boşluk = Rakam.IndexOf(" ");
+            if (Boşluk > -1)
+                Rakam = Rakam.Substring(0, Boşluk);
+            return Rakam;
         }
         return "";
     }
