@@ -9,7 +9,7 @@ internal class ebyn_ortak
         public string Tür;
         public string Dönem;
         public string VD;
-        public ebyn_ortak._Kişi Mükellef;
+        public _Kişi Mükellef;
         public bool Geçerli;
         public bool VeriVar;
     }
@@ -26,10 +26,10 @@ internal class ebyn_ortak
     private static void Uyari()
     {
         Genel.Uyar("Hafızada desteklenen beyanname bilgileri yok!\n\n İşlem adımları şöyle olmalıdır:\n1) \"Pdf\" formatındaki beyanname görüntülenecek,\n2) Tümü seçilecek (Ctrl + A),\n3) Kopyalanacak (Sağ Tık + Kopyala),\n4) Düğmeye (Aktar) o zaman basılacak.", "Dikkat");
-        ebyn_ortak.Bey.VeriVar = false;
+        Bey.VeriVar = false;
     }
 
-    public static ebyn_ortak._Beyanname BeyanBilgileriniOku()
+    public static _Beyanname BeyanBilgileriniOku()
     {
         var Clip = System.Windows.Forms.Clipboard.GetText();
 
@@ -129,11 +129,11 @@ internal class ebyn_ortak
 
     private static string BilgiAl(string Gelen, string Önce, bool Ikinci = false)
     {
-        int num = Gelen.IndexOf(Önce);
-        if (num <= -1)
+        int Konum = Gelen.IndexOf(Önce);
+        if (Konum <= -1)
             return "";
 
-        Gelen = Gelen.Substring(Math.Min(num + Önce.Length + 1, Gelen.Length));
+        Gelen = Gelen.Substring(Math.Min(Konum + Önce.Length + 1, Gelen.Length));
         if (!Ikinci)
             return Gelen;
         return Gelen.Substring(Gelen.IndexOf(" ") + 1);
