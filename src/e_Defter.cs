@@ -343,11 +343,11 @@ public class e_Defter
         bool Yazildi = true;
         using (FileStream fileStream = new FileStream(Dosya, FileMode.Create, FileAccess.Write))
         {
-            using (BinaryWriter binaryWriter = new BinaryWriter(fileStream))
+            using (BinaryWriter Yaz = new BinaryWriter(fileStream))
             {
-                binaryWriter.Write("1.01");
+                Yaz.Write("1.01");
                 IFormatter formatter = new BinaryFormatter();
-                formatter.Binder = (SerializationBinder)TypeOnlyBinder.Default;
+                formatter.Binder = TypeOnlyBinder.Default;
                 formatter.Serialize(fileStream, Ana.Bilgi);
                 try
                 {
@@ -366,12 +366,12 @@ public class e_Defter
                         Sayi = -1;
                     else
                         Sayi = Senelik.Paralar.Length;
-                    binaryWriter.Write(Sayi);
+                    Yaz.Write(Sayi);
                     if (Senelik.Paralar != null)
                         formatter.Serialize(fileStream, Senelik.Paralar);
                     formatter.Serialize(fileStream, Senelik.DefterBilgi);
                     formatter.Serialize(fileStream, Senelik.IşletmeBilgi);
-                    binaryWriter.Write(Senelik.Yevmiyeler.Length);
+                    Yaz.Write(Senelik.Yevmiyeler.Length);
                     for (int i = 0; i < Senelik.Yevmiyeler.Length; i++)
                     {
                         formatter.Serialize(fileStream, Senelik.Yevmiyeler[i]);
@@ -383,7 +383,7 @@ public class e_Defter
                     MessageBox.Show(ex.Message);
                     Yazildi = false;
                 }
-                binaryWriter.Close();
+                Yaz.Close();
             }
         }
         if (!Yazildi) { Genel.DosyaSil(Dosya); return false; }     // yarım kalan dosya eski projenin yerine konmaz
@@ -408,9 +408,9 @@ public class e_Defter
         {
             using (FileStream fileStream = new FileStream(Dosya, FileMode.Open, FileAccess.Read))
             {
-                using (BinaryReader binaryReader = new BinaryReader(fileStream))
+                using (BinaryReader Oku = new BinaryReader(fileStream))
                 {
-                    string Surum = binaryReader.ReadString();
+                    string Surum = Oku.ReadString();
                     if (Surum == "1.01")
                     {
                         IFormatter formatter = new BinaryFormatter();
@@ -425,12 +425,11 @@ public class e_Defter
                         Senelik.Hesaplar = (Hesaplar_[])formatter.Deserialize(fileStream);
                         Senelik.Katipler = (string[])formatter.Deserialize(fileStream);
 
-                        int ParaBirimSayi = binaryReader.ReadInt32();
+                        int ParaBirimSayi = Oku.ReadInt32();
                         Senelik.Paralar = ParaBirimSayi > -1 ? (string[])formatter.Deserialize(fileStream) : null;
                         Senelik.DefterBilgi = (DefterBilgi_[])formatter.Deserialize(fileStream);
                         Senelik.IşletmeBilgi = (IsletmeBilgi[])formatter.Deserialize(fileStream);
-                        int num = binaryReader.ReadInt32();
-                        Senelik.Yevmiyeler = new YevKaydi[num];
+                        Senelik.Yevmiyeler = new YevKaydi[Oku.ReadInt32()];
                         for (int i = 0; i < Senelik.Yevmiyeler.Length; i++)
                         {
                             Ilerleme = i * 100 / Senelik.Yevmiyeler.Length;
@@ -449,13 +448,13 @@ public class e_Defter
     {
         if (Genel.DosyaVar(Dosya))
         {
-            string Satir;
+            string Metin;
             using (StreamReader streamReader = new StreamReader(Dosya))
-                Satir = streamReader.ReadToEnd();
+                Metin = streamReader.ReadToEnd();
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
-            xmlDocument.LoadXml(Satir);
-            DefterBilgi_ value = KapakBilgileriÖğren(xmlDocument.GetElementsByTagName("gl-cor:documentInfo").Item(0));
+            xmlDocument.LoadXml(Metin);
+            DefterBilgi_ Kapak = KapakBilgileriÖğren(xmlDocument.GetElementsByTagName("gl-cor:documentInfo").Item(0));
             IsletmeBilgi isletmeBilgi = IşletmeBilgisiÖğren(xmlDocument.GetElementsByTagName("gl-cor:entityInformation").Item(0));
             YevKaydi[] gelen = YevmiyeKayitlariÖğren(xmlDocument.GetElementsByTagName("gl-cor:entryHeader"));
             if (Senelik.DefterBilgi == null)
@@ -468,7 +467,7 @@ public class e_Defter
                 Array.Resize(ref Senelik.DefterBilgi, Senelik.DefterBilgi.Length + 1);
                 Array.Resize(ref Senelik.IşletmeBilgi, Senelik.IşletmeBilgi.Length + 1);
             }
-            Senelik.DefterBilgi[Senelik.DefterBilgi.Length - 1] = value;
+            Senelik.DefterBilgi[Senelik.DefterBilgi.Length - 1] = Kapak;
             Senelik.IşletmeBilgi[Senelik.IşletmeBilgi.Length - 1] = isletmeBilgi;
             if (Senelik.Yevmiyeler == null)
             {
@@ -476,11 +475,11 @@ public class e_Defter
             }
             else
             {
-                int num = gelen.Length;
-                int num2 = Senelik.Yevmiyeler.Length;
-                Array.Resize(ref Senelik.Yevmiyeler, num2 + num);
-                for (int i = 0; i < num; i++)
-                    Senelik.Yevmiyeler[num2 + i] = gelen[i];
+                int EklenenSayi = gelen.Length;
+                int EskiSayi = Senelik.Yevmiyeler.Length;
+                Array.Resize(ref Senelik.Yevmiyeler, EskiSayi + EklenenSayi);
+                for (int i = 0; i < EklenenSayi; i++)
+                    Senelik.Yevmiyeler[EskiSayi + i] = gelen[i];
             }
         }
     }
@@ -503,181 +502,179 @@ public class e_Defter
 
     private static YevKaydi[] YevmiyeKayitlariÖğren(XmlNodeList Gelen)
     {
-        YevKaydi[] array = new YevKaydi[Gelen.Count];
+        YevKaydi[] Kayitlar = new YevKaydi[Gelen.Count];
         for (int i = 0; i < Gelen.Count; i++)
         {
-            XmlNode xmlNode = Gelen[i];
-            YevKaydi value = default(YevKaydi);
-            Firma_ value2 = default(Firma_);
-            for (int j = 0; j < xmlNode.ChildNodes.Count; j++)
+            XmlNode KayitNode = Gelen[i];
+            YevKaydi Kayit = default(YevKaydi);
+            Firma_ Şube = default(Firma_);
+            for (int j = 0; j < KayitNode.ChildNodes.Count; j++)
             {
-                XmlNode xmlNode2 = xmlNode.ChildNodes[j];
-                string text = xmlNode2.Name.Trim();
-                string Dege = xmlNode2.InnerText.Trim();
-                switch (text)
+                XmlNode Alt = KayitNode.ChildNodes[j];
+                string Etiket = Alt.Name.Trim();
+                string Değer = Alt.InnerText.Trim();
+                switch (Etiket)
                 {
                     case "gl-cor:enteredBy":
-                        value.Katip = KatipNoÖğren(Dege);
+                        Kayit.Katip = KatipNoÖğren(Değer);
                         break;
                     case "gl-cor:enteredDate":
-                        value.Tarih = Convert.ToDateTime(Dege);
+                        Kayit.Tarih = Convert.ToDateTime(Değer);
                         break;
                     case "gl-cor:entryNumber":
-                        value.FişNo = Dege;
+                        Kayit.FişNo = Değer;
                         break;
                     case "gl-cor:entryComment":
-                        value.Açiklama = Dege;
+                        Kayit.Açiklama = Değer;
                         break;
                     case "gl-bus:batchID":
-                        value2.ŞubeNo = Dege;
+                        Şube.ŞubeNo = Değer;
                         break;
                     case "gl-bus:batchDescription":
-                        value2.ŞubeAdi = Dege;
+                        Şube.ŞubeAdi = Değer;
                         break;
                     case "gl-bus:totalDebit":
-                        value.Borç = Dege.Replace(".", ",").RakamDeğeri();
+                        Kayit.Borç = Değer.Replace(".", ",").RakamDeğeri();
                         break;
                     case "gl-bus:totalCredit":
-                        value.Alacak = Dege.Replace(".", ",").RakamDeğeri();
+                        Kayit.Alacak = Değer.Replace(".", ",").RakamDeğeri();
                         break;
                     case "gl-cor:entryNumberCounter":
-                        value.YevNo = Dege.SayiDeğeri();
+                        Kayit.YevNo = Değer.SayiDeğeri();
                         break;
                     case "gl-cor:entryDetail":
                         {
-                            YDetay value3 = default(YDetay);
-                            Belge_ value4 = default(Belge_);
-                            for (int k = 0; k < xmlNode2.ChildNodes.Count; k++)
+                            YDetay Detay = default(YDetay);
+                            Belge_ Belge = default(Belge_);
+                            for (int k = 0; k < Alt.ChildNodes.Count; k++)
                             {
-                                XmlNode xmlNode3 = xmlNode2.ChildNodes[k];
-                                string Dege2 = xmlNode3.Name.Trim();
-                                string Dege3 = xmlNode3.InnerText.Trim();
-                                switch (Dege2)
+                                XmlNode DetayNode = Alt.ChildNodes[k];
+                                string DetayEtiket = DetayNode.Name.Trim();
+                                string DetayDeğer = DetayNode.InnerText.Trim();
+                                switch (DetayEtiket)
                                 {
                                     case "gl-cor:lineNumber":
-                                        value3.SatirNo = Dege3.SayiDeğeri();
+                                        Detay.SatirNo = DetayDeğer.SayiDeğeri();
                                         continue;
                                     case "gl-cor:lineNumberCounter":
-                                        value3.YevNo = Dege3.SayiDeğeri();
+                                        Detay.YevNo = DetayDeğer.SayiDeğeri();
                                         continue;
                                     case "gl-cor:account":
                                         {
-                                            Hesaplar_ hesaplar_ = default(Hesaplar_);
-                                            Hesaplar_ gelen3 = default(Hesaplar_);
-                                            for (int l = 0; l < xmlNode3.ChildNodes.Count; l++)
+                                            Hesaplar_ Hesap = default(Hesaplar_);
+                                            Hesaplar_ AltHesap = default(Hesaplar_);
+                                            for (int l = 0; l < DetayNode.ChildNodes.Count; l++)
                                             {
-                                                XmlNode xmlNode4 = xmlNode3.ChildNodes[l];
-                                                string text2 = xmlNode4.Name.Trim();
-                                                string Dege4 = xmlNode4.InnerText.Trim();
-                                                string etiket = text2;
-                                                if (!(etiket == "gl-cor:accountMainID"))
+                                                XmlNode HesapNode = DetayNode.ChildNodes[l];
+                                                string HesapEtiket = HesapNode.Name.Trim();
+                                                string HesapDeğer = HesapNode.InnerText.Trim();
+                                                if (!(HesapEtiket == "gl-cor:accountMainID"))
                                                 {
-                                                    if (!(etiket == "gl-cor:accountMainDescription"))
+                                                    if (!(HesapEtiket == "gl-cor:accountMainDescription"))
                                                     {
-                                                        if (etiket == "gl-cor:accountSub")
+                                                        if (HesapEtiket == "gl-cor:accountSub")
                                                         {
-                                                            for (int m = 0; m < xmlNode4.ChildNodes.Count; m++)
+                                                            for (int m = 0; m < HesapNode.ChildNodes.Count; m++)
                                                             {
-                                                                XmlNode xmlNode5 = xmlNode4.ChildNodes[m];
-                                                                string text3 = xmlNode5.Name.Trim();
-                                                                string Dege5 = xmlNode5.InnerText.Trim();
-                                                                string etiket2 = text3;
-                                                                if (!(etiket2 == "gl-cor:accountSubDescription"))
+                                                                XmlNode AltHesapNode = HesapNode.ChildNodes[m];
+                                                                string AltHesapEtiket = AltHesapNode.Name.Trim();
+                                                                string AltHesapDeğer = AltHesapNode.InnerText.Trim();
+                                                                if (!(AltHesapEtiket == "gl-cor:accountSubDescription"))
                                                                 {
-                                                                    if (etiket2 == "gl-cor:accountSubID")
-                                                                        gelen3.HsNo = Dege5;
+                                                                    if (AltHesapEtiket == "gl-cor:accountSubID")
+                                                                        AltHesap.HsNo = AltHesapDeğer;
                                                                 }
                                                                 else
-                                                                    gelen3.HsAdi = Dege5;
+                                                                    AltHesap.HsAdi = AltHesapDeğer;
                                                             }
                                                         }
                                                     }
                                                     else
-                                                        hesaplar_.HsAdi = Dege4;
+                                                        Hesap.HsAdi = HesapDeğer;
                                                 }
                                                 else
-                                                    hesaplar_.HsNo = Dege4;
+                                                    Hesap.HsNo = HesapDeğer;
                                             }
-                                            value3.Hesap = HsNoÖğren(hesaplar_);
-                                            value3.AltHesap = HsNoÖğren(gelen3);
+                                            Detay.Hesap = HsNoÖğren(Hesap);
+                                            Detay.AltHesap = HsNoÖğren(AltHesap);
                                             break;
                                         }
                                     case "gl-cor:amount":
-                                        value3.Tutar = Dege3.Replace(".", ",").RakamDeğeri();
+                                        Detay.Tutar = DetayDeğer.Replace(".", ",").RakamDeğeri();
                                         continue;
                                     case "gl-muc:amountCurrency":
-                                        value3.ParaBirimi = ParaBirimNoÖğren(Dege3);
+                                        Detay.ParaBirimi = ParaBirimNoÖğren(DetayDeğer);
                                         continue;
                                     case "gl-muc:amountOriginalExchangeRateDate":
-                                        value3.Döviz.KurTarihi = Convert.ToDateTime(Dege3);
+                                        Detay.Döviz.KurTarihi = Convert.ToDateTime(DetayDeğer);
                                         continue;
                                     case "gl-muc:amountOriginalAmount":
-                                        value3.Döviz.Tutar = Dege3.Replace(".", ",").RakamDeğeri();
+                                        Detay.Döviz.Tutar = DetayDeğer.Replace(".", ",").RakamDeğeri();
                                         continue;
                                     case "gl-muc:amountOriginalCurrency":
-                                        value3.Döviz.ParaBirimi = ParaBirimNoÖğren(Dege3);
+                                        Detay.Döviz.ParaBirimi = ParaBirimNoÖğren(DetayDeğer);
                                         continue;
                                     case "gl-muc:amountOriginalExchangeRate":
-                                        value3.Döviz.Kur = Dege3.Replace(".", ",").RakamDeğeri();
+                                        Detay.Döviz.Kur = DetayDeğer.Replace(".", ",").RakamDeğeri();
                                         continue;
                                     case "gl-muc:amountOriginalExchangeRateSource":
-                                        value3.Döviz.Kaynak = Dege3;
+                                        Detay.Döviz.Kaynak = DetayDeğer;
                                         continue;
                                     case "gl-muc:amountOriginalExchangeRateComment":
-                                        value3.Döviz.Açiklama = Dege3;
+                                        Detay.Döviz.Açiklama = DetayDeğer;
                                         continue;
                                     case "gl-cor:debitCreditCode":
-                                        value3.Tip = Dege3;
+                                        Detay.Tip = DetayDeğer;
                                         continue;
                                     case "gl-cor:postingDate":
-                                        value3.YevTarih = Convert.ToDateTime(Dege3);
+                                        Detay.YevTarih = Convert.ToDateTime(DetayDeğer);
                                         continue;
                                     case "gl-cor:documentType":
-                                        value4.Tip = Dege3;
+                                        Belge.Tip = DetayDeğer;
                                         continue;
                                     case "gl-cor:documentTypeDescription":
-                                        value4.Açiklama = Dege3;
+                                        Belge.Açiklama = DetayDeğer;
                                         continue;
                                     case "gl-cor:documentNumber":
-                                        value3.Belge.No = Dege3;
+                                        Detay.Belge.No = DetayDeğer;
                                         continue;
                                     case "gl-cor:documentReference":
-                                        value3.Belge.Referans = Dege3;
+                                        Detay.Belge.Referans = DetayDeğer;
                                         continue;
                                     case "gl-cor:documentDate":
-                                        value3.Belge.Tarih = Convert.ToDateTime(Dege3);
+                                        Detay.Belge.Tarih = Convert.ToDateTime(DetayDeğer);
                                         continue;
                                     case "gl-bus:paymentMethod":
-                                        value3.ÖdemeYöntem = Dege3;
+                                        Detay.ÖdemeYöntem = DetayDeğer;
                                         continue;
                                     case "gl-cor:detailComment":
-                                        value3.Açiklama = Dege3;
+                                        Detay.Açiklama = DetayDeğer;
                                         continue;
                                     case "gl-bus:measurable":
                                         {
-                                            for (int n = 0; n < xmlNode3.ChildNodes.Count; n++)
+                                            for (int n = 0; n < DetayNode.ChildNodes.Count; n++)
                                             {
-                                                XmlNode xmlNode6 = xmlNode3.ChildNodes[n];
-                                                string text4 = xmlNode6.Name.Trim();
-                                                string Dege6 = xmlNode6.InnerText.Trim();
-                                                switch (text4)
+                                                XmlNode ÖlçümNode = DetayNode.ChildNodes[n];
+                                                string ÖlçümEtiket = ÖlçümNode.Name.Trim();
+                                                string ÖlçümDeğer = ÖlçümNode.InnerText.Trim();
+                                                switch (ÖlçümEtiket)
                                                 {
                                                     case "gl-bus:measurableCode":
-                                                        value3.Ölçüm.Kod = MiktarKoduÖğren(Dege6);
+                                                        Detay.Ölçüm.Kod = MiktarKoduÖğren(ÖlçümDeğer);
                                                         break;
                                                     case "gl-bus: measurableCodeDescription":
                                                         break;
                                                     case "gl-bus:measurableQuantity":
-                                                        value3.Ölçüm.Miktar = Dege6.Replace(".", ",").RakamDeğeri();
+                                                        Detay.Ölçüm.Miktar = ÖlçümDeğer.Replace(".", ",").RakamDeğeri();
                                                         break;
                                                     case "gl-bus:measurableQualifier":
-                                                        value3.Ölçüm.Niteleyici = MiktarNiteliyiciÖğren(Dege6);
+                                                        Detay.Ölçüm.Niteleyici = MiktarNiteliyiciÖğren(ÖlçümDeğer);
                                                         break;
                                                     case "gl-bus:measurableUnitOfMeasure":
-                                                        value3.Ölçüm.Birim = MiktarBirimiÖğren(Dege6);
+                                                        Detay.Ölçüm.Birim = MiktarBirimiÖğren(ÖlçümDeğer);
                                                         break;
                                                     case "gl-bus:measurableCostPerUnit":
-                                                        value3.Ölçüm.BirimFiyat = Dege6.Replace(".", ",").RakamDeğeri();
+                                                        Detay.Ölçüm.BirimFiyat = ÖlçümDeğer.Replace(".", ",").RakamDeğeri();
                                                         break;
                                                 }
                                             }
@@ -687,20 +684,20 @@ public class e_Defter
                                         continue;
                                 }
                             }
-                            value3.Belge.Tipi = BelgeTipiÖğren(value4);
-                            if (value.Detay == null)
-                                value.Detay = new YDetay[1];
+                            Detay.Belge.Tipi = BelgeTipiÖğren(Belge);
+                            if (Kayit.Detay == null)
+                                Kayit.Detay = new YDetay[1];
                             else
-                                Array.Resize(ref value.Detay, value.Detay.Length + 1);
-                            value.Detay[value.Detay.Length - 1] = value3;
+                                Array.Resize(ref Kayit.Detay, Kayit.Detay.Length + 1);
+                            Kayit.Detay[Kayit.Detay.Length - 1] = Detay;
                             break;
                         }
                 }
             }
-            value.Firma = FirmaNoÖğren(value2);
-            array[i] = value;
+            Kayit.Firma = FirmaNoÖğren(Şube);
+            Kayitlar[i] = Kayit;
         }
-        return array;
+        return Kayitlar;
     }
 
     private static ushort HsNoÖğren(Hesaplar_ Gelen)
@@ -906,60 +903,60 @@ public class e_Defter
 
     private static DefterBilgi_ KapakBilgileriÖğren(XmlNode Gelen)
     {
-        DefterBilgi_ value = default(DefterBilgi_);
+        DefterBilgi_ Bilgi = default(DefterBilgi_);
         for (int i = 0; i < Gelen.ChildNodes.Count; i++)
         {
-            XmlNode xmlNode = Gelen.ChildNodes[i];
-            string text = xmlNode.Name.Trim();
-            string Dege = xmlNode.InnerText.Trim();
-            switch (text)
+            XmlNode Node = Gelen.ChildNodes[i];
+            string Etiket = Node.Name.Trim();
+            string Değer = Node.InnerText.Trim();
+            switch (Etiket)
             {
                 case "gl-cor:entriesType":
-                    value.DefterTipi = DefterTipiÖğren(Dege);
+                    Bilgi.DefterTipi = DefterTipiÖğren(Değer);
                     break;
                 case "gl-cor:uniqueID":
-                    value.Id = Dege;
+                    Bilgi.Id = Değer;
                     break;
                 case "gl-cor:language":
-                    value.Dil = Dege;
+                    Bilgi.Dil = Değer;
                     break;
                 case "gl-cor:creationDate":
-                    value.OluşturmaTarihi = Convert.ToDateTime(Dege);
+                    Bilgi.OluşturmaTarihi = Convert.ToDateTime(Değer);
                     break;
                 case "gl-bus:creator":
-                    value.Oluşturan = Dege;
+                    Bilgi.Oluşturan = Değer;
                     break;
                 case "gl-cor:entriesComment":
-                    value.Açiklama = Dege;
+                    Bilgi.Açiklama = Değer;
                     break;
                 case "gl-cor:periodCoveredStart":
-                    value.BaşlamaTarihi = Convert.ToDateTime(Dege);
+                    Bilgi.BaşlamaTarihi = Convert.ToDateTime(Değer);
                     break;
                 case "gl-cor:periodCoveredEnd":
-                    value.BitişTarihi = Convert.ToDateTime(Dege);
+                    Bilgi.BitişTarihi = Convert.ToDateTime(Değer);
                     break;
                 case "gl-bus:sourceApplication":
                     {
-                        char[] separator = new char[2]
+                        char[] Ayraç = new char[2]
                         {
                             '#',
                             '#'
                         };
-                        string[] array = Dege.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-                        Yazilim_ value2 = value.Yazilim;
-                        value2.VergiNo = array[0];
-                        value2.Unvan = array[1];
-                        value2.Uygulama = array[2];
-                        value2.Versiyon = array[3];
-                        value.Yazilim = value2;
+                        string[] Parçalar = Değer.Split(Ayraç, StringSplitOptions.RemoveEmptyEntries);
+                        Yazilim_ Yazilim = Bilgi.Yazilim;
+                        Yazilim.VergiNo = Parçalar[0];
+                        Yazilim.Unvan = Parçalar[1];
+                        Yazilim.Uygulama = Parçalar[2];
+                        Yazilim.Versiyon = Parçalar[3];
+                        Bilgi.Yazilim = Yazilim;
                         break;
                     }
                 case "gl-muc:defaultCurrency":
-                    value.ParaBirimi = Dege;
+                    Bilgi.ParaBirimi = Değer;
                     break;
             }
         }
-        return value;
+        return Bilgi;
     }
 
     private static byte DefterTipiÖğren(string Tip)
@@ -997,243 +994,233 @@ public class e_Defter
 
     private static IsletmeBilgi IşletmeBilgisiÖğren(XmlNode Gelen)
     {
-        IsletmeBilgi result = default(IsletmeBilgi);
-        int num = -1;
-        int num2 = -1;
-        MükellefBilgi gelen = default(MükellefBilgi);
+        IsletmeBilgi Bilgi = default(IsletmeBilgi);
+        int OrgNo = -1;
+        int SmmmNo = -1;
+        MükellefBilgi Mükellef = default(MükellefBilgi);
         for (int i = 0; i < Gelen.ChildNodes.Count; i++)
         {
-            XmlNode xmlNode = Gelen.ChildNodes[i];
-            string text = xmlNode.Name.Trim();
-            string Dege = xmlNode.InnerText.Trim();
-            switch (text)
+            XmlNode Node = Gelen.ChildNodes[i];
+            string Etiket = Node.Name.Trim();
+            string Değer = Node.InnerText.Trim();
+            switch (Etiket)
             {
                 case "gl-bus:entityPhoneNumber":
-                    for (int k = 0; k < xmlNode.ChildNodes.Count; k++)
+                    for (int k = 0; k < Node.ChildNodes.Count; k++)
                     {
-                        XmlNode xmlNode2 = xmlNode.ChildNodes[k];
-                        string text2 = xmlNode2.Name.Trim();
-                        string Dege2 = xmlNode2.InnerText.Trim();
-                        string etiket = text2;
-                        if (!(etiket == "gl-bus:phoneNumberDescription"))
+                        XmlNode Alt = Node.ChildNodes[k];
+                        string AltEtiket = Alt.Name.Trim();
+                        string AltDeğer = Alt.InnerText.Trim();
+                        if (!(AltEtiket == "gl-bus:phoneNumberDescription"))
                         {
-                            if (etiket == "gl-bus:phoneNumber")
-                                gelen.Telefon.No = Dege2;
+                            if (AltEtiket == "gl-bus:phoneNumber")
+                                Mükellef.Telefon.No = AltDeğer;
                         }
                         else
-                            gelen.Telefon.Tip = TelefonTipiÖğren(Dege2);
+                            Mükellef.Telefon.Tip = TelefonTipiÖğren(AltDeğer);
                     }
                     break;
                 case "gl-bus:entityFaxNumberStructure":
-                    for (int l = 0; l < xmlNode.ChildNodes.Count; l++)
+                    for (int l = 0; l < Node.ChildNodes.Count; l++)
                     {
-                        XmlNode xmlNode3 = xmlNode.ChildNodes[l];
-                        string text3 = xmlNode3.Name.Trim();
-                        string dege = xmlNode3.InnerText.Trim();
-                        string etiket2 = text3;
-                        if (etiket2 == "gl-bus:entityFaxNumber")
-                            gelen.Fax.No = dege;
+                        XmlNode Alt = Node.ChildNodes[l];
+                        string AltEtiket = Alt.Name.Trim();
+                        string AltDeğer = Alt.InnerText.Trim();
+                        if (AltEtiket == "gl-bus:entityFaxNumber")
+                            Mükellef.Fax.No = AltDeğer;
                     }
                     break;
                 case "gl-bus:entityEmailAddressStructure":
-                    for (int m = 0; m < xmlNode.ChildNodes.Count; m++)
+                    for (int m = 0; m < Node.ChildNodes.Count; m++)
                     {
-                        XmlNode xmlNode4 = xmlNode.ChildNodes[m];
-                        string text4 = xmlNode4.Name.Trim();
-                        string dege2 = xmlNode4.InnerText.Trim();
-                        string etiket3 = text4;
-                        if (etiket3 == "gl-bus:entityEmailAddress")
-                            gelen.EMail.Adres = dege2;
+                        XmlNode Alt = Node.ChildNodes[m];
+                        string AltEtiket = Alt.Name.Trim();
+                        string AltDeğer = Alt.InnerText.Trim();
+                        if (AltEtiket == "gl-bus:entityEmailAddress")
+                            Mükellef.EMail.Adres = AltDeğer;
                     }
                     break;
                 case "gl-bus:organizationIdentifiers":
                     {
-                        OrgBilgi_ gelen3 = default(OrgBilgi_);
-                        for (int n = 0; n < xmlNode.ChildNodes.Count; n++)
+                        OrgBilgi_ Org = default(OrgBilgi_);
+                        for (int n = 0; n < Node.ChildNodes.Count; n++)
                         {
-                            XmlNode xmlNode5 = xmlNode.ChildNodes[n];
-                            string text5 = xmlNode5.Name.Trim();
-                            string Dege3 = xmlNode5.InnerText.Trim();
-                            string etiket4 = text5;
-                            if (!(etiket4 == "gl-bus:organizationIdentifier"))
+                            XmlNode Alt = Node.ChildNodes[n];
+                            string AltEtiket = Alt.Name.Trim();
+                            string AltDeğer = Alt.InnerText.Trim();
+                            if (!(AltEtiket == "gl-bus:organizationIdentifier"))
                             {
-                                if (etiket4 == "gl-bus:organizationDescription")
-                                    gelen3.Açiklama = Dege3;
+                                if (AltEtiket == "gl-bus:organizationDescription")
+                                    Org.Açiklama = AltDeğer;
                             }
                             else
-                                gelen3.Id = Dege3;
+                                Org.Id = AltDeğer;
                         }
-                        num++;
-                        if (num == 0)
-                            result.OrgBilgi = new byte[1];
+                        OrgNo++;
+                        if (OrgNo == 0)
+                            Bilgi.OrgBilgi = new byte[1];
                         else
-                            Array.Resize(ref result.OrgBilgi, num + 1);
-                        result.OrgBilgi[num] = OrgBilgisiNoÖğren(gelen3);
+                            Array.Resize(ref Bilgi.OrgBilgi, OrgNo + 1);
+                        Bilgi.OrgBilgi[OrgNo] = OrgBilgisiNoÖğren(Org);
                         break;
                     }
                 case "gl-bus:organizationAddress":
                     {
-                        Adres_ gelen2 = default(Adres_);
-                        for (int j = 0; j < xmlNode.ChildNodes.Count; j++)
+                        Adres_ Adres = default(Adres_);
+                        for (int j = 0; j < Node.ChildNodes.Count; j++)
                         {
-                            XmlNode xmlNode6 = xmlNode.ChildNodes[j];
-                            string text6 = xmlNode6.Name.Trim();
-                            string Dege4 = xmlNode6.InnerText.Trim();
-                            switch (text6)
+                            XmlNode Alt = Node.ChildNodes[j];
+                            string AltEtiket = Alt.Name.Trim();
+                            string AltDeğer = Alt.InnerText.Trim();
+                            switch (AltEtiket)
                             {
                                 case "gl-bus:organizationBuildingNumber":
-                                    gelen2.KapiNo = Dege4;
+                                    Adres.KapiNo = AltDeğer;
                                     break;
                                 case "gl-bus:organizationAddressStreet":
-                                    gelen2.Cadde = Dege4;
+                                    Adres.Cadde = AltDeğer;
                                     break;
                                 case "gl-bus:organizationAddressStreet2":
-                                    gelen2.Sokak = Dege4;
+                                    Adres.Sokak = AltDeğer;
                                     break;
                                 case "gl-bus:organizationAddressCity":
-                                    gelen2.Şehir = Dege4;
+                                    Adres.Şehir = AltDeğer;
                                     break;
                                 case "gl-bus:organizationAddressZipOrPostalCode":
-                                    gelen2.PostaKodu = Dege4;
+                                    Adres.PostaKodu = AltDeğer;
                                     break;
                                 case "gl-bus:organizationAddressCountry":
-                                    gelen2.Ülke = Dege4;
+                                    Adres.Ülke = AltDeğer;
                                     break;
                             }
                         }
-                        gelen.Adres = AdresNoÖğren(gelen2);
+                        Mükellef.Adres = AdresNoÖğren(Adres);
                         break;
                     }
                 case "gl-bus:entityWebSite":
                     {
-                        for (int num3 = 0; num3 < xmlNode.ChildNodes.Count; num3++)
+                        for (int j = 0; j < Node.ChildNodes.Count; j++)
                         {
-                            XmlNode xmlNode7 = xmlNode.ChildNodes[num3];
-                            string text7 = xmlNode7.Name.Trim();
-                            string dege3 = xmlNode7.InnerText.Trim();
-                            string etiket5 = text7;
-                            if (etiket5 == "gl-bus:webSiteURL")
-                                gelen.WebBilgi.Url = dege3;
+                            XmlNode Alt = Node.ChildNodes[j];
+                            string AltEtiket = Alt.Name.Trim();
+                            string AltDeğer = Alt.InnerText.Trim();
+                            if (AltEtiket == "gl-bus:webSiteURL")
+                                Mükellef.WebBilgi.Url = AltDeğer;
                         }
                         break;
                     }
                 case "gl-bus:businessDescription":
-                    gelen.Nace = Dege;
+                    Mükellef.Nace = Değer;
                     break;
                 case "gl-bus:fiscalYearStart":
-                    gelen.HsDönemiBaşi = Convert.ToDateTime(Dege);
+                    Mükellef.HsDönemiBaşi = Convert.ToDateTime(Değer);
                     break;
                 case "gl-bus:fiscalYearEnd":
-                    gelen.HsDönemiSonu = Convert.ToDateTime(Dege);
+                    Mükellef.HsDönemiSonu = Convert.ToDateTime(Değer);
                     break;
                 case "gl-bus:accountantInformation":
-                    num2++;
-                    if (num2 == 0)
+                    SmmmNo++;
+                    if (SmmmNo == 0)
                     {
-                        result.SMMM = new byte[1];
-                        result.SMMMAdres = new byte[1];
+                        Bilgi.SMMM = new byte[1];
+                        Bilgi.SMMMAdres = new byte[1];
                     }
                     else
                     {
-                        Array.Resize(ref result.SMMM, num2 + 1);
-                        Array.Resize(ref result.SMMMAdres, num2 + 1);
+                        Array.Resize(ref Bilgi.SMMM, SmmmNo + 1);
+                        Array.Resize(ref Bilgi.SMMMAdres, SmmmNo + 1);
                     }
                     {
-                        SMMM_ gelen2 = default(SMMM_);
-                        Adres_ adres_ = default(Adres_);
-                        for (int j = 0; j < xmlNode.ChildNodes.Count; j++)
+                        SMMM_ Smmm = default(SMMM_);
+                        Adres_ Adres = default(Adres_);
+                        for (int j = 0; j < Node.ChildNodes.Count; j++)
                         {
-                            XmlNode xmlNode8 = xmlNode.ChildNodes[j];
-                            string text8 = xmlNode8.Name.Trim();
-                            string dege4 = xmlNode8.InnerText.Trim();
-                            string text9 = text8;
-                            switch (text9)
+                            XmlNode Alt = Node.ChildNodes[j];
+                            string AltEtiket = Alt.Name.Trim();
+                            string AltDeğer = Alt.InnerText.Trim();
+                            switch (AltEtiket)
                             {
                                 case "gl-bus:accountantName":
-                                    gelen2.Unvan = dege4;
+                                    Smmm.Unvan = AltDeğer;
                                     break;
                                 case "gl-bus:accountantAddress":
                                     {
-                                        for (int num4 = 0; num4 < xmlNode8.ChildNodes.Count; num4++)
+                                        for (int k = 0; k < Alt.ChildNodes.Count; k++)
                                         {
-                                            XmlNode xmlNode9 = xmlNode8.ChildNodes[num4];
-                                            string text10 = xmlNode9.Name.Trim();
-                                            string dege5 = xmlNode9.InnerText.Trim();
-                                            switch (text10)
+                                            XmlNode AdresNode = Alt.ChildNodes[k];
+                                            string AdresEtiket = AdresNode.Name.Trim();
+                                            string AdresDeğer = AdresNode.InnerText.Trim();
+                                            switch (AdresEtiket)
                                             {
                                                 case "gl-bus:accountantBuildingNumber":
-                                                    adres_.KapiNo = dege5;
+                                                    Adres.KapiNo = AdresDeğer;
                                                     break;
                                                 case "gl-bus:accountantStreet":
-                                                    adres_.Cadde = dege5;
+                                                    Adres.Cadde = AdresDeğer;
                                                     break;
                                                 case "gl-bus:accountantAddressStreet2":
-                                                    adres_.Sokak = dege5;
+                                                    Adres.Sokak = AdresDeğer;
                                                     break;
                                                 case "gl-bus:accountantCity":
-                                                    adres_.Şehir = dege5;
+                                                    Adres.Şehir = AdresDeğer;
                                                     break;
                                                 case "gl-bus:accountantCountry":
-                                                    adres_.Ülke = dege5;
+                                                    Adres.Ülke = AdresDeğer;
                                                     break;
                                                 case "gl-bus:accountantZipOrPostalCode":
-                                                    adres_.PostaKodu = dege5;
+                                                    Adres.PostaKodu = AdresDeğer;
                                                     break;
                                             }
                                         }
                                         break;
                                     }
                                 case "gl-bus:accountantEngagementTypeDescription":
-                                    gelen2.Sözleşme = dege4;
+                                    Smmm.Sözleşme = AltDeğer;
                                     break;
                                 case "gl-bus:accountantContactInformation":
                                     {
-                                        for (int num5 = 0; num5 < xmlNode8.ChildNodes.Count; num5++)
+                                        for (int k = 0; k < Alt.ChildNodes.Count; k++)
                                         {
-                                            XmlNode xmlNode10 = xmlNode8.ChildNodes[num5];
-                                            string text11 = xmlNode10.Name.Trim();
-                                            string dege6 = xmlNode10.InnerText.Trim();
-                                            string text12 = text11;
-                                            switch (text12)
+                                            XmlNode IrtibatNode = Alt.ChildNodes[k];
+                                            string IrtibatEtiket = IrtibatNode.Name.Trim();
+                                            string IrtibatDeğer = IrtibatNode.InnerText.Trim();
+                                            switch (IrtibatEtiket)
                                             {
                                                 case "gl-bus:accountantContactPhone":
                                                     {
-                                                        for (int num6 = 0; num6 < xmlNode10.ChildNodes.Count; num6++)
+                                                        for (int l = 0; l < IrtibatNode.ChildNodes.Count; l++)
                                                         {
-                                                            XmlNode xmlNode11 = xmlNode10.ChildNodes[num6];
-                                                            string text13 = xmlNode11.Name.Trim();
-                                                            string dege7 = xmlNode11.InnerText.Trim();
-                                                            string etiket6 = text13;
-                                                            if (etiket6 == "gl-bus:accountantContactPhoneNumberDescription")
-                                                                gelen2.Irtibat.Telefon.Tip = TelefonTipiÖğren(dege7);
-                                                            else if (etiket6 == "gl-bus:accountantContactPhoneNumber")
-                                                                gelen2.Irtibat.Telefon.No = dege7;
+                                                            XmlNode TelNode = IrtibatNode.ChildNodes[l];
+                                                            string TelEtiket = TelNode.Name.Trim();
+                                                            string TelDeğer = TelNode.InnerText.Trim();
+                                                            if (TelEtiket == "gl-bus:accountantContactPhoneNumberDescription")
+                                                                Smmm.Irtibat.Telefon.Tip = TelefonTipiÖğren(TelDeğer);
+                                                            else if (TelEtiket == "gl-bus:accountantContactPhoneNumber")
+                                                                Smmm.Irtibat.Telefon.No = TelDeğer;
                                                         }
                                                         break;
                                                     }
                                                 case "gl-bus:accountantContactFax":
                                                     {
-                                                        for (int num7 = 0; num7 < xmlNode10.ChildNodes.Count; num7++)
+                                                        for (int l = 0; l < IrtibatNode.ChildNodes.Count; l++)
                                                         {
-                                                            XmlNode xmlNode12 = xmlNode10.ChildNodes[num7];
-                                                            string text14 = xmlNode12.Name.Trim();
-                                                            string dege8 = xmlNode12.InnerText.Trim();
-                                                            string etiket7 = text14;
-                                                            if (etiket7 == "gl-bus:accountantContactFaxNumber")
-                                                                gelen2.Irtibat.Fax.No = dege8;
+                                                            XmlNode FaxNode = IrtibatNode.ChildNodes[l];
+                                                            string FaxEtiket = FaxNode.Name.Trim();
+                                                            string FaxDeğer = FaxNode.InnerText.Trim();
+                                                            if (FaxEtiket == "gl-bus:accountantContactFaxNumber")
+                                                                Smmm.Irtibat.Fax.No = FaxDeğer;
                                                         }
                                                         break;
                                                     }
                                                 case "gl-bus:accountantContactEmail":
                                                     {
-                                                        for (int num8 = 0; num8 < xmlNode10.ChildNodes.Count; num8++)
+                                                        for (int l = 0; l < IrtibatNode.ChildNodes.Count; l++)
                                                         {
-                                                            XmlNode xmlNode13 = xmlNode10.ChildNodes[num8];
-                                                            string text15 = xmlNode13.Name.Trim();
-                                                            string dege9 = xmlNode13.InnerText.Trim();
-                                                            string etiket8 = text15;
-                                                            if (etiket8 == "gl-bus:accountantContactEmailAddress")
-                                                                gelen2.Irtibat.EMail.Adres = dege9;
+                                                            XmlNode EPostaNode = IrtibatNode.ChildNodes[l];
+                                                            string EPostaEtiket = EPostaNode.Name.Trim();
+                                                            string EPostaDeğer = EPostaNode.InnerText.Trim();
+                                                            if (EPostaEtiket == "gl-bus:accountantContactEmailAddress")
+                                                                Smmm.Irtibat.EMail.Adres = EPostaDeğer;
                                                         }
                                                         break;
                                                     }
@@ -1243,14 +1230,14 @@ public class e_Defter
                                     }
                             }
                         }
-                        result.SMMM[num2] = SMMMNoÖğren(gelen2);
-                        result.SMMMAdres[num2] = AdresNoÖğren(adres_);
+                        Bilgi.SMMM[SmmmNo] = SMMMNoÖğren(Smmm);
+                        Bilgi.SMMMAdres[SmmmNo] = AdresNoÖğren(Adres);
                         break;
                     }
             }
         }
-        result.Mükellef = MükellefBilgisiNoÖğren(gelen);
-        return result;
+        Bilgi.Mükellef = MükellefBilgisiNoÖğren(Mükellef);
+        return Bilgi;
     }
 
     private static byte SMMMNoÖğren(SMMM_ Gelen)
