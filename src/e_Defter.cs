@@ -702,7 +702,7 @@ public class e_Defter
 
     private static ushort HsNoÖğren(Hesaplar_ Gelen)
     {
-        ushort num = 0;
+        ushort No = 0;
         if (Senelik.Hesaplar == null)
         {
             Senelik.Hesaplar = new Hesaplar_[1];
@@ -713,11 +713,11 @@ public class e_Defter
             for (int i = 0; i < Senelik.Hesaplar.Length; i++)
                 if (Senelik.Hesaplar[i].Equals(Gelen))
                     return (ushort)i;
-            num = (ushort)Senelik.Hesaplar.Length;
-            Array.Resize(ref Senelik.Hesaplar, num + 1);
-            Senelik.Hesaplar[num] = Gelen;
+            No = (ushort)Senelik.Hesaplar.Length;
+            Array.Resize(ref Senelik.Hesaplar, No + 1);
+            Senelik.Hesaplar[No] = Gelen;
         }
-        return num;
+        return No;
     }
 
     private static byte MiktarBirimiÖğren(string Gelen)
@@ -796,12 +796,12 @@ public class e_Defter
                         Senelik.Belgeler[0] = Gelen;
                         return 20;
                     }
-                    int num = 0;
-                    while (num < Senelik.Belgeler.Length)
+                    int i = 0;
+                    while (i < Senelik.Belgeler.Length)
                     {
-                        if (Senelik.Belgeler[num].Equals(Gelen))
-                            return (byte)(num + 20);
-                        num++;
+                        if (Senelik.Belgeler[i].Equals(Gelen))
+                            return (byte)(i + 20);
+                        i++;
                     }
                     b = (byte)Senelik.Belgeler.Length;
                     Array.Resize(ref Senelik.Belgeler, b + 1);
@@ -833,9 +833,9 @@ public class e_Defter
                 return "Makbuz";
             default:
                 {
-                    int num = BNo - 20;
-                    if (num >= 0)
-                        return Senelik.Belgeler[num].Açiklama;
+                    int Sira = BNo - 20;
+                    if (Sira >= 0)
+                        return Senelik.Belgeler[Sira].Açiklama;
                     return "Diğer";
                 }
         }
@@ -1347,31 +1347,31 @@ public class e_Defter
 
     public static Yillik_[] YillikKayitlariÖğren()
     {
-        Yillik_[] array = new Yillik_[ToplamSatirSayisi()];
-        int num = -1;
+        Yillik_[] Kayit = new Yillik_[ToplamSatirSayisi()];
+        int Sira = -1;
         for (int i = 0; i < Senelik.Yevmiyeler.Length; i++)
         {
-            YevKaydi yevKaydi = Senelik.Yevmiyeler[i];
-            for (int j = 0; j < yevKaydi.Detay.Length; j++)
+            YevKaydi Yevmiye = Senelik.Yevmiyeler[i];
+            for (int j = 0; j < Yevmiye.Detay.Length; j++)
             {
-                num++;
-                array[num].KayitNo = num + 1;
-                array[num].Tarih = yevKaydi.Tarih;
-                array[num].YevmiyeNo = yevKaydi.YevNo;
-                array[num].FişNo = yevKaydi.FişNo;
-                array[num].YNo = i;
-                array[num].DetayNo = j;
+                Sira++;
+                Kayit[Sira].KayitNo = Sira + 1;
+                Kayit[Sira].Tarih = Yevmiye.Tarih;
+                Kayit[Sira].YevmiyeNo = Yevmiye.YevNo;
+                Kayit[Sira].FişNo = Yevmiye.FişNo;
+                Kayit[Sira].YNo = i;
+                Kayit[Sira].DetayNo = j;
             }
         }
-        return array;
+        return Kayit;
     }
 
     public static int ToplamSatirSayisi()
     {
-        int num = 0;
+        int Toplam = 0;
         for (int i = 0; i < Senelik.Yevmiyeler.Length; i++)
-            num += Senelik.Yevmiyeler[i].Detay.Length;
-        return num;
+            Toplam += Senelik.Yevmiyeler[i].Detay.Length;
+        return Toplam;
     }
 
     public static void BuDefteriExceldeIzle(string Dosya = "", Yillik_[] Kayit = null)
@@ -1379,18 +1379,18 @@ public class e_Defter
         ClsExcel.Aç("");
         if (Kayit == null)
             Kayit = YillikKayitlariÖğren();
-        int num = 1048575;
-        int num2 = 0;
-        for (int i = 0; i < Kayit.Length; i += num)
+        int SayfaSatir = 1048575;
+        int Sayfa = 0;
+        for (int i = 0; i < Kayit.Length; i += SayfaSatir)
         {
-            num2++;
-            if (num2 > 1)
+            Sayfa++;
+            if (Sayfa > 1)
             {
                 ClsExcel.SayfaEkle(true);
-                ClsExcel.SayfaSeç(num2);
+                ClsExcel.SayfaSeç(Sayfa);
             }
-            ClsExcel.SayfaAdiDeğiştir(num2, "Yevmiye_" + num2);
-            ExcelSayfaIzle(i, num - 1, Kayit);
+            ClsExcel.SayfaAdiDeğiştir(Sayfa, "Yevmiye_" + Sayfa);
+            ExcelSayfaIzle(i, SayfaSatir - 1, Kayit);
         }
         if (string.IsNullOrEmpty(Dosya))
             ClsExcel.Göster();
@@ -1405,58 +1405,58 @@ public class e_Defter
     {
         if (Kayit == null)
             Kayit = YillikKayitlariÖğren();
-        double[,] Dizi = new double[Limit + 1, 2];
-        int[,] Dizi2 = new int[Limit + 1, 1];
-        int[,] Dizi3 = new int[Limit + 1, 1];
-        int[,] Dizi4 = new int[Limit + 1, 1];
-        string[,] Dizi5 = new string[Limit + 1, 1];
-        string[,] Dizi6 = new string[Limit + 1, 2];
-        string[,] Dizi7 = new string[Limit + 1, 5];
-        int num = -1;
+        double[,] Tutarlar = new double[Limit + 1, 2];
+        int[,] KayitNolar = new int[Limit + 1, 1];
+        int[,] YevNolar = new int[Limit + 1, 1];
+        int[,] SatirNolar = new int[Limit + 1, 1];
+        string[,] Tarihler = new string[Limit + 1, 1];
+        string[,] FişAçiklama = new string[Limit + 1, 2];
+        string[,] HesapBelge = new string[Limit + 1, 5];
+        int Satir = -1;
         for (int i = Konum; i < Kayit.Length; i++)
         {
             Ilerleme = i * 100 / Kayit.Length;
-            num++;
-            Dizi2[num, 0] = Kayit[i].KayitNo;
-            Dizi5[num, 0] = Kayit[i].Tarih.ToString("dd.MM.yyyy");
-            Dizi3[num, 0] = Kayit[i].YevmiyeNo;
-            Dizi6[num, 0] = Kayit[i].FişNo;
-            YDetay yDetay = Senelik.Yevmiyeler[Kayit[i].YNo].Detay[Kayit[i].DetayNo];
-            Dizi6[num, 1] = yDetay.Açiklama;
-            Dizi4[num, 0] = yDetay.SatirNo;
-            Hesaplar_ hesaplar_ = Senelik.Hesaplar[yDetay.Hesap];
-            Dizi7[num, 0] = hesaplar_.HsNo;
-            Dizi7[num, 1] = hesaplar_.HsAdi;
-            Hesaplar_ hesaplar_2 = Senelik.Hesaplar[yDetay.AltHesap];
-            Dizi7[num, 2] = hesaplar_2.HsNo;
-            Dizi7[num, 3] = hesaplar_2.HsAdi;
-            Dizi7[num, 4] = yDetay.Belge.No;
-            if (yDetay.Tip == "D")
-                Dizi[num, 0] = yDetay.Tutar;
+            Satir++;
+            KayitNolar[Satir, 0] = Kayit[i].KayitNo;
+            Tarihler[Satir, 0] = Kayit[i].Tarih.ToString("dd.MM.yyyy");
+            YevNolar[Satir, 0] = Kayit[i].YevmiyeNo;
+            FişAçiklama[Satir, 0] = Kayit[i].FişNo;
+            YDetay Detay = Senelik.Yevmiyeler[Kayit[i].YNo].Detay[Kayit[i].DetayNo];
+            FişAçiklama[Satir, 1] = Detay.Açiklama;
+            SatirNolar[Satir, 0] = Detay.SatirNo;
+            Hesaplar_ Hesap = Senelik.Hesaplar[Detay.Hesap];
+            HesapBelge[Satir, 0] = Hesap.HsNo;
+            HesapBelge[Satir, 1] = Hesap.HsAdi;
+            Hesaplar_ AltHesap = Senelik.Hesaplar[Detay.AltHesap];
+            HesapBelge[Satir, 2] = AltHesap.HsNo;
+            HesapBelge[Satir, 3] = AltHesap.HsAdi;
+            HesapBelge[Satir, 4] = Detay.Belge.No;
+            if (Detay.Tip == "D")
+                Tutarlar[Satir, 0] = Detay.Tutar;
             else
-                Dizi[num, 1] = yDetay.Tutar;
+                Tutarlar[Satir, 1] = Detay.Tutar;
             if (i - Konum >= Limit)
                 break;
         }
-        if (num > -1)
+        if (Satir > -1)
         {
-            num++;
-            string[] array = YevmiyeBaşlikÖğren().Split(';');
-            ClsExcel.xlSheet.get_Range("A1").get_Resize(1, array.Length).Value2 = array;
-            Genel.YenidenBoyutlandir(ref Dizi2, num + 1, 1);
-            ClsExcel.xlSheet.get_Range("A2").get_Resize(num, 1).Value2 = Dizi2;
-            Genel.YenidenBoyutlandir(ref Dizi5, num + 1, 1);
-            ClsExcel.xlSheet.get_Range("B2").get_Resize(num, 2).Value2 = Dizi5;
-            Genel.YenidenBoyutlandir(ref Dizi3, num + 1, 1);
-            ClsExcel.xlSheet.get_Range("C2").get_Resize(num, 1).Value2 = Dizi3;
-            Genel.YenidenBoyutlandir(ref Dizi6, num + 1, 2);
-            ClsExcel.xlSheet.get_Range("D2").get_Resize(num, 2).Value2 = Dizi6;
-            Genel.YenidenBoyutlandir(ref Dizi4, num + 1, 1);
-            ClsExcel.xlSheet.get_Range("F2").get_Resize(num, 1).Value2 = Dizi4;
-            Genel.YenidenBoyutlandir(ref Dizi7, num + 1, 5);
-            ClsExcel.xlSheet.get_Range("G2").get_Resize(num, 5).Value2 = Dizi7;
-            Genel.YenidenBoyutlandir(ref Dizi, num + 1, 2);
-            ClsExcel.xlSheet.get_Range("L2").get_Resize(num, 2).Value2 = Dizi;
+            Satir++;
+            string[] Başliklar = YevmiyeBaşlikÖğren().Split(';');
+            ClsExcel.xlSheet.get_Range("A1").get_Resize(1, Başliklar.Length).Value2 = Başliklar;
+            Genel.YenidenBoyutlandir(ref KayitNolar, Satir + 1, 1);
+            ClsExcel.xlSheet.get_Range("A2").get_Resize(Satir, 1).Value2 = KayitNolar;
+            Genel.YenidenBoyutlandir(ref Tarihler, Satir + 1, 1);
+            ClsExcel.xlSheet.get_Range("B2").get_Resize(Satir, 2).Value2 = Tarihler;
+            Genel.YenidenBoyutlandir(ref YevNolar, Satir + 1, 1);
+            ClsExcel.xlSheet.get_Range("C2").get_Resize(Satir, 1).Value2 = YevNolar;
+            Genel.YenidenBoyutlandir(ref FişAçiklama, Satir + 1, 2);
+            ClsExcel.xlSheet.get_Range("D2").get_Resize(Satir, 2).Value2 = FişAçiklama;
+            Genel.YenidenBoyutlandir(ref SatirNolar, Satir + 1, 1);
+            ClsExcel.xlSheet.get_Range("F2").get_Resize(Satir, 1).Value2 = SatirNolar;
+            Genel.YenidenBoyutlandir(ref HesapBelge, Satir + 1, 5);
+            ClsExcel.xlSheet.get_Range("G2").get_Resize(Satir, 5).Value2 = HesapBelge;
+            Genel.YenidenBoyutlandir(ref Tutarlar, Satir + 1, 2);
+            ClsExcel.xlSheet.get_Range("L2").get_Resize(Satir, 2).Value2 = Tutarlar;
             ClsExcel.SayiFormatla("L:M", "#.##0,00");
             ClsExcel.SonDüzenlemeler(false);
         }
@@ -1464,8 +1464,8 @@ public class e_Defter
 
     private static string YevmiyeBaşlikÖğren()
     {
-        string text = ";";
-        return "Sayı" + text + "Tarih" + text + "Yev.No" + text + "Fiş No" + text + "Açıklama" + text + "Satır No" + text + "Hs.No" + text + "Hesap Adı" + text + "Alt Hs." + text + "Alt Hesap Adı" + text + "Belge No" + text + "Borç" + text + "Alacak";
+        string Ayraç = ";";
+        return "Sayı" + Ayraç + "Tarih" + Ayraç + "Yev.No" + Ayraç + "Fiş No" + Ayraç + "Açıklama" + Ayraç + "Satır No" + Ayraç + "Hs.No" + Ayraç + "Hesap Adı" + Ayraç + "Alt Hs." + Ayraç + "Alt Hesap Adı" + Ayraç + "Belge No" + Ayraç + "Borç" + Ayraç + "Alacak";
     }
 
     public static void BuDefteriCsvKaydet(string Dosya, Yillik_[] Kayit = null)
@@ -1475,35 +1475,35 @@ public class e_Defter
             streamWriter.WriteLine(YevmiyeBaşlikÖğren());
             if (Kayit == null)
                 Kayit = YillikKayitlariÖğren();
-            string text = ";";
+            string Ayraç = ";";
             for (int i = 0; i < Kayit.Length; i++)
             {
                 Ilerleme = i * 100 / Kayit.Length;
-                string text2 = Genel.RakamYaz(Kayit[i].KayitNo, false, false);
-                text2 = text2 + text + Kayit[i].Tarih.ToString("dd.MM.yyyy");
-                text2 = text2 + text + Genel.RakamYaz(Kayit[i].YevmiyeNo, false, false);
-                text2 = text2 + text + Kayit[i].FişNo;
-                YDetay yDetay = Senelik.Yevmiyeler[Kayit[i].YNo].Detay[Kayit[i].DetayNo];
-                text2 = text2 + text + yDetay.Açiklama;
-                text2 = text2 + text + Genel.RakamYaz(yDetay.SatirNo, false, false);
-                Hesaplar_ hesaplar_ = Senelik.Hesaplar[yDetay.Hesap];
-                text2 = text2 + text + hesaplar_.HsNo;
-                text2 = text2 + text + hesaplar_.HsAdi;
-                Hesaplar_ hesaplar_2 = Senelik.Hesaplar[yDetay.AltHesap];
-                text2 = text2 + text + hesaplar_2.HsNo;
-                text2 = text2 + text + hesaplar_2.HsAdi;
-                text2 = text2 + text + yDetay.Belge.No;
-                if (yDetay.Tip == "D")
+                string Satir = Genel.RakamYaz(Kayit[i].KayitNo, false, false);
+                Satir = Satir + Ayraç + Kayit[i].Tarih.ToString("dd.MM.yyyy");
+                Satir = Satir + Ayraç + Genel.RakamYaz(Kayit[i].YevmiyeNo, false, false);
+                Satir = Satir + Ayraç + Kayit[i].FişNo;
+                YDetay Detay = Senelik.Yevmiyeler[Kayit[i].YNo].Detay[Kayit[i].DetayNo];
+                Satir = Satir + Ayraç + Detay.Açiklama;
+                Satir = Satir + Ayraç + Genel.RakamYaz(Detay.SatirNo, false, false);
+                Hesaplar_ Hesap = Senelik.Hesaplar[Detay.Hesap];
+                Satir = Satir + Ayraç + Hesap.HsNo;
+                Satir = Satir + Ayraç + Hesap.HsAdi;
+                Hesaplar_ AltHesap = Senelik.Hesaplar[Detay.AltHesap];
+                Satir = Satir + Ayraç + AltHesap.HsNo;
+                Satir = Satir + Ayraç + AltHesap.HsAdi;
+                Satir = Satir + Ayraç + Detay.Belge.No;
+                if (Detay.Tip == "D")
                 {
-                    text2 = text2 + text + Genel.RakamYaz(yDetay.Tutar, true, true);
-                    text2 += text;
+                    Satir = Satir + Ayraç + Genel.RakamYaz(Detay.Tutar, true, true);
+                    Satir += Ayraç;
                 }
                 else
                 {
-                    text2 += text;
-                    text2 = text2 + text + Genel.RakamYaz(yDetay.Tutar, true, true);
+                    Satir += Ayraç;
+                    Satir = Satir + Ayraç + Genel.RakamYaz(Detay.Tutar, true, true);
                 }
-                streamWriter.WriteLine(text2);
+                streamWriter.WriteLine(Satir);
             }
             streamWriter.Close();
         }
@@ -1511,7 +1511,7 @@ public class e_Defter
 
     public static List<string> HesapListeleri(string Kod)
     {
-        List<string> list = new List<string>();
+        List<string> Liste = new List<string>();
         if (Kod != "")
             Kod = Kod.Substring(0, 3);
         Hesaplar_[] hesaplar = Senelik.Hesaplar;
@@ -1521,16 +1521,16 @@ public class e_Defter
                 if (hesaplar[i].HsNo.Length == 3)
                 {
                     if (Kod == "")
-                        list.Add(hesaplar[i].HsNo + " " + hesaplar[i].HsAdi);
+                        Liste.Add(hesaplar[i].HsNo + " " + hesaplar[i].HsAdi);
                 }
                 else
                 {
                     if ((Kod != "") & (hesaplar[i].HsNo.Substring(0, 3) == Kod))
-                        list.Add(hesaplar[i].HsNo.Replace(" ", ".") + " " + hesaplar[i].HsAdi);
+                        Liste.Add(hesaplar[i].HsNo.Replace(" ", ".") + " " + hesaplar[i].HsAdi);
                 }
             }
 
-        return list;
+        return Liste;
     }
 
     public static void KebirHesapListeleri(System.Windows.Forms.ComboBox C, string Kod)
@@ -1545,28 +1545,27 @@ public class e_Defter
 
     public static Mükellef_ IşletmeBilgisiniÖğren(string Dosya)
     {
-        DateTime now = DateTime.Now;
         Mükellef_ result = default(Mükellef_);
         if (Genel.DosyaVar(Dosya))
         {
-            int num = (int)new FileInfo(Dosya).Length;
-            if (num > 100000)
-                num = 100000;
+            int Uzunluk = (int)new FileInfo(Dosya).Length;
+            if (Uzunluk > 100000)
+                Uzunluk = 100000;
             using (FileStream stream = File.OpenRead(Dosya))
             {
                 using (StreamReader streamReader = new StreamReader(stream, Encoding.UTF8))
                 {
-                    char[] array = new char[num];
-                    int num2 = streamReader.ReadBlock(array, 0, num);
-                    string Liste = new string(array);
+                    char[] Tampon = new char[Uzunluk];
+                    streamReader.ReadBlock(Tampon, 0, Uzunluk);
+                    string Liste = new string(Tampon);
                     int Konum = Liste.IndexOf("xbrli:identifier");
                     result.VergiNo = BilgiÖğren(Liste, Konum);
                     Liste = BilgiKisalt(Liste, "gl-bus:organizationIdentifiers");
                     Konum = Liste.IndexOf("gl-bus:organizationIdentifier");
                     result.AdSoyad = BilgiÖğren(Liste, Konum).IlkHarflerBüyük(false);
                     Konum = Liste.IndexOf("gl-bus:organizationDescription");
-                    string text = BilgiÖğren(Liste, Konum);
-                    if (text == "Kurum Unvanı")
+                    string Açiklama = BilgiÖğren(Liste, Konum);
+                    if (Açiklama == "Kurum Unvanı")
                         result.Kurumlar = true;
                     Konum = Liste.IndexOf("gl-bus:businessDescription");
                     result.FaaliyetKod = BilgiÖğren(Liste, Konum);
@@ -1580,13 +1579,13 @@ public class e_Defter
     {
         if (Konum > -1)
         {
-            int num = Gelen.IndexOf(">", Konum + 1);
-            if (num > -1)
+            int Yer = Gelen.IndexOf(">", Konum + 1);
+            if (Yer > -1)
             {
-                Gelen = Gelen.Substring(num + 1);
-                num = Gelen.IndexOf("<");
-                if (num > 0)
-                    return Gelen.Substring(0, num).Trim();
+                Gelen = Gelen.Substring(Yer + 1);
+                Yer = Gelen.IndexOf("<");
+                if (Yer > 0)
+                    return Gelen.Substring(0, Yer).Trim();
             }
         }
         return "";
@@ -1594,12 +1593,12 @@ public class e_Defter
 
     private static string BilgiKisalt(string Gelen, string Bul)
     {
-        int num = Gelen.IndexOf(Bul);
-        if (num > -1)
+        int Konum = Gelen.IndexOf(Bul);
+        if (Konum > -1)
         {
-            num = Gelen.IndexOf(">", num + 1);
-            if (num > -1)
-                return Gelen.Substring(num + 1);
+            Konum = Gelen.IndexOf(">", Konum + 1);
+            if (Konum > -1)
+                return Gelen.Substring(Konum + 1);
         }
         return "";
     }
