@@ -23,8 +23,7 @@ public partial class Uc_eYevmiyeden : UserControl
 
     private void Lbl_Mail_Click(object sender, EventArgs e)
     {
-        string thisMail = Dradeto_Adres.VeriGöndermeMailAdres;
-        Process.Start("mailto:" + thisMail + "?Subject=e-Yevmiye defterinden bilançonun içeri aktarılması");
+        Process.Start("mailto:" + Dradeto_Adres.VeriGöndermeMailAdres + "?Subject=e-Yevmiye defterinden bilançonun içeri aktarılması");
     }     
 
     private void Uc_eYevmiyeden_Load(object sender, EventArgs e)
@@ -76,9 +75,9 @@ public partial class Uc_eYevmiyeden : UserControl
                 Ek.SüreçGöster(Süreç, i);
 
                 e_Defter.YDetay Det = e_Defter.Senelik.Yevmiyeler[Kayit[i].YNo].Detay[Kayit[i].DetayNo];
-                string Tarh = Kayit[i].Tarih.ToString("dd.MM.yyyy") + " Tarih " + Kayit[i].YevmiyeNo.ToString() + " No.lu Yevmiye (" + 
+                string Satir = Kayit[i].Tarih.ToString("dd.MM.yyyy") + " Tarih " + Kayit[i].YevmiyeNo.ToString() + " No.lu Yevmiye (" + 
                     Det.Açiklama + ")";
-                if (Lst_Yev_1.Items.IndexOf(Tarh) == -1) Lst_Yev_1.Items.Add(Tarh);
+                if (Lst_Yev_1.Items.IndexOf(Satir) == -1) Lst_Yev_1.Items.Add(Satir);
             }
 
             Lst_Yev_1.EndUpdate();
@@ -127,7 +126,6 @@ public partial class Uc_eYevmiyeden : UserControl
         e_Defter.Hesaplar_ Hesap;
         int HsNo;
         bool Basarili = false;
-        double Bakiye;
 
         e_Defter.Yillik_[] liste = e_Defter.YillikKayitlariÖğren();
 
@@ -140,15 +138,14 @@ public partial class Uc_eYevmiyeden : UserControl
             {
                 Detay = e_Defter.Senelik.Yevmiyeler[liste[i].YNo].Detay[liste[i].DetayNo];
 
-                Hesap = e_Defter.Senelik.Hesaplar[(int)Detay.Hesap];
+                Hesap = e_Defter.Senelik.Hesaplar[Detay.Hesap];
                 HsNo = Genel.SayiDeğeri(Hesap.HsNo);
 
                 if (HsNo >= 100 && HsNo <= 599)
                 {
                     Basarili = true;
 
-                    Bakiye = Detay.Tutar;
-                    Bl_Rakam[HsNo - 100] += Bakiye;
+                    Bl_Rakam[HsNo - 100] += Detay.Tutar;
                 }
             }
         }
