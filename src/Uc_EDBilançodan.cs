@@ -38,12 +38,12 @@ public partial class Uc_EDBilançodan : UserControl
         Enf_Düz.EnflasyonBilançolariniOku(Dosya, ref BilHs, ref BlTarih);
         MessageBox.Show(BilHs.Length.ToString());
 
-        double[] nsdeðer = new double[900];
+        double[] nsDeğer = new double[900];
         int i = 0;
         while (i < BilHs.Length)
         {
             i++;
         }
-        return nsdeðer;
+        return nsDeğer;
     }
 }
