@@ -451,7 +451,7 @@ public class Enf_Düz
 		if (Genel.TarihGeçerli(Tarih.ToString()) == true)
 		{
 			DateTime D = Convert.ToDateTime(Tarih);
-			if (YIÜfe == null) { EndeskleriOku(); }
+			if (YIÜfe == null) { EndeksleriOku(); }
 			int Yıl = D.Year, Ay = D.Month;
 			if (Yıl > 2004 && Yıl <= DateTime.Today.Year) { return YIÜfe[Ay - 1, (Yıl - 2006) + 1]; }
 			else if (Yıl == 2004 && Ay == 12) { return 115.87; }
@@ -476,7 +476,7 @@ public class Enf_Düz
 		}
 		return 0;
 	}
-	static void EndeskleriOku()
+	static void EndeksleriOku()
 	{
 		YIÜfe = new double[12, (DateTime.Today.Year - 2005) + 1];
 		Ana.YiÜfe_GüncelllikKontrolü();

@@ -161,7 +161,7 @@ class Uret
         return V;
     }
 
-    // YIUfe.Hlp: Int32 yıl sayısı, sonra 2005'ten başlayarak yıl başına on iki Double (Enf_Düz.EndeskleriOku'nun okuduğu gibi)
+    // YIUfe.Hlp: Int32 yıl sayısı, sonra 2005'ten başlayarak yıl başına on iki Double (Enf_Düz.EndeksleriOku'nun okuduğu gibi)
     static void YiÜfe(string Dosya, string Hedef)
     {
         List<string[]> Yıllar = new List<string[]>(Satırlar(Dosya));
