@@ -909,14 +909,14 @@ internal class ebyn_xml
         return Rakamlar;
     }
 
-    private static double[,] GelirTablosuRakamlari(XmlNode NBilanço)
+    private static double[,] GelirTablosuRakamlari(XmlNode NGelirTablosu)
     {
         double[,] Rakamlar = new double[100, 2];
-        if (NBilanço != null)
+        if (NGelirTablosu != null)
         {
-            for (int say = 0; say < NBilanço.ChildNodes.Count; say++)
+            for (int say = 0; say < NGelirTablosu.ChildNodes.Count; say++)
             {
-                XmlNode ABSatır = NBilanço.ChildNodes[say];
+                XmlNode ABSatır = NGelirTablosu.ChildNodes[say];
                 if (ABSatır.Name == "AGTsatiri" || ABSatır.Name == "tdhpGelirTablosuSatiri")
                 {
                     string Kod = "";
@@ -947,7 +947,7 @@ internal class ebyn_xml
     {
     }
 
-    [System.Serializable]
+    [Serializable]
     public struct Ba_Bs_
     {
         public _Ba_Bs[] Ba;
