@@ -80,17 +80,17 @@ class ebyn_bilanco
                         {
                             string Ad = HesapAdlari[i].Substring(Boşluk + 1);
                             string Metin = Ad.Replace("â", "a").Replace("ğ", "g").Replace("İ", "I").Replace("ş", "s").Replace("Ş", "S");
-                            string Ad1 = Metin.Replace("Kdv", "KDV");
+                            string Aranan = Metin.Replace("Kdv", "KDV");
                             switch (hesapNo)
                             {
                                 case 129:
-                                    Ad1 = "8. Süpheli Ticari Alacaklar Karsılıgı (-)";
+                                    Aranan = "8. Süpheli Ticari Alacaklar Karsılıgı (-)";
                                     break;
                                 case 152:
-                                    Ad1 = "3. Mamuller";
+                                    Aranan = "3. Mamuller";
                                     break;
                                 case 170:
-                                    Ad1 = "1. Yıllara Yaygın Insaat ve Onarım Maliyetleri";
+                                    Aranan = "1. Yıllara Yaygın Insaat ve Onarım Maliyetleri";
                                     break;
                                 case 171:
                                 case 172:
@@ -106,177 +106,177 @@ class ebyn_bilanco
                                 case 355:
                                 case 356:
                                 case 357:
-                                    Ad1 = "1. ~~";
+                                    Aranan = "1. ~~";
                                     break;
                                 case 178:
                                 case 358:
-                                    Ad1 = "2. Yıllara Yaygın Insaat Enflasyon Düzeltme Hesabı";
+                                    Aranan = "2. Yıllara Yaygın Insaat Enflasyon Düzeltme Hesabı";
                                     break;
                                 case 190:
-                                    Ad1 = "Devreden KDV";
+                                    Aranan = "Devreden KDV";
                                     break;
                                 case 242:
-                                    Ad1 = "3. Istirakler";
+                                    Aranan = "3. Istirakler";
                                     break;
                                 case 245:
-                                    Ad1 = "6. Baglı Ortaklıklar";
+                                    Aranan = "6. Baglı Ortaklıklar";
                                     break;
                                 case 247:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "7. Baglı Ortaklıklar Sermaye";
+                                        Aranan = "7. Baglı Ortaklıklar Sermaye";
                                         break;
                                     }
                                     break;
                                 case 251:
-                                    Ad1 = "Yer Altı ve Yer Üstü Düzenleri";
+                                    Aranan = "Yer Altı ve Yer Üstü Düzenleri";
                                     break;
                                 case 257:
-                                    Ad1 = "8. Birikmis Amortismanlar (-)";
+                                    Aranan = "8. Birikmis Amortismanlar (-)";
                                     break;
                                 case 267:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "6. Diger Maddi Olmayan Duran";
+                                        Aranan = "6. Diger Maddi Olmayan Duran";
                                         break;
                                     }
                                     break;
                                 case 268:
-                                    Ad1 = "7. Birikmis Amortismanlar (-)";
+                                    Aranan = "7. Birikmis Amortismanlar (-)";
                                     break;
                                 case 299:
-                                    Ad1 = "9. Birikmis Amortismanlar (-)";
+                                    Aranan = "9. Birikmis Amortismanlar (-)";
                                     break;
                                 case 350:
-                                    Ad1 = "1. Yıllara Yaygın Insaat ve Onarım Hakedis Bedelleri";
+                                    Aranan = "1. Yıllara Yaygın Insaat ve Onarım Hakedis Bedelleri";
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "1. Yıllara Yaygın Insaat ve Onarım";
+                                        Aranan = "1. Yıllara Yaygın Insaat ve Onarım";
                                         break;
                                     }
                                     break;
                                 case 112:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "Kamu Kesimi Tahvil, Senet ve";
+                                        Aranan = "Kamu Kesimi Tahvil, Senet ve";
                                         break;
                                     }
                                     break;
                                 case 180:
-                                    Ad1 = "1. Gelecek Aylara Ait Giderler";
+                                    Aranan = "1. Gelecek Aylara Ait Giderler";
                                     break;
                                 case 280:
-                                    Ad1 = "1. Gelecek Yıllara Ait Giderler";
+                                    Aranan = "1. Gelecek Yıllara Ait Giderler";
                                     break;
                                 case 181:
                                 case 281:
-                                    Ad1 = "2. Gelir Tahakkukları";
+                                    Aranan = "2. Gelir Tahakkukları";
                                     break;
                                 case 259:
-                                    Ad1 = "10. Verilen Avanslar";
+                                    Aranan = "10. Verilen Avanslar";
                                     break;
                                 case 269:
-                                    Ad1 = "8. Verilen Avanslar";
+                                    Aranan = "8. Verilen Avanslar";
                                     break;
                                 case 279:
-                                    Ad1 = "5. Verilen Avanslar";
+                                    Aranan = "5. Verilen Avanslar";
                                     break;
                                 case 301:
                                 case 401:
-                                    Ad1 = "2. Finansal Kiralama Islemlerinden";
+                                    Aranan = "2. Finansal Kiralama Islemlerinden";
                                     break;
                                 case 302:
                                 case 402:
-                                    Ad1 = "3. Ertelenmis Finansal Kiralama Borçlanma";
+                                    Aranan = "3. Ertelenmis Finansal Kiralama Borçlanma";
                                     break;
                                 case 303:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "4. Uzun Vadeli Kredilerin Anapara";
+                                        Aranan = "4. Uzun Vadeli Kredilerin Anapara";
                                         break;
                                     }
-                                    Ad1 = "4. Uzun Vadeli Kredilerin Anapara Taksitleri ve";
+                                    Aranan = "4. Uzun Vadeli Kredilerin Anapara Taksitleri ve";
                                     break;
                                 case 361:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "2. Ödenecek Sosyal Güvenlik";
+                                        Aranan = "2. Ödenecek Sosyal Güvenlik";
                                         break;
                                     }
                                     break;
                                 case 368:
-                                    Ad1 = "Vadesi Geçmis Ertelenmis veya Taksitlendirilmis Vergi ve Diger";
+                                    Aranan = "Vadesi Geçmis Ertelenmis veya Taksitlendirilmis Vergi ve Diger";
                                     break;
                                 case 370:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "1. Dönem Karı Vergi ve Diger Yasal";
+                                        Aranan = "1. Dönem Karı Vergi ve Diger Yasal";
                                         break;
                                     }
                                     break;
                                 case 371:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "2. Dönem Karının Pesin Ödenen";
+                                        Aranan = "2. Dönem Karının Pesin Ödenen";
                                         break;
                                     }
                                     break;
                                 case 380:
-                                    Ad1 = "1. Gelecek Aylara Ait Gelirler";
+                                    Aranan = "1. Gelecek Aylara Ait Gelirler";
                                     break;
                                 case 438:
-                                    Ad1 = "Kamuya Olan Ertelenmis veya Taksitlendirilmis";
+                                    Aranan = "Kamuya Olan Ertelenmis veya Taksitlendirilmis";
                                     break;
                                 case 472:
-                                    Ad1 = "1. Kıdem Tazminatı Karsılıkları";
+                                    Aranan = "1. Kıdem Tazminatı Karsılıkları";
                                     break;
                                 case 480:
-                                    Ad1 = "1. Gelecek Yıllara Ait Gelirler";
+                                    Aranan = "1. Gelecek Yıllara Ait Gelirler";
                                     break;
                                 case 381:
                                 case 481:
-                                    Ad1 = "2. Gider Tahakkukları";
+                                    Aranan = "2. Gider Tahakkukları";
                                     break;
                                 case 500:
-                                    Ad1 = "1. Sermaye";
+                                    Aranan = "1. Sermaye";
                                     break;
                                 case 502:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "3. Sermaye Düzeltmesi Olumlu";
+                                        Aranan = "3. Sermaye Düzeltmesi Olumlu";
                                         break;
                                     }
-                                    Ad1 = "3. Sermaye Düzeltmesi Olumlu Farkları";
+                                    Aranan = "3. Sermaye Düzeltmesi Olumlu Farkları";
                                     break;
                                 case 503:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "4. Sermaye Düzeltmesi Olumsuz";
+                                        Aranan = "4. Sermaye Düzeltmesi Olumsuz";
                                         break;
                                     }
-                                    Ad1 = "4. Sermaye Düzeltmesi Olumsuz Farkları";
+                                    Aranan = "4. Sermaye Düzeltmesi Olumsuz Farkları";
                                     break;
                                 case 522:
                                     if (Yil == 2023)
                                     {
-                                        Ad1 = "3. Maddi Duran Varlık Yeniden";
+                                        Aranan = "3. Maddi Duran Varlık Yeniden";
                                         break;
                                     }
                                     break;
                                 case 523:
-                                    Ad1 = "4. Istirakler Yeniden Degerleme";
+                                    Aranan = "4. Istirakler Yeniden Degerleme";
                                     break;
                                 case 525:
-                                    Ad1 = "6. Kayda Alınan Emtia Özel Karsılık";
+                                    Aranan = "6. Kayda Alınan Emtia Özel Karsılık";
                                     break;
                                 case 570:
-                                    Ad1 = "Geçmis Yıl Karları";
+                                    Aranan = "Geçmis Yıl Karları";
                                     break;
                                 case 590:
-                                    Ad1 = "1. Dönem Net Karı";
+                                    Aranan = "1. Dönem Net Karı";
                                     break;
                             }
-                            Bey.BlRakam[hesapNo - 100] = RakamÖğren(Satirlar, Ad1, hesapNo);
+                            Bey.BlRakam[hesapNo - 100] = RakamÖğren(Satirlar, Aranan, hesapNo);
                         }
                     }
                 }
