@@ -341,26 +341,26 @@ public class e_Defter
     public static bool ProjeyiKaydet(string Dosya)
     {
         bool Yazildi = true;
-        using (FileStream fileStream = new FileStream(Dosya, FileMode.Create, FileAccess.Write))
+        using (FileStream fs = new FileStream(Dosya, FileMode.Create, FileAccess.Write))
         {
-            using (BinaryWriter Yaz = new BinaryWriter(fileStream))
+            using (BinaryWriter Yaz = new BinaryWriter(fs))
             {
                 Yaz.Write("1.01");
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = TypeOnlyBinder.Default;
-                formatter.Serialize(fileStream, Ana.Bilgi);
+                formatter.Serialize(fs, Ana.Bilgi);
                 try
                 {
-                    formatter.Serialize(fileStream, Senelik.MükellefBilgi);
-                    formatter.Serialize(fileStream, Senelik.OrgBilgi);
-                    formatter.Serialize(fileStream, Senelik.Adres);
-                    formatter.Serialize(fileStream, Senelik.SMMM);
+                    formatter.Serialize(fs, Senelik.MükellefBilgi);
+                    formatter.Serialize(fs, Senelik.OrgBilgi);
+                    formatter.Serialize(fs, Senelik.Adres);
+                    formatter.Serialize(fs, Senelik.SMMM);
                     if (Senelik.Belgeler == null)
                         Senelik.Belgeler = new Belge_[0];
-                    formatter.Serialize(fileStream, Senelik.Belgeler);
-                    formatter.Serialize(fileStream, Senelik.Firmalar);
-                    formatter.Serialize(fileStream, Senelik.Hesaplar);
-                    formatter.Serialize(fileStream, Senelik.Katipler);
+                    formatter.Serialize(fs, Senelik.Belgeler);
+                    formatter.Serialize(fs, Senelik.Firmalar);
+                    formatter.Serialize(fs, Senelik.Hesaplar);
+                    formatter.Serialize(fs, Senelik.Katipler);
                     int Sayi = -1;
                     if (Senelik.Paralar == null)
                         Sayi = -1;
@@ -368,13 +368,13 @@ public class e_Defter
                         Sayi = Senelik.Paralar.Length;
                     Yaz.Write(Sayi);
                     if (Senelik.Paralar != null)
-                        formatter.Serialize(fileStream, Senelik.Paralar);
-                    formatter.Serialize(fileStream, Senelik.DefterBilgi);
-                    formatter.Serialize(fileStream, Senelik.IşletmeBilgi);
+                        formatter.Serialize(fs, Senelik.Paralar);
+                    formatter.Serialize(fs, Senelik.DefterBilgi);
+                    formatter.Serialize(fs, Senelik.IşletmeBilgi);
                     Yaz.Write(Senelik.Yevmiyeler.Length);
                     for (int i = 0; i < Senelik.Yevmiyeler.Length; i++)
                     {
-                        formatter.Serialize(fileStream, Senelik.Yevmiyeler[i]);
+                        formatter.Serialize(fs, Senelik.Yevmiyeler[i]);
                         Ilerleme = i * 100 / Senelik.Yevmiyeler.Length;
                     }
                 }
@@ -406,34 +406,34 @@ public class e_Defter
         }
         if (Genel.DosyaVar(Dosya))
         {
-            using (FileStream fileStream = new FileStream(Dosya, FileMode.Open, FileAccess.Read))
+            using (FileStream fs = new FileStream(Dosya, FileMode.Open, FileAccess.Read))
             {
-                using (BinaryReader Oku = new BinaryReader(fileStream))
+                using (BinaryReader Oku = new BinaryReader(fs))
                 {
                     string Surum = Oku.ReadString();
                     if (Surum == "1.01")
                     {
                         IFormatter formatter = new BinaryFormatter();
                         formatter.Binder = new TypeOnlyBinder(typeof(e_Defter).GetNestedTypes().Concat(new[] { typeof(Ana._Bilgi), typeof(TCMB_Sektör._Indeks) }).ToArray());    // dosyadan yalnız defterin kendi türleri okunur
-                        Ana.Bilgi = (Ana._Bilgi)formatter.Deserialize(fileStream);
-                        Senelik.MükellefBilgi = (MükellefBilgi[])formatter.Deserialize(fileStream);
-                        Senelik.OrgBilgi = (OrgBilgi_[])formatter.Deserialize(fileStream);
-                        Senelik.Adres = (Adres_[])formatter.Deserialize(fileStream);
-                        Senelik.SMMM = (SMMM_[])formatter.Deserialize(fileStream);
-                        Senelik.Belgeler = (Belge_[])formatter.Deserialize(fileStream);
-                        Senelik.Firmalar = (Firma_[])formatter.Deserialize(fileStream);
-                        Senelik.Hesaplar = (Hesaplar_[])formatter.Deserialize(fileStream);
-                        Senelik.Katipler = (string[])formatter.Deserialize(fileStream);
+                        Ana.Bilgi = (Ana._Bilgi)formatter.Deserialize(fs);
+                        Senelik.MükellefBilgi = (MükellefBilgi[])formatter.Deserialize(fs);
+                        Senelik.OrgBilgi = (OrgBilgi_[])formatter.Deserialize(fs);
+                        Senelik.Adres = (Adres_[])formatter.Deserialize(fs);
+                        Senelik.SMMM = (SMMM_[])formatter.Deserialize(fs);
+                        Senelik.Belgeler = (Belge_[])formatter.Deserialize(fs);
+                        Senelik.Firmalar = (Firma_[])formatter.Deserialize(fs);
+                        Senelik.Hesaplar = (Hesaplar_[])formatter.Deserialize(fs);
+                        Senelik.Katipler = (string[])formatter.Deserialize(fs);
 
                         int ParaBirimSayi = Oku.ReadInt32();
-                        Senelik.Paralar = ParaBirimSayi > -1 ? (string[])formatter.Deserialize(fileStream) : null;
-                        Senelik.DefterBilgi = (DefterBilgi_[])formatter.Deserialize(fileStream);
-                        Senelik.IşletmeBilgi = (IsletmeBilgi[])formatter.Deserialize(fileStream);
+                        Senelik.Paralar = ParaBirimSayi > -1 ? (string[])formatter.Deserialize(fs) : null;
+                        Senelik.DefterBilgi = (DefterBilgi_[])formatter.Deserialize(fs);
+                        Senelik.IşletmeBilgi = (IsletmeBilgi[])formatter.Deserialize(fs);
                         Senelik.Yevmiyeler = new YevKaydi[Oku.ReadInt32()];
                         for (int i = 0; i < Senelik.Yevmiyeler.Length; i++)
                         {
                             Ilerleme = i * 100 / Senelik.Yevmiyeler.Length;
-                            Senelik.Yevmiyeler[i] = (YevKaydi)formatter.Deserialize(fileStream);
+                            Senelik.Yevmiyeler[i] = (YevKaydi)formatter.Deserialize(fs);
                         }
                         Okundu = true;
                     }
