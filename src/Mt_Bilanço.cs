@@ -124,7 +124,7 @@ public class Mt_Bilanço : Panel
     {
         Color Arka = this.Parent.BackColor;
         if (Arka.Equals(Color.Transparent))
-            Arka = Arka = this.Parent.Parent.BackColor;
+            Arka = this.Parent.Parent.BackColor;
         return Arka;
     }
 
@@ -260,7 +260,7 @@ public class Mt_Bilanço : Panel
                 if (HesapAd[Sy].IndexOf("(-)") > -1)
                     Z1 = -1;
                 for (int Z = 0; Z < KolonSayi(); Z++)
-                    Tutar[Ga, Z] += System.Math.Round((Tutar[Sy, Z] * Z1), 2);
+                    Tutar[Ga, Z] += Math.Round((Tutar[Sy, Z] * Z1), 2);
             }
         }
 
@@ -271,7 +271,7 @@ public class Mt_Bilanço : Panel
             {
                 int Ga = SatirÖğren(HesapAd[Sy].Substring(0, 1));
                 for (int Z = 0; Z < KolonSayi(); Z++)
-                    Tutar[Ga, Z] += System.Math.Round(Tutar[Sy, Z], 2);
+                    Tutar[Ga, Z] += Math.Round(Tutar[Sy, Z], 2);
             }
         }
         AktifSatir = SatirÖğren("AKTİF");
@@ -688,7 +688,7 @@ public class Mt_Bilanço : Panel
             {
                 if (VeriGirilebilir && !KutuAktif)
                 {
-                    System.Drawing.Point K = new Point(HesapAdGenişlik(), Oy);
+                    Point K = new Point(HesapAdGenişlik(), Oy);
                     if (TKutu.Location != K)
                     {
                         TKutu.Text = Genel.RakamYaz(Tutar[N, 0], true, true);
@@ -811,7 +811,7 @@ public class Mt_Bilanço : Panel
                 KutuAktif = false;
                 TKutu.Text = Genel.RakamYaz(Tutar[AktifHs, 0], true, true);
                 KutuAktif = true;
-                System.Drawing.Point K = new Point(HesapAdGenişlik(), Konum);
+                Point K = new Point(HesapAdGenişlik(), Konum);
                 TKutu.Location = K;
                 if (YGenis == 1)
                 {
@@ -954,7 +954,7 @@ public class Mt_Bilanço : Panel
             if (Tutar[Sy, 3] > 0 && Tutar[Sy, 2] == 0)
                 Tutar[Sy, 0] = -100;
             else
-                Tutar[Sy, 0] = ((Tutar[Sy, 2] == 0) | (Tutar[Sy, 3] == 0)) ? 0 : System.Math.Round(((Tutar[Sy, 2] / Tutar[Sy, 3] - 1) * 100), 2);
+                Tutar[Sy, 0] = ((Tutar[Sy, 2] == 0) | (Tutar[Sy, 3] == 0)) ? 0 : Math.Round(((Tutar[Sy, 2] / Tutar[Sy, 3] - 1) * 100), 2);
         }
     }
 
@@ -964,8 +964,7 @@ public class Mt_Bilanço : Panel
         int Siniri = HesapAd.Length;
         for (int Sy = 0; Sy < Siniri; Sy++)
         {
-            double C = A == 0 ? 0 : System.Math.Round(Tutar[Sy, 1] / A * 100d, 2);
-            Tutar[Sy, 0] = C;
+            Tutar[Sy, 0] = A == 0 ? 0 : Math.Round(Tutar[Sy, 1] / A * 100d, 2);
         }
     }
 
@@ -1297,10 +1296,8 @@ public class Mt_Bilanço : Panel
     private void SatirFontAyar(string Hücre, string HsNo)
     {
         ClsExcel.xlSheet.Range[Hücre].Select();
-        bool SG1 = HsNo.Length < 3;
-        ClsExcel.xlApp.Selection.Font.Bold = SG1;
-        bool SG11 = HsNo.Length < 2;
-        ClsExcel.xlApp.Selection.Font.Underline = SG11;
+        ClsExcel.xlApp.Selection.Font.Bold = HsNo.Length < 3;
+        ClsExcel.xlApp.Selection.Font.Underline = HsNo.Length < 2;
     }
 
     private void Excele_Önceki_Cari_Ortak(string BilançoTip = "Ayrıntılı Bilanço")
@@ -1523,8 +1520,7 @@ public class Mt_Bilanço : Panel
 
     private string GörAdKisalt(string Gelen)
     {
-        string Bulunan = Gelen;
-        return Bulunan.Replace("...", "");
+        return Gelen.Replace("...", "");
     }
 
     private void Excele_Dikey_Analiz(string Şablon, string Çikti)

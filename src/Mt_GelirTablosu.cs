@@ -104,7 +104,7 @@ class Mt_GelirTablosu : Panel
     private Color ArkaRengiÖğren()
     {
         Color Rnk = Parent.BackColor;
-        if (Rnk.Equals(Color.Transparent)) Rnk = Rnk = Parent.Parent.BackColor;
+        if (Rnk.Equals(Color.Transparent)) Rnk = Parent.Parent.BackColor;
         return Rnk;
     }
 
@@ -802,8 +802,7 @@ class Mt_GelirTablosu : Panel
         int Boy = HesapAd.Length;
         for (int i = 0; i < Boy; i++)
         {
-            double Y = (B == 0) ? 0 : Math.Round((Tutar[i, 1] / B) * 100, 2);
-            Tutar[i, 0] = Y;
+            Tutar[i, 0] = (B == 0) ? 0 : Math.Round((Tutar[i, 1] / B) * 100, 2);
         }
     }
 

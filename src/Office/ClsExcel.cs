@@ -105,7 +105,7 @@ namespace e_Excel
 
         public static double SütunGenişliğiÖğren(string Sütun)
         {
-            return (double)xlSheet.Range[Sütun + "1"].ColumnWidth;
+            return xlSheet.Range[Sütun + "1"].ColumnWidth;
         }
 
         public static void SütunGenişliğiAyarla(string Sütun, double Genişlik)
