@@ -944,7 +944,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Gelir Tablosu (" + Dönem + ")";
 
-            double R1 = 0;
+            double Cari = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -955,8 +955,8 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 0);
-                if (R1 != 0)
+                Cari = RakamÖğren(No, 0);
+                if (Cari != 0)
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
@@ -964,7 +964,7 @@ class Mt_GelirTablosu : Panel
 
                     SatirFontAyar("A" + S + ":B" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    ClsExcel.xlSheet.Range["B" + S].Value = R1;
+                    ClsExcel.xlSheet.Range["B" + S].Value = Cari;
                 }
             }
             ClsExcel.SatirSil((S + 1) + ":105");
@@ -1019,7 +1019,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Gelir Tablosu (" + Dönem + ")";
 
-            double R1 = 0, R2 = 0;
+            double Cari = 0, Önceki = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -1030,17 +1030,17 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 0);
-                R2 = RakamÖğren(No, 1);
-                if ((R1 != 0) | (R2 != 0))
+                Cari = RakamÖğren(No, 0);
+                Önceki = RakamÖğren(No, 1);
+                if ((Cari != 0) | (Önceki != 0))
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
                     S++;
                     SatirFontAyar("A" + S + ":C" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    HücreyeRakamYaz("B" + S, R2);
-                    HücreyeRakamYaz("C" + S, R1);
+                    HücreyeRakamYaz("B" + S, Önceki);
+                    HücreyeRakamYaz("C" + S, Cari);
                 }
             }
             ClsExcel.SatirSil((S + 1) + ":106");
@@ -1086,7 +1086,7 @@ class Mt_GelirTablosu : Panel
 
             ClsExcel.SayfalarSilBiriKalsin(3);
 
-            double R1 = 0, R2 = 0;
+            double Cari = 0, Önceki = 0;
             Süreç.Maximum = HesapAd.Length;
             int Satir = 4;
 
@@ -1097,13 +1097,13 @@ class Mt_GelirTablosu : Panel
                 string No = HesapAd[i].Substring(0, Yr);
                 if (No.Length == 3)
                 {
-                    R1 = RakamÖğren(No, 0);
-                    R2 = RakamÖğren(No, 1);
-                    if ((R1 != 0) | (R2 != 0))
+                    Cari = RakamÖğren(No, 0);
+                    Önceki = RakamÖğren(No, 1);
+                    if ((Cari != 0) | (Önceki != 0))
                     {
                         Satir = SatirKonumÖğren(Satir, No);
-                        HücreyeRakamYaz("D" + Satir, R2);
-                        HücreyeRakamYaz("E" + Satir, R1);
+                        HücreyeRakamYaz("D" + Satir, Önceki);
+                        HücreyeRakamYaz("E" + Satir, Cari);
                     }
                 }
             }
@@ -1143,7 +1143,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Gelir Tablosu / Dikey Analiz (" + Dönem + ")";
 
-            double R1 = 0, R2 = 0;
+            double Yüzde = 0, Rakam = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -1154,9 +1154,9 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 0);
-                R2 = RakamÖğren(No, 1);
-                if ((R1 != 0) | (R2 != 0))
+                Yüzde = RakamÖğren(No, 0);
+                Rakam = RakamÖğren(No, 1);
+                if ((Yüzde != 0) | (Rakam != 0))
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
@@ -1164,8 +1164,8 @@ class Mt_GelirTablosu : Panel
 
                     SatirFontAyar("A" + S + ":C" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    HücreyeRakamYaz("B" + S, R2);
-                    HücreyeRakamYaz("C" + S, R1);
+                    HücreyeRakamYaz("B" + S, Rakam);
+                    HücreyeRakamYaz("C" + S, Yüzde);
                 }
             }
             ClsExcel.SatirSil((S + 1) + ":106");
@@ -1199,7 +1199,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Gelir Tablosu / Yatay Analiz (" + Dönem + ")";
 
-            double R1 = 0, R2 = 0;
+            double Cari = 0, Önceki = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -1210,9 +1210,9 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 2);
-                R2 = RakamÖğren(No, 3);
-                if ((R1 != 0) | (R2 != 0))
+                Cari = RakamÖğren(No, 2);
+                Önceki = RakamÖğren(No, 3);
+                if ((Cari != 0) | (Önceki != 0))
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
@@ -1220,8 +1220,8 @@ class Mt_GelirTablosu : Panel
 
                     SatirFontAyar("A" + S + ":E" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    HücreyeRakamYaz("B" + S, R2);
-                    HücreyeRakamYaz("C" + S, R1);
+                    HücreyeRakamYaz("B" + S, Önceki);
+                    HücreyeRakamYaz("C" + S, Cari);
                     HücreyeRakamYaz("D" + S, RakamÖğren(No, 1));
                     HücreyeRakamYaz("E" + S, RakamÖğren(No, 0));
                 }
