@@ -1188,10 +1188,10 @@ public class Mt_Bilanço : Panel
     {
         ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
         ClsExcel.xlSheet.Cells[2, 1].Value = BilançoTip + " (" + Tarih.ToString("dd MMMM yyyy") + ")";
-        double Aktif = RakamÖğren("1", 0) + RakamÖğren("2", 0);
-        ClsExcel.xlSheet.Range["B8"].Value = Aktif;
-        Aktif = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
-        ClsExcel.xlSheet.Range["E8"].Value = Aktif;
+        double Toplam = RakamÖğren("1", 0) + RakamÖğren("2", 0);
+        ClsExcel.xlSheet.Range["B8"].Value = Toplam;
+        Toplam = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
+        ClsExcel.xlSheet.Range["E8"].Value = Toplam;
 
         Süreç.Maximum = HesapAd.Length;
         int X2 = 4;
@@ -1205,8 +1205,8 @@ public class Mt_Bilanço : Panel
             {
                 int H = HesapAd[Sy].IndexOf(" ");
                 string K = HesapAd[Sy].Substring(0, H);
-                Aktif = RakamÖğren(K, 0);
-                if (!(Aktif == 0))
+                double Cari = RakamÖğren(K, 0);
+                if (!(Cari == 0))
                 {
                     string AH = GörAdKisalt(GörAd[Sy]);
                     if (H == 2)
@@ -1225,7 +1225,7 @@ public class Mt_Bilanço : Panel
                         }
                         SatirFontAyar("A" + X2 + ":B" + X2, K);
                         ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                        ClsExcel.xlSheet.Range["B" + X2].Value = Aktif;
+                        ClsExcel.xlSheet.Range["B" + X2].Value = Cari;
                     }
                     else if ((K.Substring(0, 1) == "3" | K.Substring(0, 1) == "4" | K.Substring(0, 1) == "5"))
                     {
@@ -1239,7 +1239,7 @@ public class Mt_Bilanço : Panel
                         }
                         SatirFontAyar("D" + X3 + ":E" + X3, K);
                         ClsExcel.xlSheet.Range["D" + X3].Value = AH;
-                        ClsExcel.xlSheet.Range["E" + X3].Value = Aktif;
+                        ClsExcel.xlSheet.Range["E" + X3].Value = Cari;
                     }
                 }
             }
@@ -1318,14 +1318,14 @@ public class Mt_Bilanço : Panel
             ClsExcel.xlSheet.Range["F4"].Value = "Dönem Başı";
             ClsExcel.xlSheet.Range["G4"].Value = "Dönem Sonu";
         }
-        double Aktif = RakamÖğren("1", 0) + RakamÖğren("2", 0);
-        ClsExcel.xlSheet.Range["C8"].Value = Aktif;
-        Aktif = RakamÖğren("1", 1) + RakamÖğren("2", 1);
-        ClsExcel.xlSheet.Range["B8"].Value = Aktif;
-        Aktif = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
-        ClsExcel.xlSheet.Range["G8"].Value = Aktif;
-        Aktif = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
-        ClsExcel.xlSheet.Range["F8"].Value = Aktif;
+        double Toplam = RakamÖğren("1", 0) + RakamÖğren("2", 0);
+        ClsExcel.xlSheet.Range["C8"].Value = Toplam;
+        Toplam = RakamÖğren("1", 1) + RakamÖğren("2", 1);
+        ClsExcel.xlSheet.Range["B8"].Value = Toplam;
+        Toplam = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
+        ClsExcel.xlSheet.Range["G8"].Value = Toplam;
+        Toplam = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
+        ClsExcel.xlSheet.Range["F8"].Value = Toplam;
 
         Süreç.Maximum = HesapAd.Length;
         int X2 = 4; int X3 = 4; int SonSatir = 7;
@@ -1336,9 +1336,9 @@ public class Mt_Bilanço : Panel
             if (!(HesapAd[Sy].StartsWith("AKTİF") || HesapAd[Sy].StartsWith("PASİF")))
             {
                 int H = HesapAd[Sy].IndexOf(" ");
-                Aktif = Tutar[Sy, 0];
-                double Pasif = Tutar[Sy, 1];
-                if (!(Aktif == 0) || !(Pasif == 0))
+                double Cari = Tutar[Sy, 0];
+                double Önceki = Tutar[Sy, 1];
+                if (!(Cari == 0) || !(Önceki == 0))
                 {
                     string AH = GörAdKisalt(GörAd[Sy]);
                     if (H == 2)
@@ -1358,8 +1358,8 @@ public class Mt_Bilanço : Panel
                         }
                         SatirFontAyar("A" + X2 + ":C" + X2, N);
                         ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                        HücreyeRakamYaz("B" + X2, Pasif);
-                        HücreyeRakamYaz("C" + X2, Aktif);
+                        HücreyeRakamYaz("B" + X2, Önceki);
+                        HücreyeRakamYaz("C" + X2, Cari);
                     }
                     else
                     {
@@ -1373,8 +1373,8 @@ public class Mt_Bilanço : Panel
                         }
                         SatirFontAyar("E" + X3 + ":G" + X3, N);
                         ClsExcel.xlSheet.Range["E" + X3].Value = AH;
-                        HücreyeRakamYaz("F" + X3, Pasif);
-                        HücreyeRakamYaz("G" + X3, Aktif);
+                        HücreyeRakamYaz("F" + X3, Önceki);
+                        HücreyeRakamYaz("G" + X3, Cari);
                     }
                 }
             }
@@ -1449,21 +1449,21 @@ public class Mt_Bilanço : Panel
             string K = HesapAd[Sy].Substring(0, H);
             if (K.Length == 3)
             {
-                double Aktif = Tutar[Sy, 0];
-                double Pasif = Tutar[Sy, 1];
-                if (!(Aktif == 0) || !(Pasif == 0))
+                double Cari = Tutar[Sy, 0];
+                double Önceki = Tutar[Sy, 1];
+                if (!(Cari == 0) || !(Önceki == 0))
                 {
                     if (K.Substring(0, 1) == "1" | K.Substring(0, 1) == "2")
                     {
                         X2 = SatirKonumÖğren(X2, K, 2);
-                        HücreyeRakamYaz("D" + X2, Pasif);
-                        HücreyeRakamYaz("E" + X2, Aktif);
+                        HücreyeRakamYaz("D" + X2, Önceki);
+                        HücreyeRakamYaz("E" + X2, Cari);
                     }
                     else
                     {
                         X3 = SatirKonumÖğren(X3, K, 8);
-                        HücreyeRakamYaz("J" + X3, Pasif);
-                        HücreyeRakamYaz("K" + X3, Aktif);
+                        HücreyeRakamYaz("J" + X3, Önceki);
+                        HücreyeRakamYaz("K" + X3, Cari);
                     }
                 }
             }
@@ -1533,11 +1533,11 @@ public class Mt_Bilanço : Panel
             ClsExcel.Aç(Şablon);
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Bilanço" + " (" + Tarih.ToString("dd MMMM yyyy") + ")";
-            double Aktif = RakamÖğren("1", 0) + RakamÖğren("2", 0);
-            ClsExcel.xlSheet.Range["C8"].Value = Aktif;
+            double Toplam = RakamÖğren("1", 0) + RakamÖğren("2", 0);
+            ClsExcel.xlSheet.Range["C8"].Value = Toplam;
             ClsExcel.xlSheet.Range["B8"].Value = RakamÖğren("1", 1) + RakamÖğren("2", 1);
-            Aktif = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
-            ClsExcel.xlSheet.Range["G8"].Value = Aktif;
+            Toplam = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
+            ClsExcel.xlSheet.Range["G8"].Value = Toplam;
             ClsExcel.xlSheet.Range["F8"].Value = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
 
             Süreç.Maximum = HesapAd.Length;
@@ -1549,9 +1549,9 @@ public class Mt_Bilanço : Panel
                 if (!(HesapAd[Sy].StartsWith("AKTİF") || HesapAd[Sy].StartsWith("PASİF")))
                 {
                     int H = HesapAd[Sy].IndexOf(" ");
-                    Aktif = Tutar[Sy, 0];
-                    double Pasif = Tutar[Sy, 1];
-                    if (!(Aktif == 0) || !(Pasif == 0))
+                    double Yüzde = Tutar[Sy, 0];
+                    double Rakam = Tutar[Sy, 1];
+                    if (!(Yüzde == 0) || !(Rakam == 0))
                     {
                         string AH = GörAdKisalt(GörAd[Sy]);
                         if (H == 2)
@@ -1571,8 +1571,8 @@ public class Mt_Bilanço : Panel
                             }
                             SatirFontAyar("A" + X2 + ":C" + X2, HM);
                             ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                            HücreyeRakamYaz("B" + X2, Pasif);
-                            HücreyeRakamYaz("C" + X2, Aktif);
+                            HücreyeRakamYaz("B" + X2, Rakam);
+                            HücreyeRakamYaz("C" + X2, Yüzde);
                         }
                         else
                         {
@@ -1586,8 +1586,8 @@ public class Mt_Bilanço : Panel
                             }
                             SatirFontAyar("E" + X3 + ":G" + X3, HM);
                             ClsExcel.xlSheet.Range["E" + X3].Value = AH;
-                            HücreyeRakamYaz("F" + X3, Pasif);
-                            HücreyeRakamYaz("G" + X3, Aktif);
+                            HücreyeRakamYaz("F" + X3, Rakam);
+                            HücreyeRakamYaz("G" + X3, Yüzde);
                         }
                     }
                 }
@@ -1635,14 +1635,14 @@ public class Mt_Bilanço : Panel
             ClsExcel.Aç(Şablon);
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Bilanço / Yatay Analiz" + " (" + Tarih.ToString("dd MMMM yyyy") + ")";
-            double Aktif = RakamÖğren("1", 2) + RakamÖğren("2", 2);
-            ClsExcel.xlSheet.Range["C8"].Value = Aktif;
-            Aktif = RakamÖğren("1", 3) + RakamÖğren("2", 3);
-            ClsExcel.xlSheet.Range["B8"].Value = Aktif;
-            Aktif = RakamÖğren("3", 2) + RakamÖğren("4", 2) + RakamÖğren("5", 2);
-            ClsExcel.xlSheet.Range["I8"].Value = Aktif;
-            Aktif = RakamÖğren("3", 3) + RakamÖğren("4", 3) + RakamÖğren("5", 3);
-            ClsExcel.xlSheet.Range["H8"].Value = Aktif;
+            double Toplam = RakamÖğren("1", 2) + RakamÖğren("2", 2);
+            ClsExcel.xlSheet.Range["C8"].Value = Toplam;
+            Toplam = RakamÖğren("1", 3) + RakamÖğren("2", 3);
+            ClsExcel.xlSheet.Range["B8"].Value = Toplam;
+            Toplam = RakamÖğren("3", 2) + RakamÖğren("4", 2) + RakamÖğren("5", 2);
+            ClsExcel.xlSheet.Range["I8"].Value = Toplam;
+            Toplam = RakamÖğren("3", 3) + RakamÖğren("4", 3) + RakamÖğren("5", 3);
+            ClsExcel.xlSheet.Range["H8"].Value = Toplam;
 
             Süreç.Maximum = HesapAd.Length;
             int X2 = 4; int X3 = 4; int SonSatir = 7;
@@ -1654,9 +1654,9 @@ public class Mt_Bilanço : Panel
                 {
                     int H = HesapAd[Sy].IndexOf(" ");
                     string N = HesapAd[Sy].Substring(0, H);
-                    Aktif = RakamÖğren(N, 2);
-                    double Pasif = RakamÖğren(N, 3);
-                    if (!(Aktif == 0) || !(Pasif == 0))
+                    double Cari = RakamÖğren(N, 2);
+                    double Önceki = RakamÖğren(N, 3);
+                    if (!(Cari == 0) || !(Önceki == 0))
                     {
                         string AH = GörAdKisalt(GörAd[Sy]);
                         if (H == 2)
@@ -1675,8 +1675,8 @@ public class Mt_Bilanço : Panel
                             }
                             SatirFontAyar("A" + X2 + ":E" + X2, N);
                             ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                            HücreyeRakamYaz("B" + X2, Pasif);
-                            HücreyeRakamYaz("C" + X2, Aktif);
+                            HücreyeRakamYaz("B" + X2, Önceki);
+                            HücreyeRakamYaz("C" + X2, Cari);
                             HücreyeRakamYaz("D" + X2, RakamÖğren(N, 1));
                             HücreyeRakamYaz("E" + X2, RakamÖğren(N, 0));
                         }
@@ -1692,8 +1692,8 @@ public class Mt_Bilanço : Panel
                             }
                             SatirFontAyar("G" + X3 + ":K" + X3, N);
                             ClsExcel.xlSheet.Range["G" + X3].Value = AH;
-                            HücreyeRakamYaz("H" + X3, Pasif);
-                            HücreyeRakamYaz("I" + X3, Aktif);
+                            HücreyeRakamYaz("H" + X3, Önceki);
+                            HücreyeRakamYaz("I" + X3, Cari);
                             HücreyeRakamYaz("J" + X3, RakamÖğren(N, 1));
                             HücreyeRakamYaz("K" + X3, RakamÖğren(N, 0));
                         }
