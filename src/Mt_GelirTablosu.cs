@@ -70,7 +70,7 @@ class Mt_GelirTablosu : Panel
 
     public void GelirTablosu_Tasarla()
     {
-        if (_Tipi == 5) KutuGenişlik = 95;
+        if (_Tipi == (int)Gösterim_Modu.Dört_Dönem) KutuGenişlik = 95;
         ÜstPaneliTasarla();
         DikeyKaydirmaTasarla();
         KutuTasarla();
@@ -82,7 +82,7 @@ class Mt_GelirTablosu : Panel
         Göster = new Byte[HesapAd.Length];
         GörAd = new string[HesapAd.Length];
         PopUpMenüOluştur();
-        MnKlavyeden.Enabled = (_Tipi == 1) & VeriGirilebilir;
+        MnKlavyeden.Enabled = (_Tipi == (int)Gösterim_Modu.Cari_Dönem) & VeriGirilebilir;
         VeriGirilebilirDurumu(VeriGirilebilir);
         BoşlarinGösterimi(BoşlariGöster);
         MnAltlariGöster.PerformClick();
@@ -145,7 +145,7 @@ class Mt_GelirTablosu : Panel
         }
 
         // Değişim
-        if (_Tipi == 3)
+        if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz)
         {
             R += KutuGenişlik + 1;
             Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
@@ -159,7 +159,7 @@ class Mt_GelirTablosu : Panel
         Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
         G1.FillRectangle(TFirça, Br);
         string Etiket = "Cari Dönem";
-        if (_Tipi == 5) Etiket = "IV. Dönem";
+        if (_Tipi == (int)Gösterim_Modu.Dört_Dönem) Etiket = "IV. Dönem";
         Yuk = Gys - R + (KutuGenişlik - G1.MeasureString(Etiket, YFnt).Width) / 2;
         G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
 
@@ -173,7 +173,7 @@ class Mt_GelirTablosu : Panel
             G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
         }
 
-        if (_Tipi == 5)
+        if (_Tipi == (int)Gösterim_Modu.Dört_Dönem)
         {
             // Dört Dönem
             for (int i = 3; i > 0; i--)
@@ -346,12 +346,12 @@ class Mt_GelirTablosu : Panel
 
     bool YüzdeVar()
     {
-        return _Tipi == 3 | _Tipi == 4;
+        return _Tipi == (int)Gösterim_Modu.Yatay_Analiz | _Tipi == (int)Gösterim_Modu.Dikey_Analiz;
     }
 
     bool ÖncekiVar()
     {
-        return _Tipi == 2 | _Tipi == 3;
+        return _Tipi == (int)Gösterim_Modu.Önceki_Cari | _Tipi == (int)Gösterim_Modu.Yatay_Analiz;
     }
 
     private int HesapAdGenişlik()
@@ -392,7 +392,7 @@ class Mt_GelirTablosu : Panel
             Gr.FillRectangle(DFircasi, Rct);
             Gr.DrawRectangle(Pens.Gray, Rct);
             string Ky = "";
-            if (J == 0 && _Tipi == 3)
+            if (J == 0 && _Tipi == (int)Gösterim_Modu.Yatay_Analiz)
             {
                 if ((Tutar[Konum, 2] > 0) & (Tutar[Konum, 3] == 0)) Ky = "(Tanımsız)";
                 else Ky = "% " + Tutar[Konum, J];
@@ -424,9 +424,9 @@ class Mt_GelirTablosu : Panel
         //Yatay: 4
         //Dikey: 2
 
-        if (_Tipi == 1) return 1;
-        else if (_Tipi == 2 || _Tipi == 4) return 2;
-        else if (_Tipi == 3 || _Tipi == 5) return 4;
+        if (_Tipi == (int)Gösterim_Modu.Cari_Dönem) return 1;
+        else if (_Tipi == (int)Gösterim_Modu.Önceki_Cari || _Tipi == (int)Gösterim_Modu.Dikey_Analiz) return 2;
+        else if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz || _Tipi == (int)Gösterim_Modu.Dört_Dönem) return 4;
         else return 0;
     }
 
@@ -778,8 +778,8 @@ class Mt_GelirTablosu : Panel
             }
         }
         ToplamlariAl();
-        if (_Tipi == 3) Yatay_YüzdeHesapla();
-        else if (_Tipi == 4) Dikey_YüzdeHesapla();
+        if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz) Yatay_YüzdeHesapla();
+        else if (_Tipi == (int)Gösterim_Modu.Dikey_Analiz) Dikey_YüzdeHesapla();
 
         BoşlarinGösterimi(BoşlariGöster);
     }
@@ -918,15 +918,15 @@ class Mt_GelirTablosu : Panel
 
     public void ExceleVer(string Çikti = "", bool BankaFormat = false, string Dil = "Tr")
     {
-        if (_Tipi == 1) Excele_Cari(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Cari.xltx", Çikti);
-        else if (_Tipi == 2)
+        if (_Tipi == (int)Gösterim_Modu.Cari_Dönem) Excele_Cari(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Cari.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Önceki_Cari)
         {
             if (BankaFormat) Excele_Önceki_Cari_Banka(PrgA.ÇalişmaKlasörü + @"\Belge\Tablo.xltx", Çikti);
             else Excele_Önceki_Cari(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Onceki.xltx", Çikti);
         }
-        else if (_Tipi == 4) Excele_Dikey_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dikey.xltx", Çikti);
-        else if (_Tipi == 3) Excele_Yatay_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Yatay.xltx", Çikti);
-        else if (_Tipi == 5) Excele_Dört_Dönem(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dort.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Dikey_Analiz) Excele_Dikey_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dikey.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz) Excele_Yatay_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Yatay.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Dört_Dönem) Excele_Dört_Dönem(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dort.xltx", Çikti);
     }
 
     void MnExceleVer_Click(object sender, EventArgs e)
