@@ -168,12 +168,12 @@ class MaliTablo
                     /// İşlemi dosya sonuna (length) gelene kadar devam ettiriyoruz
                     while (Oku.BaseStream.Position != Oku.BaseStream.Length)
                     {
-                        string Oke = Oku.ReadString();
-                        int Sayi = Genel.SayiDeğeri(Oke.Substring(0, 1));
+                        string Okunan = Oku.ReadString();
+                        int Sayi = Genel.SayiDeğeri(Okunan.Substring(0, 1));
                         if (Sayi < 6 | HepsiniOku)      /// 6'dan küçük olanlar bilanço hesaplarına ilişkin. Gider ve gelirler 6,7,8,9 ile başlıyor. Ondan dolayı onları almamıza gerek yok
                         {
                             d += 1;
-                            I[d] = Oke;
+                            I[d] = Okunan;
                         }
                     }
                     if (Toplamlar)   /// Toplamlar isteniyorsa aktif ve pasif toplamları ekleniyor

@@ -256,11 +256,11 @@ public class Mt_Bilanço : Panel
             if (H == 3)
             {
                 int Ga = SatirÖğren(HesapAd[Sy].Substring(0, 2));
-                int Z1 = 1;
+                int Çarpan = 1;
                 if (HesapAd[Sy].IndexOf("(-)") > -1)
-                    Z1 = -1;
+                    Çarpan = -1;
                 for (int Z = 0; Z < KolonSayi(); Z++)
-                    Tutar[Ga, Z] += Math.Round((Tutar[Sy, Z] * Z1), 2);
+                    Tutar[Ga, Z] += Math.Round((Tutar[Sy, Z] * Çarpan), 2);
             }
         }
 
@@ -514,8 +514,8 @@ public class Mt_Bilanço : Panel
         Font Fnt = Font_Hesap;
         int NoAna = -1;
         int NoGrup = 0;
-        string Ad2 = "";
-        string Ad3 = "";
+        string AktifNo = "";
+        string PasifNo = "";
 
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
         {
@@ -530,21 +530,21 @@ public class Mt_Bilanço : Panel
                     S = S.ToUpper();
                     if (S.Substring(0, 1) == "1" | S.Substring(0, 1) == "2")
                     {
-                        if (Ad2 == "")
-                            Ad2 = "I-";
+                        if (AktifNo == "")
+                            AktifNo = "I-";
                         else
-                            Ad2 = "II-";
-                        S = Ad2 + S.Substring(1);
+                            AktifNo = "II-";
+                        S = AktifNo + S.Substring(1);
                     }
                     else
                     {
-                        if (Ad3 == "")
-                            Ad3 = "I-";
-                        else if (Ad3 == "I-")
-                            Ad3 = "II-";
+                        if (PasifNo == "")
+                            PasifNo = "I-";
+                        else if (PasifNo == "I-")
+                            PasifNo = "II-";
                         else
-                            Ad3 = "III-";
-                        S = Ad3 + S.Substring(1);
+                            PasifNo = "III-";
+                        S = PasifNo + S.Substring(1);
                     }
                     NoAna = -1;
                 }
