@@ -120,16 +120,16 @@ class Mt_GelirTablosu : Panel
 
     public void ÜstLabeliTasarla()
     {
-        Bitmap B1 = new Bitmap(Pnl_Üst.Width, Pnl_Üst.Height);
-        using Graphics G1 = Graphics.FromImage(B1);
-        G1.Clear(ArkaRengiÖğren());
+        Bitmap Bmp = new Bitmap(Pnl_Üst.Width, Pnl_Üst.Height);
+        using Graphics G = Graphics.FromImage(Bmp);
+        G.Clear(ArkaRengiÖğren());
         Rectangle Br = new Rectangle(0, 0, Width, 17);
-        G1.FillRectangle(YFirça, Br);
+        G.FillRectangle(YFirça, Br);
         string Baslik = Unvan;
         if (Baslik != null && Baslik.Length > 65) Baslik = Baslik.Substring(0, 62) + "...";
         Baslik += " (" + Dönem + ") Gelir Tablosu";
-        float Yuk = (Width - G1.MeasureString(Baslik, YFnt).Width) / 2;
-        G1.DrawString(Baslik, YFnt, Brushes.White, Yuk, 2f);
+        float Konum = (Width - G.MeasureString(Baslik, YFnt).Width) / 2;
+        G.DrawString(Baslik, YFnt, Brushes.White, Konum, 2f);
 
         int R = 0;
         int Gys = Pnl_Iç.Width;
@@ -138,9 +138,9 @@ class Mt_GelirTablosu : Panel
         if (YüzdeVar())
         {
             Br = new Rectangle(Gys - YüzdeGenişlik, 18, YüzdeGenişlik, 17);
-            G1.FillRectangle(TFirça, Br);
-            Yuk = Gys - YüzdeGenişlik + (YüzdeGenişlik - G1.MeasureString("Yüzde(%)", YFnt).Width) / 2;
-            G1.DrawString("Yüzde(%)", YFnt, Brushes.White, Yuk, 19f);
+            G.FillRectangle(TFirça, Br);
+            Konum = Gys - YüzdeGenişlik + (YüzdeGenişlik - G.MeasureString("Yüzde(%)", YFnt).Width) / 2;
+            G.DrawString("Yüzde(%)", YFnt, Brushes.White, Konum, 19f);
             R = YüzdeGenişlik;
         }
 
@@ -149,28 +149,28 @@ class Mt_GelirTablosu : Panel
         {
             R += KutuGenişlik + 1;
             Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-            G1.FillRectangle(TFirça, Br);
-            Yuk = Gys - R + (KutuGenişlik - G1.MeasureString("Değişim (+ veya -)", YFnt).Width) / 2;
-            G1.DrawString("Değişim (+ veya -)", YFnt, Brushes.White, Yuk, 19f);
+            G.FillRectangle(TFirça, Br);
+            Konum = Gys - R + (KutuGenişlik - G.MeasureString("Değişim (+ veya -)", YFnt).Width) / 2;
+            G.DrawString("Değişim (+ veya -)", YFnt, Brushes.White, Konum, 19f);
         }
 
         // Cari
         R += KutuGenişlik + 1;
         Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-        G1.FillRectangle(TFirça, Br);
+        G.FillRectangle(TFirça, Br);
         string Etiket = "Cari Dönem";
         if (_Tipi == (int)Gösterim_Modu.Dört_Dönem) Etiket = "IV. Dönem";
-        Yuk = Gys - R + (KutuGenişlik - G1.MeasureString(Etiket, YFnt).Width) / 2;
-        G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
+        Konum = Gys - R + (KutuGenişlik - G.MeasureString(Etiket, YFnt).Width) / 2;
+        G.DrawString(Etiket, YFnt, Brushes.White, Konum, 19f);
 
         if (ÖncekiVar())
         {
             R += KutuGenişlik + 1;
             Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-            G1.FillRectangle(TFirça, Br);
+            G.FillRectangle(TFirça, Br);
             Etiket = "Önceki Dönem";
-            Yuk = Gys - R + (KutuGenişlik - G1.MeasureString(Etiket, YFnt).Width) / 2;
-            G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
+            Konum = Gys - R + (KutuGenişlik - G.MeasureString(Etiket, YFnt).Width) / 2;
+            G.DrawString(Etiket, YFnt, Brushes.White, Konum, 19f);
         }
 
         if (_Tipi == (int)Gösterim_Modu.Dört_Dönem)
@@ -180,15 +180,15 @@ class Mt_GelirTablosu : Panel
             {
                 R += KutuGenişlik + 1;
                 Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-                G1.FillRectangle(TFirça, Br);
+                G.FillRectangle(TFirça, Br);
                 Etiket = Ek.RomenRakami(i) + ". Dönem";
-                Yuk = Gys - R + (KutuGenişlik - G1.MeasureString(Etiket, YFnt).Width) / 2;
-                G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
+                Konum = Gys - R + (KutuGenişlik - G.MeasureString(Etiket, YFnt).Width) / 2;
+                G.DrawString(Etiket, YFnt, Brushes.White, Konum, 19f);
             }
         }
 
         Image Eski = Pnl_Üst.BackgroundImage;
-        Pnl_Üst.BackgroundImage = B1;
+        Pnl_Üst.BackgroundImage = Bmp;
         Eski?.Dispose();
     }
 
@@ -320,9 +320,9 @@ class Mt_GelirTablosu : Panel
 
         Pnl_Iç.Controls.Clear();
 
-        Bitmap B1 = new Bitmap(Pnl_Iç.Width, Pnl_Iç.Height);
+        Bitmap Bmp = new Bitmap(Pnl_Iç.Width, Pnl_Iç.Height);
         Gr?.Dispose();
-        Gr = Graphics.FromImage(B1);
+        Gr = Graphics.FromImage(Bmp);
         Gr.Clear(ArkaRengiÖğren());
         int R = 0;
         int D = 0;
@@ -337,7 +337,7 @@ class Mt_GelirTablosu : Panel
             }
         }
         Image Eski = Pnl_Iç.BackgroundImage;
-        Pnl_Iç.BackgroundImage = B1;
+        Pnl_Iç.BackgroundImage = Bmp;
         Eski?.Dispose();
         ÜstLabeliTasarla();
     }
@@ -618,9 +618,9 @@ class Mt_GelirTablosu : Panel
     void TKutuyaRakamÇiz(int Konum)
     {
         if (Göster[Konum] == 0) return; // Gizli satır çizilmez
-        Bitmap B1 = new Bitmap(Pnl_Iç.BackgroundImage);
+        Bitmap Bmp = new Bitmap(Pnl_Iç.BackgroundImage);
         Gr?.Dispose();
-        Gr = Graphics.FromImage(B1);
+        Gr = Graphics.FromImage(Bmp);
         Font Fnt = Font_Hesap;
         Brush DFircasi = Brushes.White;
         int Yr = HesapAd[Konum].IndexOf(" ");
@@ -639,7 +639,7 @@ class Mt_GelirTablosu : Panel
         if (Fnt.Bold) Gys *= 1.056f;
         Gr.DrawString(Ky, Fnt, Brushes.DarkBlue, TKutu.Left + TKutu.Width - Gys, Y1 + 3);
         Image Eski = Pnl_Iç.BackgroundImage;
-        Pnl_Iç.BackgroundImage = B1;
+        Pnl_Iç.BackgroundImage = Bmp;
         Eski?.Dispose();
     }
 
