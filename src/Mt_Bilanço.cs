@@ -1194,8 +1194,8 @@ public class Mt_Bilanço : Panel
         ClsExcel.xlSheet.Range["E8"].Value = Toplam;
 
         Süreç.Maximum = HesapAd.Length;
-        int X2 = 4;
-        int X3 = 4;
+        int AktifSatir = 4;
+        int PasifSatir = 4;
         int SonSatir = 7;
 
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
@@ -1215,31 +1215,31 @@ public class Mt_Bilanço : Panel
                         AH = new string(' ', 9) + AH;
                     if (K.Substring(0, 1) == "1" | K.Substring(0, 1) == "2")
                     {
-                        X2 += 1;
+                        AktifSatir += 1;
                         if (K == "2")
-                            X2 += 1;
-                        if (X2 > SonSatir)
+                            AktifSatir += 1;
+                        if (AktifSatir > SonSatir)
                         {
-                            SatirEkle(X2, X2 - SonSatir);
-                            SonSatir = X2;
+                            SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                            SonSatir = AktifSatir;
                         }
-                        SatirFontAyar("A" + X2 + ":B" + X2, K);
-                        ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                        ClsExcel.xlSheet.Range["B" + X2].Value = Cari;
+                        SatirFontAyar("A" + AktifSatir + ":B" + AktifSatir, K);
+                        ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                        ClsExcel.xlSheet.Range["B" + AktifSatir].Value = Cari;
                     }
                     else if ((K.Substring(0, 1) == "3" | K.Substring(0, 1) == "4" | K.Substring(0, 1) == "5"))
                     {
-                        X3 += 1;
+                        PasifSatir += 1;
                         if ((K == "4" | K == "5"))
-                            X3 += 1;
-                        if (X3 > SonSatir)
+                            PasifSatir += 1;
+                        if (PasifSatir > SonSatir)
                         {
-                            SatirEkle(X3, X3 - SonSatir);
-                            SonSatir = X3;
+                            SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                            SonSatir = PasifSatir;
                         }
-                        SatirFontAyar("D" + X3 + ":E" + X3, K);
-                        ClsExcel.xlSheet.Range["D" + X3].Value = AH;
-                        ClsExcel.xlSheet.Range["E" + X3].Value = Cari;
+                        SatirFontAyar("D" + PasifSatir + ":E" + PasifSatir, K);
+                        ClsExcel.xlSheet.Range["D" + PasifSatir].Value = AH;
+                        ClsExcel.xlSheet.Range["E" + PasifSatir].Value = Cari;
                     }
                 }
             }
@@ -1328,7 +1328,7 @@ public class Mt_Bilanço : Panel
         ClsExcel.xlSheet.Range["F8"].Value = Toplam;
 
         Süreç.Maximum = HesapAd.Length;
-        int X2 = 4; int X3 = 4; int SonSatir = 7;
+        int AktifSatir = 4; int PasifSatir = 4; int SonSatir = 7;
 
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
         {
@@ -1348,33 +1348,33 @@ public class Mt_Bilanço : Panel
                     string N = HesapAd[Sy].Substring(0, H);
                     if (N.Substring(0, 1) == "1" | N.Substring(0, 1) == "2")
                     {
-                        X2 += 1;
+                        AktifSatir += 1;
                         if (N == "2")
-                            X2 += 1;
-                        if (X2 > SonSatir)
+                            AktifSatir += 1;
+                        if (AktifSatir > SonSatir)
                         {
-                            SatirEkle(X2, X2 - SonSatir);
-                            SonSatir = X2;
+                            SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                            SonSatir = AktifSatir;
                         }
-                        SatirFontAyar("A" + X2 + ":C" + X2, N);
-                        ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                        HücreyeRakamYaz("B" + X2, Önceki);
-                        HücreyeRakamYaz("C" + X2, Cari);
+                        SatirFontAyar("A" + AktifSatir + ":C" + AktifSatir, N);
+                        ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                        HücreyeRakamYaz("B" + AktifSatir, Önceki);
+                        HücreyeRakamYaz("C" + AktifSatir, Cari);
                     }
                     else
                     {
-                        X3 += 1;
+                        PasifSatir += 1;
                         if (N == "4" | N == "5")
-                            X3 += 1;
-                        if (X3 > SonSatir)
+                            PasifSatir += 1;
+                        if (PasifSatir > SonSatir)
                         {
-                            SatirEkle(X3, X3 - SonSatir);
-                            SonSatir = X3;
+                            SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                            SonSatir = PasifSatir;
                         }
-                        SatirFontAyar("E" + X3 + ":G" + X3, N);
-                        ClsExcel.xlSheet.Range["E" + X3].Value = AH;
-                        HücreyeRakamYaz("F" + X3, Önceki);
-                        HücreyeRakamYaz("G" + X3, Cari);
+                        SatirFontAyar("E" + PasifSatir + ":G" + PasifSatir, N);
+                        ClsExcel.xlSheet.Range["E" + PasifSatir].Value = AH;
+                        HücreyeRakamYaz("F" + PasifSatir, Önceki);
+                        HücreyeRakamYaz("G" + PasifSatir, Cari);
                     }
                 }
             }
@@ -1441,7 +1441,7 @@ public class Mt_Bilanço : Panel
         ClsExcel.SayfalarSilBiriKalsin(2);
 
         Süreç.Maximum = HesapAd.Length;
-        int X2 = 5; int X3 = 5;
+        int AktifSatir = 5; int PasifSatir = 5;
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
         {
             Süreç.Value = Sy;
@@ -1455,15 +1455,15 @@ public class Mt_Bilanço : Panel
                 {
                     if (K.Substring(0, 1) == "1" | K.Substring(0, 1) == "2")
                     {
-                        X2 = SatirKonumÖğren(X2, K, 2);
-                        HücreyeRakamYaz("D" + X2, Önceki);
-                        HücreyeRakamYaz("E" + X2, Cari);
+                        AktifSatir = SatirKonumÖğren(AktifSatir, K, 2);
+                        HücreyeRakamYaz("D" + AktifSatir, Önceki);
+                        HücreyeRakamYaz("E" + AktifSatir, Cari);
                     }
                     else
                     {
-                        X3 = SatirKonumÖğren(X3, K, 8);
-                        HücreyeRakamYaz("J" + X3, Önceki);
-                        HücreyeRakamYaz("K" + X3, Cari);
+                        PasifSatir = SatirKonumÖğren(PasifSatir, K, 8);
+                        HücreyeRakamYaz("J" + PasifSatir, Önceki);
+                        HücreyeRakamYaz("K" + PasifSatir, Cari);
                     }
                 }
             }
@@ -1541,7 +1541,7 @@ public class Mt_Bilanço : Panel
             ClsExcel.xlSheet.Range["F8"].Value = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
 
             Süreç.Maximum = HesapAd.Length;
-            int X2 = 4; int X3 = 4; int SonSatir = 7;
+            int AktifSatir = 4; int PasifSatir = 4; int SonSatir = 7;
 
             for (int Sy = 0; Sy < HesapAd.Length; Sy++)
             {
@@ -1561,33 +1561,33 @@ public class Mt_Bilanço : Panel
                         string HM = HesapAd[Sy].Substring(0, H);
                         if (HM.Substring(0, 1) == "1" | HM.Substring(0, 1) == "2")
                         {
-                            X2 += 1;
+                            AktifSatir += 1;
                             if (HM == "2")
-                                X2 += 1;
-                            if (X2 > SonSatir)
+                                AktifSatir += 1;
+                            if (AktifSatir > SonSatir)
                             {
-                                SatirEkle(X2, X2 - SonSatir);
-                                SonSatir = X2;
+                                SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                                SonSatir = AktifSatir;
                             }
-                            SatirFontAyar("A" + X2 + ":C" + X2, HM);
-                            ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                            HücreyeRakamYaz("B" + X2, Rakam);
-                            HücreyeRakamYaz("C" + X2, Yüzde);
+                            SatirFontAyar("A" + AktifSatir + ":C" + AktifSatir, HM);
+                            ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                            HücreyeRakamYaz("B" + AktifSatir, Rakam);
+                            HücreyeRakamYaz("C" + AktifSatir, Yüzde);
                         }
                         else
                         {
-                            X3 += 1;
+                            PasifSatir += 1;
                             if (HM == "4" | HM == "5")
-                                X3 += 1;
-                            if (X3 > SonSatir)
+                                PasifSatir += 1;
+                            if (PasifSatir > SonSatir)
                             {
-                                SatirEkle(X3, X3 - SonSatir);
-                                SonSatir = X3;
+                                SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                                SonSatir = PasifSatir;
                             }
-                            SatirFontAyar("E" + X3 + ":G" + X3, HM);
-                            ClsExcel.xlSheet.Range["E" + X3].Value = AH;
-                            HücreyeRakamYaz("F" + X3, Rakam);
-                            HücreyeRakamYaz("G" + X3, Yüzde);
+                            SatirFontAyar("E" + PasifSatir + ":G" + PasifSatir, HM);
+                            ClsExcel.xlSheet.Range["E" + PasifSatir].Value = AH;
+                            HücreyeRakamYaz("F" + PasifSatir, Rakam);
+                            HücreyeRakamYaz("G" + PasifSatir, Yüzde);
                         }
                     }
                 }
@@ -1645,7 +1645,7 @@ public class Mt_Bilanço : Panel
             ClsExcel.xlSheet.Range["H8"].Value = Toplam;
 
             Süreç.Maximum = HesapAd.Length;
-            int X2 = 4; int X3 = 4; int SonSatir = 7;
+            int AktifSatir = 4; int PasifSatir = 4; int SonSatir = 7;
 
             for (int Sy = 0; Sy < HesapAd.Length; Sy++)
             {
@@ -1665,37 +1665,37 @@ public class Mt_Bilanço : Panel
                             AH = new string(' ', 9) + AH;
                         if (N.Substring(0, 1) == "1" | N.Substring(0, 1) == "2")
                         {
-                            X2 += 1;
+                            AktifSatir += 1;
                             if (N == "2")
-                                X2 += 1;
-                            if (X2 > SonSatir)
+                                AktifSatir += 1;
+                            if (AktifSatir > SonSatir)
                             {
-                                SatirEkle(X2, X2 - SonSatir);
-                                SonSatir = X2;
+                                SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                                SonSatir = AktifSatir;
                             }
-                            SatirFontAyar("A" + X2 + ":E" + X2, N);
-                            ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                            HücreyeRakamYaz("B" + X2, Önceki);
-                            HücreyeRakamYaz("C" + X2, Cari);
-                            HücreyeRakamYaz("D" + X2, RakamÖğren(N, 1));
-                            HücreyeRakamYaz("E" + X2, RakamÖğren(N, 0));
+                            SatirFontAyar("A" + AktifSatir + ":E" + AktifSatir, N);
+                            ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                            HücreyeRakamYaz("B" + AktifSatir, Önceki);
+                            HücreyeRakamYaz("C" + AktifSatir, Cari);
+                            HücreyeRakamYaz("D" + AktifSatir, RakamÖğren(N, 1));
+                            HücreyeRakamYaz("E" + AktifSatir, RakamÖğren(N, 0));
                         }
                         else
                         {
-                            X3 += 1;
+                            PasifSatir += 1;
                             if (N == "4" | N == "5")
-                                X3 += 1;
-                            if (X3 > SonSatir)
+                                PasifSatir += 1;
+                            if (PasifSatir > SonSatir)
                             {
-                                SatirEkle(X3, X3 - SonSatir);
-                                SonSatir = X3;
+                                SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                                SonSatir = PasifSatir;
                             }
-                            SatirFontAyar("G" + X3 + ":K" + X3, N);
-                            ClsExcel.xlSheet.Range["G" + X3].Value = AH;
-                            HücreyeRakamYaz("H" + X3, Önceki);
-                            HücreyeRakamYaz("I" + X3, Cari);
-                            HücreyeRakamYaz("J" + X3, RakamÖğren(N, 1));
-                            HücreyeRakamYaz("K" + X3, RakamÖğren(N, 0));
+                            SatirFontAyar("G" + PasifSatir + ":K" + PasifSatir, N);
+                            ClsExcel.xlSheet.Range["G" + PasifSatir].Value = AH;
+                            HücreyeRakamYaz("H" + PasifSatir, Önceki);
+                            HücreyeRakamYaz("I" + PasifSatir, Cari);
+                            HücreyeRakamYaz("J" + PasifSatir, RakamÖğren(N, 1));
+                            HücreyeRakamYaz("K" + PasifSatir, RakamÖğren(N, 0));
                         }
                     }
                 }
