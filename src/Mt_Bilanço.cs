@@ -124,7 +124,7 @@ public class Mt_Bilanço : Panel
     {
         Color Arka = this.Parent.BackColor;
         if (Arka.Equals(Color.Transparent))
-            Arka = Arka = this.Parent.Parent.BackColor;
+            Arka = this.Parent.Parent.BackColor;
         return Arka;
     }
 
@@ -256,11 +256,11 @@ public class Mt_Bilanço : Panel
             if (H == 3)
             {
                 int Ga = SatirÖğren(HesapAd[Sy].Substring(0, 2));
-                int Z1 = 1;
+                int Çarpan = 1;
                 if (HesapAd[Sy].IndexOf("(-)") > -1)
-                    Z1 = -1;
+                    Çarpan = -1;
                 for (int Z = 0; Z < KolonSayi(); Z++)
-                    Tutar[Ga, Z] += System.Math.Round((Tutar[Sy, Z] * Z1), 2);
+                    Tutar[Ga, Z] += Math.Round((Tutar[Sy, Z] * Çarpan), 2);
             }
         }
 
@@ -271,7 +271,7 @@ public class Mt_Bilanço : Panel
             {
                 int Ga = SatirÖğren(HesapAd[Sy].Substring(0, 1));
                 for (int Z = 0; Z < KolonSayi(); Z++)
-                    Tutar[Ga, Z] += System.Math.Round(Tutar[Sy, Z], 2);
+                    Tutar[Ga, Z] += Math.Round(Tutar[Sy, Z], 2);
             }
         }
         AktifSatir = SatirÖğren("AKTİF");
@@ -514,8 +514,8 @@ public class Mt_Bilanço : Panel
         Font Fnt = Font_Hesap;
         int NoAna = -1;
         int NoGrup = 0;
-        string Ad2 = "";
-        string Ad3 = "";
+        string AktifNo = "";
+        string PasifNo = "";
 
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
         {
@@ -530,21 +530,21 @@ public class Mt_Bilanço : Panel
                     S = S.ToUpper();
                     if (S.Substring(0, 1) == "1" | S.Substring(0, 1) == "2")
                     {
-                        if (Ad2 == "")
-                            Ad2 = "I-";
+                        if (AktifNo == "")
+                            AktifNo = "I-";
                         else
-                            Ad2 = "II-";
-                        S = Ad2 + S.Substring(1);
+                            AktifNo = "II-";
+                        S = AktifNo + S.Substring(1);
                     }
                     else
                     {
-                        if (Ad3 == "")
-                            Ad3 = "I-";
-                        else if (Ad3 == "I-")
-                            Ad3 = "II-";
+                        if (PasifNo == "")
+                            PasifNo = "I-";
+                        else if (PasifNo == "I-")
+                            PasifNo = "II-";
                         else
-                            Ad3 = "III-";
-                        S = Ad3 + S.Substring(1);
+                            PasifNo = "III-";
+                        S = PasifNo + S.Substring(1);
                     }
                     NoAna = -1;
                 }
@@ -688,7 +688,7 @@ public class Mt_Bilanço : Panel
             {
                 if (VeriGirilebilir && !KutuAktif)
                 {
-                    System.Drawing.Point K = new Point(HesapAdGenişlik(), Oy);
+                    Point K = new Point(HesapAdGenişlik(), Oy);
                     if (TKutu.Location != K)
                     {
                         TKutu.Text = Genel.RakamYaz(Tutar[N, 0], true, true);
@@ -811,7 +811,7 @@ public class Mt_Bilanço : Panel
                 KutuAktif = false;
                 TKutu.Text = Genel.RakamYaz(Tutar[AktifHs, 0], true, true);
                 KutuAktif = true;
-                System.Drawing.Point K = new Point(HesapAdGenişlik(), Konum);
+                Point K = new Point(HesapAdGenişlik(), Konum);
                 TKutu.Location = K;
                 if (YGenis == 1)
                 {
@@ -954,7 +954,7 @@ public class Mt_Bilanço : Panel
             if (Tutar[Sy, 3] > 0 && Tutar[Sy, 2] == 0)
                 Tutar[Sy, 0] = -100;
             else
-                Tutar[Sy, 0] = ((Tutar[Sy, 2] == 0) | (Tutar[Sy, 3] == 0)) ? 0 : System.Math.Round(((Tutar[Sy, 2] / Tutar[Sy, 3] - 1) * 100), 2);
+                Tutar[Sy, 0] = ((Tutar[Sy, 2] == 0) | (Tutar[Sy, 3] == 0)) ? 0 : Math.Round(((Tutar[Sy, 2] / Tutar[Sy, 3] - 1) * 100), 2);
         }
     }
 
@@ -964,8 +964,7 @@ public class Mt_Bilanço : Panel
         int Siniri = HesapAd.Length;
         for (int Sy = 0; Sy < Siniri; Sy++)
         {
-            double C = A == 0 ? 0 : System.Math.Round(Tutar[Sy, 1] / A * 100d, 2);
-            Tutar[Sy, 0] = C;
+            Tutar[Sy, 0] = A == 0 ? 0 : Math.Round(Tutar[Sy, 1] / A * 100d, 2);
         }
     }
 
@@ -1189,14 +1188,14 @@ public class Mt_Bilanço : Panel
     {
         ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
         ClsExcel.xlSheet.Cells[2, 1].Value = BilançoTip + " (" + Tarih.ToString("dd MMMM yyyy") + ")";
-        double Aktif = RakamÖğren("1", 0) + RakamÖğren("2", 0);
-        ClsExcel.xlSheet.Range["B8"].Value = Aktif;
-        Aktif = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
-        ClsExcel.xlSheet.Range["E8"].Value = Aktif;
+        double Toplam = RakamÖğren("1", 0) + RakamÖğren("2", 0);
+        ClsExcel.xlSheet.Range["B8"].Value = Toplam;
+        Toplam = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
+        ClsExcel.xlSheet.Range["E8"].Value = Toplam;
 
         Süreç.Maximum = HesapAd.Length;
-        int X2 = 4;
-        int X3 = 4;
+        int AktifSatir = 4;
+        int PasifSatir = 4;
         int SonSatir = 7;
 
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
@@ -1206,8 +1205,8 @@ public class Mt_Bilanço : Panel
             {
                 int H = HesapAd[Sy].IndexOf(" ");
                 string K = HesapAd[Sy].Substring(0, H);
-                Aktif = RakamÖğren(K, 0);
-                if (!(Aktif == 0))
+                double Cari = RakamÖğren(K, 0);
+                if (!(Cari == 0))
                 {
                     string AH = GörAdKisalt(GörAd[Sy]);
                     if (H == 2)
@@ -1216,31 +1215,31 @@ public class Mt_Bilanço : Panel
                         AH = new string(' ', 9) + AH;
                     if (K.Substring(0, 1) == "1" | K.Substring(0, 1) == "2")
                     {
-                        X2 += 1;
+                        AktifSatir += 1;
                         if (K == "2")
-                            X2 += 1;
-                        if (X2 > SonSatir)
+                            AktifSatir += 1;
+                        if (AktifSatir > SonSatir)
                         {
-                            SatirEkle(X2, X2 - SonSatir);
-                            SonSatir = X2;
+                            SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                            SonSatir = AktifSatir;
                         }
-                        SatirFontAyar("A" + X2 + ":B" + X2, K);
-                        ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                        ClsExcel.xlSheet.Range["B" + X2].Value = Aktif;
+                        SatirFontAyar("A" + AktifSatir + ":B" + AktifSatir, K);
+                        ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                        ClsExcel.xlSheet.Range["B" + AktifSatir].Value = Cari;
                     }
                     else if ((K.Substring(0, 1) == "3" | K.Substring(0, 1) == "4" | K.Substring(0, 1) == "5"))
                     {
-                        X3 += 1;
+                        PasifSatir += 1;
                         if ((K == "4" | K == "5"))
-                            X3 += 1;
-                        if (X3 > SonSatir)
+                            PasifSatir += 1;
+                        if (PasifSatir > SonSatir)
                         {
-                            SatirEkle(X3, X3 - SonSatir);
-                            SonSatir = X3;
+                            SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                            SonSatir = PasifSatir;
                         }
-                        SatirFontAyar("D" + X3 + ":E" + X3, K);
-                        ClsExcel.xlSheet.Range["D" + X3].Value = AH;
-                        ClsExcel.xlSheet.Range["E" + X3].Value = Aktif;
+                        SatirFontAyar("D" + PasifSatir + ":E" + PasifSatir, K);
+                        ClsExcel.xlSheet.Range["D" + PasifSatir].Value = AH;
+                        ClsExcel.xlSheet.Range["E" + PasifSatir].Value = Cari;
                     }
                 }
             }
@@ -1297,10 +1296,8 @@ public class Mt_Bilanço : Panel
     private void SatirFontAyar(string Hücre, string HsNo)
     {
         ClsExcel.xlSheet.Range[Hücre].Select();
-        bool SG1 = HsNo.Length < 3;
-        ClsExcel.xlApp.Selection.Font.Bold = SG1;
-        bool SG11 = HsNo.Length < 2;
-        ClsExcel.xlApp.Selection.Font.Underline = SG11;
+        ClsExcel.xlApp.Selection.Font.Bold = HsNo.Length < 3;
+        ClsExcel.xlApp.Selection.Font.Underline = HsNo.Length < 2;
     }
 
     private void Excele_Önceki_Cari_Ortak(string BilançoTip = "Ayrıntılı Bilanço")
@@ -1321,17 +1318,17 @@ public class Mt_Bilanço : Panel
             ClsExcel.xlSheet.Range["F4"].Value = "Dönem Başı";
             ClsExcel.xlSheet.Range["G4"].Value = "Dönem Sonu";
         }
-        double Aktif = RakamÖğren("1", 0) + RakamÖğren("2", 0);
-        ClsExcel.xlSheet.Range["C8"].Value = Aktif;
-        Aktif = RakamÖğren("1", 1) + RakamÖğren("2", 1);
-        ClsExcel.xlSheet.Range["B8"].Value = Aktif;
-        Aktif = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
-        ClsExcel.xlSheet.Range["G8"].Value = Aktif;
-        Aktif = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
-        ClsExcel.xlSheet.Range["F8"].Value = Aktif;
+        double Toplam = RakamÖğren("1", 0) + RakamÖğren("2", 0);
+        ClsExcel.xlSheet.Range["C8"].Value = Toplam;
+        Toplam = RakamÖğren("1", 1) + RakamÖğren("2", 1);
+        ClsExcel.xlSheet.Range["B8"].Value = Toplam;
+        Toplam = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
+        ClsExcel.xlSheet.Range["G8"].Value = Toplam;
+        Toplam = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
+        ClsExcel.xlSheet.Range["F8"].Value = Toplam;
 
         Süreç.Maximum = HesapAd.Length;
-        int X2 = 4; int X3 = 4; int SonSatir = 7;
+        int AktifSatir = 4; int PasifSatir = 4; int SonSatir = 7;
 
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
         {
@@ -1339,9 +1336,9 @@ public class Mt_Bilanço : Panel
             if (!(HesapAd[Sy].StartsWith("AKTİF") || HesapAd[Sy].StartsWith("PASİF")))
             {
                 int H = HesapAd[Sy].IndexOf(" ");
-                Aktif = Tutar[Sy, 0];
-                double Pasif = Tutar[Sy, 1];
-                if (!(Aktif == 0) || !(Pasif == 0))
+                double Cari = Tutar[Sy, 0];
+                double Önceki = Tutar[Sy, 1];
+                if (!(Cari == 0) || !(Önceki == 0))
                 {
                     string AH = GörAdKisalt(GörAd[Sy]);
                     if (H == 2)
@@ -1351,33 +1348,33 @@ public class Mt_Bilanço : Panel
                     string N = HesapAd[Sy].Substring(0, H);
                     if (N.Substring(0, 1) == "1" | N.Substring(0, 1) == "2")
                     {
-                        X2 += 1;
+                        AktifSatir += 1;
                         if (N == "2")
-                            X2 += 1;
-                        if (X2 > SonSatir)
+                            AktifSatir += 1;
+                        if (AktifSatir > SonSatir)
                         {
-                            SatirEkle(X2, X2 - SonSatir);
-                            SonSatir = X2;
+                            SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                            SonSatir = AktifSatir;
                         }
-                        SatirFontAyar("A" + X2 + ":C" + X2, N);
-                        ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                        HücreyeRakamYaz("B" + X2, Pasif);
-                        HücreyeRakamYaz("C" + X2, Aktif);
+                        SatirFontAyar("A" + AktifSatir + ":C" + AktifSatir, N);
+                        ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                        HücreyeRakamYaz("B" + AktifSatir, Önceki);
+                        HücreyeRakamYaz("C" + AktifSatir, Cari);
                     }
                     else
                     {
-                        X3 += 1;
+                        PasifSatir += 1;
                         if (N == "4" | N == "5")
-                            X3 += 1;
-                        if (X3 > SonSatir)
+                            PasifSatir += 1;
+                        if (PasifSatir > SonSatir)
                         {
-                            SatirEkle(X3, X3 - SonSatir);
-                            SonSatir = X3;
+                            SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                            SonSatir = PasifSatir;
                         }
-                        SatirFontAyar("E" + X3 + ":G" + X3, N);
-                        ClsExcel.xlSheet.Range["E" + X3].Value = AH;
-                        HücreyeRakamYaz("F" + X3, Pasif);
-                        HücreyeRakamYaz("G" + X3, Aktif);
+                        SatirFontAyar("E" + PasifSatir + ":G" + PasifSatir, N);
+                        ClsExcel.xlSheet.Range["E" + PasifSatir].Value = AH;
+                        HücreyeRakamYaz("F" + PasifSatir, Önceki);
+                        HücreyeRakamYaz("G" + PasifSatir, Cari);
                     }
                 }
             }
@@ -1444,7 +1441,7 @@ public class Mt_Bilanço : Panel
         ClsExcel.SayfalarSilBiriKalsin(2);
 
         Süreç.Maximum = HesapAd.Length;
-        int X2 = 5; int X3 = 5;
+        int AktifSatir = 5; int PasifSatir = 5;
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
         {
             Süreç.Value = Sy;
@@ -1452,21 +1449,21 @@ public class Mt_Bilanço : Panel
             string K = HesapAd[Sy].Substring(0, H);
             if (K.Length == 3)
             {
-                double Aktif = Tutar[Sy, 0];
-                double Pasif = Tutar[Sy, 1];
-                if (!(Aktif == 0) || !(Pasif == 0))
+                double Cari = Tutar[Sy, 0];
+                double Önceki = Tutar[Sy, 1];
+                if (!(Cari == 0) || !(Önceki == 0))
                 {
                     if (K.Substring(0, 1) == "1" | K.Substring(0, 1) == "2")
                     {
-                        X2 = SatirKonumÖğren(X2, K, 2);
-                        HücreyeRakamYaz("D" + X2, Pasif);
-                        HücreyeRakamYaz("E" + X2, Aktif);
+                        AktifSatir = SatirKonumÖğren(AktifSatir, K, 2);
+                        HücreyeRakamYaz("D" + AktifSatir, Önceki);
+                        HücreyeRakamYaz("E" + AktifSatir, Cari);
                     }
                     else
                     {
-                        X3 = SatirKonumÖğren(X3, K, 8);
-                        HücreyeRakamYaz("J" + X3, Pasif);
-                        HücreyeRakamYaz("K" + X3, Aktif);
+                        PasifSatir = SatirKonumÖğren(PasifSatir, K, 8);
+                        HücreyeRakamYaz("J" + PasifSatir, Önceki);
+                        HücreyeRakamYaz("K" + PasifSatir, Cari);
                     }
                 }
             }
@@ -1523,8 +1520,7 @@ public class Mt_Bilanço : Panel
 
     private string GörAdKisalt(string Gelen)
     {
-        string Bulunan = Gelen;
-        return Bulunan.Replace("...", "");
+        return Gelen.Replace("...", "");
     }
 
     private void Excele_Dikey_Analiz(string Şablon, string Çikti)
@@ -1537,15 +1533,15 @@ public class Mt_Bilanço : Panel
             ClsExcel.Aç(Şablon);
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Bilanço" + " (" + Tarih.ToString("dd MMMM yyyy") + ")";
-            double Aktif = RakamÖğren("1", 0) + RakamÖğren("2", 0);
-            ClsExcel.xlSheet.Range["C8"].Value = Aktif;
+            double Toplam = RakamÖğren("1", 0) + RakamÖğren("2", 0);
+            ClsExcel.xlSheet.Range["C8"].Value = Toplam;
             ClsExcel.xlSheet.Range["B8"].Value = RakamÖğren("1", 1) + RakamÖğren("2", 1);
-            Aktif = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
-            ClsExcel.xlSheet.Range["G8"].Value = Aktif;
+            Toplam = RakamÖğren("3", 0) + RakamÖğren("4", 0) + RakamÖğren("5", 0);
+            ClsExcel.xlSheet.Range["G8"].Value = Toplam;
             ClsExcel.xlSheet.Range["F8"].Value = RakamÖğren("3", 1) + RakamÖğren("4", 1) + RakamÖğren("5", 1);
 
             Süreç.Maximum = HesapAd.Length;
-            int X2 = 4; int X3 = 4; int SonSatir = 7;
+            int AktifSatir = 4; int PasifSatir = 4; int SonSatir = 7;
 
             for (int Sy = 0; Sy < HesapAd.Length; Sy++)
             {
@@ -1553,9 +1549,9 @@ public class Mt_Bilanço : Panel
                 if (!(HesapAd[Sy].StartsWith("AKTİF") || HesapAd[Sy].StartsWith("PASİF")))
                 {
                     int H = HesapAd[Sy].IndexOf(" ");
-                    Aktif = Tutar[Sy, 0];
-                    double Pasif = Tutar[Sy, 1];
-                    if (!(Aktif == 0) || !(Pasif == 0))
+                    double Yüzde = Tutar[Sy, 0];
+                    double Rakam = Tutar[Sy, 1];
+                    if (!(Yüzde == 0) || !(Rakam == 0))
                     {
                         string AH = GörAdKisalt(GörAd[Sy]);
                         if (H == 2)
@@ -1565,33 +1561,33 @@ public class Mt_Bilanço : Panel
                         string HM = HesapAd[Sy].Substring(0, H);
                         if (HM.Substring(0, 1) == "1" | HM.Substring(0, 1) == "2")
                         {
-                            X2 += 1;
+                            AktifSatir += 1;
                             if (HM == "2")
-                                X2 += 1;
-                            if (X2 > SonSatir)
+                                AktifSatir += 1;
+                            if (AktifSatir > SonSatir)
                             {
-                                SatirEkle(X2, X2 - SonSatir);
-                                SonSatir = X2;
+                                SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                                SonSatir = AktifSatir;
                             }
-                            SatirFontAyar("A" + X2 + ":C" + X2, HM);
-                            ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                            HücreyeRakamYaz("B" + X2, Pasif);
-                            HücreyeRakamYaz("C" + X2, Aktif);
+                            SatirFontAyar("A" + AktifSatir + ":C" + AktifSatir, HM);
+                            ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                            HücreyeRakamYaz("B" + AktifSatir, Rakam);
+                            HücreyeRakamYaz("C" + AktifSatir, Yüzde);
                         }
                         else
                         {
-                            X3 += 1;
+                            PasifSatir += 1;
                             if (HM == "4" | HM == "5")
-                                X3 += 1;
-                            if (X3 > SonSatir)
+                                PasifSatir += 1;
+                            if (PasifSatir > SonSatir)
                             {
-                                SatirEkle(X3, X3 - SonSatir);
-                                SonSatir = X3;
+                                SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                                SonSatir = PasifSatir;
                             }
-                            SatirFontAyar("E" + X3 + ":G" + X3, HM);
-                            ClsExcel.xlSheet.Range["E" + X3].Value = AH;
-                            HücreyeRakamYaz("F" + X3, Pasif);
-                            HücreyeRakamYaz("G" + X3, Aktif);
+                            SatirFontAyar("E" + PasifSatir + ":G" + PasifSatir, HM);
+                            ClsExcel.xlSheet.Range["E" + PasifSatir].Value = AH;
+                            HücreyeRakamYaz("F" + PasifSatir, Rakam);
+                            HücreyeRakamYaz("G" + PasifSatir, Yüzde);
                         }
                     }
                 }
@@ -1639,17 +1635,17 @@ public class Mt_Bilanço : Panel
             ClsExcel.Aç(Şablon);
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Bilanço / Yatay Analiz" + " (" + Tarih.ToString("dd MMMM yyyy") + ")";
-            double Aktif = RakamÖğren("1", 2) + RakamÖğren("2", 2);
-            ClsExcel.xlSheet.Range["C8"].Value = Aktif;
-            Aktif = RakamÖğren("1", 3) + RakamÖğren("2", 3);
-            ClsExcel.xlSheet.Range["B8"].Value = Aktif;
-            Aktif = RakamÖğren("3", 2) + RakamÖğren("4", 2) + RakamÖğren("5", 2);
-            ClsExcel.xlSheet.Range["I8"].Value = Aktif;
-            Aktif = RakamÖğren("3", 3) + RakamÖğren("4", 3) + RakamÖğren("5", 3);
-            ClsExcel.xlSheet.Range["H8"].Value = Aktif;
+            double Toplam = RakamÖğren("1", 2) + RakamÖğren("2", 2);
+            ClsExcel.xlSheet.Range["C8"].Value = Toplam;
+            Toplam = RakamÖğren("1", 3) + RakamÖğren("2", 3);
+            ClsExcel.xlSheet.Range["B8"].Value = Toplam;
+            Toplam = RakamÖğren("3", 2) + RakamÖğren("4", 2) + RakamÖğren("5", 2);
+            ClsExcel.xlSheet.Range["I8"].Value = Toplam;
+            Toplam = RakamÖğren("3", 3) + RakamÖğren("4", 3) + RakamÖğren("5", 3);
+            ClsExcel.xlSheet.Range["H8"].Value = Toplam;
 
             Süreç.Maximum = HesapAd.Length;
-            int X2 = 4; int X3 = 4; int SonSatir = 7;
+            int AktifSatir = 4; int PasifSatir = 4; int SonSatir = 7;
 
             for (int Sy = 0; Sy < HesapAd.Length; Sy++)
             {
@@ -1658,9 +1654,9 @@ public class Mt_Bilanço : Panel
                 {
                     int H = HesapAd[Sy].IndexOf(" ");
                     string N = HesapAd[Sy].Substring(0, H);
-                    Aktif = RakamÖğren(N, 2);
-                    double Pasif = RakamÖğren(N, 3);
-                    if (!(Aktif == 0) || !(Pasif == 0))
+                    double Cari = RakamÖğren(N, 2);
+                    double Önceki = RakamÖğren(N, 3);
+                    if (!(Cari == 0) || !(Önceki == 0))
                     {
                         string AH = GörAdKisalt(GörAd[Sy]);
                         if (H == 2)
@@ -1669,37 +1665,37 @@ public class Mt_Bilanço : Panel
                             AH = new string(' ', 9) + AH;
                         if (N.Substring(0, 1) == "1" | N.Substring(0, 1) == "2")
                         {
-                            X2 += 1;
+                            AktifSatir += 1;
                             if (N == "2")
-                                X2 += 1;
-                            if (X2 > SonSatir)
+                                AktifSatir += 1;
+                            if (AktifSatir > SonSatir)
                             {
-                                SatirEkle(X2, X2 - SonSatir);
-                                SonSatir = X2;
+                                SatirEkle(AktifSatir, AktifSatir - SonSatir);
+                                SonSatir = AktifSatir;
                             }
-                            SatirFontAyar("A" + X2 + ":E" + X2, N);
-                            ClsExcel.xlSheet.Range["A" + X2].Value = AH;
-                            HücreyeRakamYaz("B" + X2, Pasif);
-                            HücreyeRakamYaz("C" + X2, Aktif);
-                            HücreyeRakamYaz("D" + X2, RakamÖğren(N, 1));
-                            HücreyeRakamYaz("E" + X2, RakamÖğren(N, 0));
+                            SatirFontAyar("A" + AktifSatir + ":E" + AktifSatir, N);
+                            ClsExcel.xlSheet.Range["A" + AktifSatir].Value = AH;
+                            HücreyeRakamYaz("B" + AktifSatir, Önceki);
+                            HücreyeRakamYaz("C" + AktifSatir, Cari);
+                            HücreyeRakamYaz("D" + AktifSatir, RakamÖğren(N, 1));
+                            HücreyeRakamYaz("E" + AktifSatir, RakamÖğren(N, 0));
                         }
                         else
                         {
-                            X3 += 1;
+                            PasifSatir += 1;
                             if (N == "4" | N == "5")
-                                X3 += 1;
-                            if (X3 > SonSatir)
+                                PasifSatir += 1;
+                            if (PasifSatir > SonSatir)
                             {
-                                SatirEkle(X3, X3 - SonSatir);
-                                SonSatir = X3;
+                                SatirEkle(PasifSatir, PasifSatir - SonSatir);
+                                SonSatir = PasifSatir;
                             }
-                            SatirFontAyar("G" + X3 + ":K" + X3, N);
-                            ClsExcel.xlSheet.Range["G" + X3].Value = AH;
-                            HücreyeRakamYaz("H" + X3, Pasif);
-                            HücreyeRakamYaz("I" + X3, Aktif);
-                            HücreyeRakamYaz("J" + X3, RakamÖğren(N, 1));
-                            HücreyeRakamYaz("K" + X3, RakamÖğren(N, 0));
+                            SatirFontAyar("G" + PasifSatir + ":K" + PasifSatir, N);
+                            ClsExcel.xlSheet.Range["G" + PasifSatir].Value = AH;
+                            HücreyeRakamYaz("H" + PasifSatir, Önceki);
+                            HücreyeRakamYaz("I" + PasifSatir, Cari);
+                            HücreyeRakamYaz("J" + PasifSatir, RakamÖğren(N, 1));
+                            HücreyeRakamYaz("K" + PasifSatir, RakamÖğren(N, 0));
                         }
                     }
                 }

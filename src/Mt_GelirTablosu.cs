@@ -70,7 +70,7 @@ class Mt_GelirTablosu : Panel
 
     public void GelirTablosu_Tasarla()
     {
-        if (_Tipi == 5) KutuGenişlik = 95;
+        if (_Tipi == (int)Gösterim_Modu.Dört_Dönem) KutuGenişlik = 95;
         ÜstPaneliTasarla();
         DikeyKaydirmaTasarla();
         KutuTasarla();
@@ -82,7 +82,7 @@ class Mt_GelirTablosu : Panel
         Göster = new Byte[HesapAd.Length];
         GörAd = new string[HesapAd.Length];
         PopUpMenüOluştur();
-        MnKlavyeden.Enabled = (_Tipi == 1) & VeriGirilebilir;
+        MnKlavyeden.Enabled = (_Tipi == (int)Gösterim_Modu.Cari_Dönem) & VeriGirilebilir;
         VeriGirilebilirDurumu(VeriGirilebilir);
         BoşlarinGösterimi(BoşlariGöster);
         MnAltlariGöster.PerformClick();
@@ -104,7 +104,7 @@ class Mt_GelirTablosu : Panel
     private Color ArkaRengiÖğren()
     {
         Color Rnk = Parent.BackColor;
-        if (Rnk.Equals(Color.Transparent)) Rnk = Rnk = Parent.Parent.BackColor;
+        if (Rnk.Equals(Color.Transparent)) Rnk = Parent.Parent.BackColor;
         return Rnk;
     }
 
@@ -120,16 +120,16 @@ class Mt_GelirTablosu : Panel
 
     public void ÜstLabeliTasarla()
     {
-        Bitmap B1 = new Bitmap(Pnl_Üst.Width, Pnl_Üst.Height);
-        using Graphics G1 = Graphics.FromImage(B1);
-        G1.Clear(ArkaRengiÖğren());
+        Bitmap Bmp = new Bitmap(Pnl_Üst.Width, Pnl_Üst.Height);
+        using Graphics G = Graphics.FromImage(Bmp);
+        G.Clear(ArkaRengiÖğren());
         Rectangle Br = new Rectangle(0, 0, Width, 17);
-        G1.FillRectangle(YFirça, Br);
+        G.FillRectangle(YFirça, Br);
         string Baslik = Unvan;
         if (Baslik != null && Baslik.Length > 65) Baslik = Baslik.Substring(0, 62) + "...";
         Baslik += " (" + Dönem + ") Gelir Tablosu";
-        float Yuk = (Width - G1.MeasureString(Baslik, YFnt).Width) / 2;
-        G1.DrawString(Baslik, YFnt, Brushes.White, Yuk, 2f);
+        float Konum = (Width - G.MeasureString(Baslik, YFnt).Width) / 2;
+        G.DrawString(Baslik, YFnt, Brushes.White, Konum, 2f);
 
         int R = 0;
         int Gys = Pnl_Iç.Width;
@@ -138,57 +138,57 @@ class Mt_GelirTablosu : Panel
         if (YüzdeVar())
         {
             Br = new Rectangle(Gys - YüzdeGenişlik, 18, YüzdeGenişlik, 17);
-            G1.FillRectangle(TFirça, Br);
-            Yuk = Gys - YüzdeGenişlik + (YüzdeGenişlik - G1.MeasureString("Yüzde(%)", YFnt).Width) / 2;
-            G1.DrawString("Yüzde(%)", YFnt, Brushes.White, Yuk, 19f);
+            G.FillRectangle(TFirça, Br);
+            Konum = Gys - YüzdeGenişlik + (YüzdeGenişlik - G.MeasureString("Yüzde(%)", YFnt).Width) / 2;
+            G.DrawString("Yüzde(%)", YFnt, Brushes.White, Konum, 19f);
             R = YüzdeGenişlik;
         }
 
         // Değişim
-        if (_Tipi == 3)
+        if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz)
         {
             R += KutuGenişlik + 1;
             Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-            G1.FillRectangle(TFirça, Br);
-            Yuk = Gys - R + (KutuGenişlik - G1.MeasureString("Değişim (+ veya -)", YFnt).Width) / 2;
-            G1.DrawString("Değişim (+ veya -)", YFnt, Brushes.White, Yuk, 19f);
+            G.FillRectangle(TFirça, Br);
+            Konum = Gys - R + (KutuGenişlik - G.MeasureString("Değişim (+ veya -)", YFnt).Width) / 2;
+            G.DrawString("Değişim (+ veya -)", YFnt, Brushes.White, Konum, 19f);
         }
 
         // Cari
         R += KutuGenişlik + 1;
         Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-        G1.FillRectangle(TFirça, Br);
+        G.FillRectangle(TFirça, Br);
         string Etiket = "Cari Dönem";
-        if (_Tipi == 5) Etiket = "IV. Dönem";
-        Yuk = Gys - R + (KutuGenişlik - G1.MeasureString(Etiket, YFnt).Width) / 2;
-        G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
+        if (_Tipi == (int)Gösterim_Modu.Dört_Dönem) Etiket = "IV. Dönem";
+        Konum = Gys - R + (KutuGenişlik - G.MeasureString(Etiket, YFnt).Width) / 2;
+        G.DrawString(Etiket, YFnt, Brushes.White, Konum, 19f);
 
         if (ÖncekiVar())
         {
             R += KutuGenişlik + 1;
             Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-            G1.FillRectangle(TFirça, Br);
+            G.FillRectangle(TFirça, Br);
             Etiket = "Önceki Dönem";
-            Yuk = Gys - R + (KutuGenişlik - G1.MeasureString(Etiket, YFnt).Width) / 2;
-            G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
+            Konum = Gys - R + (KutuGenişlik - G.MeasureString(Etiket, YFnt).Width) / 2;
+            G.DrawString(Etiket, YFnt, Brushes.White, Konum, 19f);
         }
 
-        if (_Tipi == 5)
+        if (_Tipi == (int)Gösterim_Modu.Dört_Dönem)
         {
             // Dört Dönem
             for (int i = 3; i > 0; i--)
             {
                 R += KutuGenişlik + 1;
                 Br = new Rectangle(Gys - R, 18, KutuGenişlik, 17);
-                G1.FillRectangle(TFirça, Br);
+                G.FillRectangle(TFirça, Br);
                 Etiket = Ek.RomenRakami(i) + ". Dönem";
-                Yuk = Gys - R + (KutuGenişlik - G1.MeasureString(Etiket, YFnt).Width) / 2;
-                G1.DrawString(Etiket, YFnt, Brushes.White, Yuk, 19f);
+                Konum = Gys - R + (KutuGenişlik - G.MeasureString(Etiket, YFnt).Width) / 2;
+                G.DrawString(Etiket, YFnt, Brushes.White, Konum, 19f);
             }
         }
 
         Image Eski = Pnl_Üst.BackgroundImage;
-        Pnl_Üst.BackgroundImage = B1;
+        Pnl_Üst.BackgroundImage = Bmp;
         Eski?.Dispose();
     }
 
@@ -320,9 +320,9 @@ class Mt_GelirTablosu : Panel
 
         Pnl_Iç.Controls.Clear();
 
-        Bitmap B1 = new Bitmap(Pnl_Iç.Width, Pnl_Iç.Height);
+        Bitmap Bmp = new Bitmap(Pnl_Iç.Width, Pnl_Iç.Height);
         Gr?.Dispose();
-        Gr = Graphics.FromImage(B1);
+        Gr = Graphics.FromImage(Bmp);
         Gr.Clear(ArkaRengiÖğren());
         int R = 0;
         int D = 0;
@@ -337,7 +337,7 @@ class Mt_GelirTablosu : Panel
             }
         }
         Image Eski = Pnl_Iç.BackgroundImage;
-        Pnl_Iç.BackgroundImage = B1;
+        Pnl_Iç.BackgroundImage = Bmp;
         Eski?.Dispose();
         ÜstLabeliTasarla();
     }
@@ -346,12 +346,12 @@ class Mt_GelirTablosu : Panel
 
     bool YüzdeVar()
     {
-        return _Tipi == 3 | _Tipi == 4;
+        return _Tipi == (int)Gösterim_Modu.Yatay_Analiz | _Tipi == (int)Gösterim_Modu.Dikey_Analiz;
     }
 
     bool ÖncekiVar()
     {
-        return _Tipi == 2 | _Tipi == 3;
+        return _Tipi == (int)Gösterim_Modu.Önceki_Cari | _Tipi == (int)Gösterim_Modu.Yatay_Analiz;
     }
 
     private int HesapAdGenişlik()
@@ -392,7 +392,7 @@ class Mt_GelirTablosu : Panel
             Gr.FillRectangle(DFircasi, Rct);
             Gr.DrawRectangle(Pens.Gray, Rct);
             string Ky = "";
-            if (J == 0 && _Tipi == 3)
+            if (J == 0 && _Tipi == (int)Gösterim_Modu.Yatay_Analiz)
             {
                 if ((Tutar[Konum, 2] > 0) & (Tutar[Konum, 3] == 0)) Ky = "(Tanımsız)";
                 else Ky = "% " + Tutar[Konum, J];
@@ -424,9 +424,9 @@ class Mt_GelirTablosu : Panel
         //Yatay: 4
         //Dikey: 2
 
-        if (_Tipi == 1) return 1;
-        else if (_Tipi == 2 || _Tipi == 4) return 2;
-        else if (_Tipi == 3 || _Tipi == 5) return 4;
+        if (_Tipi == (int)Gösterim_Modu.Cari_Dönem) return 1;
+        else if (_Tipi == (int)Gösterim_Modu.Önceki_Cari || _Tipi == (int)Gösterim_Modu.Dikey_Analiz) return 2;
+        else if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz || _Tipi == (int)Gösterim_Modu.Dört_Dönem) return 4;
         else return 0;
     }
 
@@ -618,9 +618,9 @@ class Mt_GelirTablosu : Panel
     void TKutuyaRakamÇiz(int Konum)
     {
         if (Göster[Konum] == 0) return; // Gizli satır çizilmez
-        Bitmap B1 = new Bitmap(Pnl_Iç.BackgroundImage);
+        Bitmap Bmp = new Bitmap(Pnl_Iç.BackgroundImage);
         Gr?.Dispose();
-        Gr = Graphics.FromImage(B1);
+        Gr = Graphics.FromImage(Bmp);
         Font Fnt = Font_Hesap;
         Brush DFircasi = Brushes.White;
         int Yr = HesapAd[Konum].IndexOf(" ");
@@ -639,7 +639,7 @@ class Mt_GelirTablosu : Panel
         if (Fnt.Bold) Gys *= 1.056f;
         Gr.DrawString(Ky, Fnt, Brushes.DarkBlue, TKutu.Left + TKutu.Width - Gys, Y1 + 3);
         Image Eski = Pnl_Iç.BackgroundImage;
-        Pnl_Iç.BackgroundImage = B1;
+        Pnl_Iç.BackgroundImage = Bmp;
         Eski?.Dispose();
     }
 
@@ -778,8 +778,8 @@ class Mt_GelirTablosu : Panel
             }
         }
         ToplamlariAl();
-        if (_Tipi == 3) Yatay_YüzdeHesapla();
-        else if (_Tipi == 4) Dikey_YüzdeHesapla();
+        if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz) Yatay_YüzdeHesapla();
+        else if (_Tipi == (int)Gösterim_Modu.Dikey_Analiz) Dikey_YüzdeHesapla();
 
         BoşlarinGösterimi(BoşlariGöster);
     }
@@ -802,8 +802,7 @@ class Mt_GelirTablosu : Panel
         int Boy = HesapAd.Length;
         for (int i = 0; i < Boy; i++)
         {
-            double Y = (B == 0) ? 0 : Math.Round((Tutar[i, 1] / B) * 100, 2);
-            Tutar[i, 0] = Y;
+            Tutar[i, 0] = (B == 0) ? 0 : Math.Round((Tutar[i, 1] / B) * 100, 2);
         }
     }
 
@@ -919,15 +918,15 @@ class Mt_GelirTablosu : Panel
 
     public void ExceleVer(string Çikti = "", bool BankaFormat = false, string Dil = "Tr")
     {
-        if (_Tipi == 1) Excele_Cari(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Cari.xltx", Çikti);
-        else if (_Tipi == 2)
+        if (_Tipi == (int)Gösterim_Modu.Cari_Dönem) Excele_Cari(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Cari.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Önceki_Cari)
         {
             if (BankaFormat) Excele_Önceki_Cari_Banka(PrgA.ÇalişmaKlasörü + @"\Belge\Tablo.xltx", Çikti);
             else Excele_Önceki_Cari(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Onceki.xltx", Çikti);
         }
-        else if (_Tipi == 4) Excele_Dikey_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dikey.xltx", Çikti);
-        else if (_Tipi == 3) Excele_Yatay_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Yatay.xltx", Çikti);
-        else if (_Tipi == 5) Excele_Dört_Dönem(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dort.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Dikey_Analiz) Excele_Dikey_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dikey.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Yatay_Analiz) Excele_Yatay_Analiz(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Yatay.xltx", Çikti);
+        else if (_Tipi == (int)Gösterim_Modu.Dört_Dönem) Excele_Dört_Dönem(PrgA.ÇalişmaKlasörü + @"\Belge\Gt_Dort.xltx", Çikti);
     }
 
     void MnExceleVer_Click(object sender, EventArgs e)
@@ -945,7 +944,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Gelir Tablosu (" + Dönem + ")";
 
-            double R1 = 0;
+            double Cari = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -956,8 +955,8 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 0);
-                if (R1 != 0)
+                Cari = RakamÖğren(No, 0);
+                if (Cari != 0)
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
@@ -965,7 +964,7 @@ class Mt_GelirTablosu : Panel
 
                     SatirFontAyar("A" + S + ":B" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    ClsExcel.xlSheet.Range["B" + S].Value = R1;
+                    ClsExcel.xlSheet.Range["B" + S].Value = Cari;
                 }
             }
             ClsExcel.SatirSil((S + 1) + ":105");
@@ -1020,7 +1019,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Ayrıntılı Gelir Tablosu (" + Dönem + ")";
 
-            double R1 = 0, R2 = 0;
+            double Cari = 0, Önceki = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -1031,17 +1030,17 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 0);
-                R2 = RakamÖğren(No, 1);
-                if ((R1 != 0) | (R2 != 0))
+                Cari = RakamÖğren(No, 0);
+                Önceki = RakamÖğren(No, 1);
+                if ((Cari != 0) | (Önceki != 0))
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
                     S++;
                     SatirFontAyar("A" + S + ":C" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    HücreyeRakamYaz("B" + S, R2);
-                    HücreyeRakamYaz("C" + S, R1);
+                    HücreyeRakamYaz("B" + S, Önceki);
+                    HücreyeRakamYaz("C" + S, Cari);
                 }
             }
             ClsExcel.SatirSil((S + 1) + ":106");
@@ -1087,7 +1086,7 @@ class Mt_GelirTablosu : Panel
 
             ClsExcel.SayfalarSilBiriKalsin(3);
 
-            double R1 = 0, R2 = 0;
+            double Cari = 0, Önceki = 0;
             Süreç.Maximum = HesapAd.Length;
             int Satir = 4;
 
@@ -1098,13 +1097,13 @@ class Mt_GelirTablosu : Panel
                 string No = HesapAd[i].Substring(0, Yr);
                 if (No.Length == 3)
                 {
-                    R1 = RakamÖğren(No, 0);
-                    R2 = RakamÖğren(No, 1);
-                    if ((R1 != 0) | (R2 != 0))
+                    Cari = RakamÖğren(No, 0);
+                    Önceki = RakamÖğren(No, 1);
+                    if ((Cari != 0) | (Önceki != 0))
                     {
                         Satir = SatirKonumÖğren(Satir, No);
-                        HücreyeRakamYaz("D" + Satir, R2);
-                        HücreyeRakamYaz("E" + Satir, R1);
+                        HücreyeRakamYaz("D" + Satir, Önceki);
+                        HücreyeRakamYaz("E" + Satir, Cari);
                     }
                 }
             }
@@ -1144,7 +1143,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Gelir Tablosu / Dikey Analiz (" + Dönem + ")";
 
-            double R1 = 0, R2 = 0;
+            double Yüzde = 0, Rakam = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -1155,9 +1154,9 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 0);
-                R2 = RakamÖğren(No, 1);
-                if ((R1 != 0) | (R2 != 0))
+                Yüzde = RakamÖğren(No, 0);
+                Rakam = RakamÖğren(No, 1);
+                if ((Yüzde != 0) | (Rakam != 0))
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
@@ -1165,8 +1164,8 @@ class Mt_GelirTablosu : Panel
 
                     SatirFontAyar("A" + S + ":C" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    HücreyeRakamYaz("B" + S, R2);
-                    HücreyeRakamYaz("C" + S, R1);
+                    HücreyeRakamYaz("B" + S, Rakam);
+                    HücreyeRakamYaz("C" + S, Yüzde);
                 }
             }
             ClsExcel.SatirSil((S + 1) + ":106");
@@ -1200,7 +1199,7 @@ class Mt_GelirTablosu : Panel
             ClsExcel.xlSheet.Cells[1, 1].Value = Unvan;
             ClsExcel.xlSheet.Cells[2, 1].Value = "Gelir Tablosu / Yatay Analiz (" + Dönem + ")";
 
-            double R1 = 0, R2 = 0;
+            double Cari = 0, Önceki = 0;
             Süreç.Maximum = HesapAd.Length;
 
             SatirEkle(5, 100);
@@ -1211,9 +1210,9 @@ class Mt_GelirTablosu : Panel
                 Süreç.Value = i;
                 int Yr = HesapAd[i].IndexOf(" ");
                 string No = HesapAd[i].StartsWith("--") ? HesapAd[i].Substring(0, HesapAd[i].IndexOf(" ", Yr + 1)) : HesapAd[i].Substring(0, Yr);
-                R1 = RakamÖğren(No, 2);
-                R2 = RakamÖğren(No, 3);
-                if ((R1 != 0) | (R2 != 0))
+                Cari = RakamÖğren(No, 2);
+                Önceki = RakamÖğren(No, 3);
+                if ((Cari != 0) | (Önceki != 0))
                 {
                     string Ad = GörAdKisalt(GörAd[i]); // Dedirtme, ... la gidiyor.
                     if (Yr == 3) Ad = new string(' ', 5) + Ad;
@@ -1221,8 +1220,8 @@ class Mt_GelirTablosu : Panel
 
                     SatirFontAyar("A" + S + ":E" + S, No);
                     ClsExcel.xlSheet.Range["A" + S].Value = Ad;
-                    HücreyeRakamYaz("B" + S, R2);
-                    HücreyeRakamYaz("C" + S, R1);
+                    HücreyeRakamYaz("B" + S, Önceki);
+                    HücreyeRakamYaz("C" + S, Cari);
                     HücreyeRakamYaz("D" + S, RakamÖğren(No, 1));
                     HücreyeRakamYaz("E" + S, RakamÖğren(No, 0));
                 }
