@@ -87,24 +87,22 @@ namespace Analiz
             {
                 Web_2.Size = new Size(Web_2.Parent.Width - Bl_2.Width - 30, Bl_2.Height);
                 Web_2.Location = new Point(Bl_2.Left + Bl_2.Width + 10, Bl_2.Top);
-                String A = Dikey_Analiz.BilançoKalemleri();
-                Analiz_Ortak.WebGöster(Web_2, A);
+                Analiz_Ortak.WebGöster(Web_2, Dikey_Analiz.BilançoKalemleri());
             }
             else if (Gt_2.Visible)
             {
                 Web_2.Size = new Size(Web_2.Parent.Width - Bl_2.Width - 30, Bl_2.Height);
                 Web_2.Location = new Point(10, Bl_2.Top);
-                String A = Dikey_Analiz.GelirTablosuKalemleri();
-                Analiz_Ortak.WebGöster(Web_2, A);
+                Analiz_Ortak.WebGöster(Web_2, Dikey_Analiz.GelirTablosuKalemleri());
             }
             else if (RB_21.Checked)
             {
                 Web_2.Size = new Size(Web_2.Parent.Width - 20, Bl_2.Height);
                 Web_2.Location = new Point(10, Bl_2.Top);
-                String A = TCMB_Sektör.SektörBilgisi(Genel.SayiDeğeri(CmbYilD.Text), 0) +
+                String Metin = TCMB_Sektör.SektörBilgisi(Genel.SayiDeğeri(CmbYilD.Text), 0) +
                            "<br><br><u><b>Bilanço Kalemleri</b></u>" + Dikey_Analiz.BilançoKalemleri() +
                            "<br><br><u><b>Gelir Tablosu Kalemleri</b></u>" + Dikey_Analiz.GelirTablosuKalemleri();
-                Analiz_Ortak.WebGöster(Web_2, A);
+                Analiz_Ortak.WebGöster(Web_2, Metin);
             }
             else if (RB_20.Checked)
             {
@@ -121,28 +119,28 @@ namespace Analiz
                 //Bilanço
                 Bl_2.Tarih = Proje.TarihÖğren(Dikey_Analiz.Konum_Cari, false);
                 Bl_2.ÜstLabeliTasarla();
-                String[] Text = new String[Ana.BlHs.Length];
+                String[] Hs = new String[Ana.BlHs.Length];
                 Double[,] Rakam = new Double[Ana.BlHs.Length, 2];
                 for (Int32 i = 0; i < Ana.BlHs.Length; i++)
                 {
-                    Text[i] = Ana.BlHs[i].Hs;
+                    Hs[i] = Ana.BlHs[i].Hs;
                     Rakam[i, 1] = Ana.BlHs[i].Rakam[Dikey_Analiz.Konum_Cari];
                 }
-                Bl_2.RakamlariAktar(Text, Rakam);
+                Bl_2.RakamlariAktar(Hs, Rakam);
 
                 Lbl_Var5.BackColor = (Bl_2.RakamÖğren("AKTİF", 1) > 0) ? Color.DarkGreen : Color.DarkRed;
 
                 //Gelir Tablosu
                 Gt_2.Dönem = "01.01." + CmbYilD.Text + " - " + Proje.TarihÖğren(Dikey_Analiz.Konum_Cari, false).ToString("dd.MM.yyyy");
                 Gt_2.ÜstLabeliTasarla();
-                Text = new String[Ana.GtHs.Length];
+                Hs = new String[Ana.GtHs.Length];
                 Rakam = new Double[Ana.GtHs.Length, 2];
                 for (Int32 i = 0; i < Ana.GtHs.Length; i++)
                 {
-                    Text[i] = Ana.GtHs[i].Hs;
+                    Hs[i] = Ana.GtHs[i].Hs;
                     Rakam[i, 1] = Ana.GtHs[i].Rakam[Dikey_Analiz.Konum_Cari];
                 }
-                Gt_2.RakamlariAktar(Text, Rakam);
+                Gt_2.RakamlariAktar(Hs, Rakam);
 
                 Lbl_Var6.BackColor = (Gt_2.RakamÖğren("60", 1) > 0) ? Color.DarkGreen : Color.DarkRed;
                 DikeyAnaliz();
@@ -151,11 +149,11 @@ namespace Analiz
         private void Lbl_Var5_BackColorChanged(Object sender, EventArgs e)
         {
             Label Lbl = sender as Label;
-            String KalemAdi = (Lbl.Equals(Lbl_Var5)) ? "\"Bilanço\"" : "\"Gelir Tablosu\"";
+            String Tablo = (Lbl.Equals(Lbl_Var5)) ? "\"Bilanço\"" : "\"Gelir Tablosu\"";
             String Deger = (Lbl.BackColor == Color.DarkGreen) ? "var" : "yok!";
             Lbl.Text = (Lbl.BackColor == Color.DarkGreen) ? "ü" : "X";
             Lbl.Font = (Lbl.BackColor == Color.DarkGreen) ? new Font("Wingdings", 8.25F) : new Font("Microsoft Sans Serif", 8.25F);
-            TBilgi.SetToolTip(Lbl, "Bu dönem " + KalemAdi + " " + Deger);
+            TBilgi.SetToolTip(Lbl, "Bu dönem " + Tablo + " " + Deger);
         }
         private void RB_20_CheckedChanged(Object sender, EventArgs e)
         {

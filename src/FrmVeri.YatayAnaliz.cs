@@ -86,16 +86,16 @@ namespace Analiz
                 //Bilanço
                 Bl_1.Tarih = Proje.TarihÖğren(Yatay_Analiz.Konum_Cari, false);
                 Bl_1.ÜstLabeliTasarla();
-                String[] Text = new String[Ana.BlHs.Length];
+                String[] Hs = new String[Ana.BlHs.Length];
                 Double[,] Rakam = new Double[Ana.BlHs.Length, 4];
                 for (Int32 i = 0; i < Ana.BlHs.Length; i++)
                 {
-                    Text[i] = Ana.BlHs[i].Hs;
+                    Hs[i] = Ana.BlHs[i].Hs;
                     Rakam[i, 2] = Ana.BlHs[i].Rakam[Yatay_Analiz.Konum_Cari];
                     Rakam[i, 3] = Ana.BlHs[i].Rakam[Yatay_Analiz.Konum_Önceki];
                     Rakam[i, 1] = Rakam[i, 2] - Rakam[i, 3];
                 }
-                Bl_1.RakamlariAktar(Text, Rakam);
+                Bl_1.RakamlariAktar(Hs, Rakam);
 
                 Lbl_Var1.BackColor = (Bl_1.RakamÖğren("AKTİF", 3) > 0) ? Color.DarkGreen : Color.DarkRed;
                 Lbl_Var3.BackColor = (Bl_1.RakamÖğren("AKTİF", 2) > 0) ? Color.DarkGreen : Color.DarkRed;
@@ -103,16 +103,16 @@ namespace Analiz
                 //Gelir Tablosu
                 Gt_1.Dönem = "01.01." + CmbYilC.Text + " - " + MaliTablo.TarihÖğren(CmbÇeyrekC, CmbYilC).ToShortDateString();
                 Gt_1.ÜstLabeliTasarla();
-                Text = new String[Ana.GtHs.Length];
+                Hs = new String[Ana.GtHs.Length];
                 Rakam = new Double[Ana.GtHs.Length, 4];
                 for (Int32 i = 0; i < Ana.GtHs.Length; i++)
                 {
-                    Text[i] = Ana.GtHs[i].Hs;
+                    Hs[i] = Ana.GtHs[i].Hs;
                     Rakam[i, 2] = Ana.GtHs[i].Rakam[Yatay_Analiz.Konum_Cari];
                     Rakam[i, 3] = Ana.GtHs[i].Rakam[Yatay_Analiz.Konum_Önceki];
                     Rakam[i, 1] = Rakam[i, 2] - Rakam[i, 3];
                 }
-                Gt_1.RakamlariAktar(Text, Rakam);
+                Gt_1.RakamlariAktar(Hs, Rakam);
 
                 Lbl_Var2.BackColor = (Gt_1.RakamÖğren("60", 3) > 0) ? Color.DarkGreen : Color.DarkRed;
                 Lbl_Var4.BackColor = (Gt_1.RakamÖğren("60", 2) > 0) ? Color.DarkGreen : Color.DarkRed;
@@ -123,11 +123,11 @@ namespace Analiz
         private void Lbl_Var1_BackColorChanged(Object sender, EventArgs e)
         {
             Label Lbl = sender as Label;
-            String KalemAdi = (Lbl.Equals(Lbl_Var1) || Lbl.Equals(Lbl_Var3)) ? "\"Bilanço\"" : "\"Gelir Tablosu\"";
+            String Tablo = (Lbl.Equals(Lbl_Var1) || Lbl.Equals(Lbl_Var3)) ? "\"Bilanço\"" : "\"Gelir Tablosu\"";
             String Deger = (Lbl.BackColor == Color.DarkGreen) ? "var" : "yok!";
             Lbl.Text = (Lbl.BackColor == Color.DarkGreen) ? "ü" : "X";
             Lbl.Font = (Lbl.BackColor == Color.DarkGreen) ? new Font("Wingdings", 8.25F) : new Font("Microsoft Sans Serif", 8.25F);
-            TBilgi.SetToolTip(Lbl, "Bu dönem " + KalemAdi + " " + Deger);
+            TBilgi.SetToolTip(Lbl, "Bu dönem " + Tablo + " " + Deger);
         }
         private void YatayAnaliz()
         {
@@ -136,24 +136,22 @@ namespace Analiz
             {
                 Web.Size = new Size(Web.Parent.Width - Bl_1.Width - 30, Bl_1.Height);
                 Web.Location = new Point(Bl_1.Left + Bl_1.Width + 10, Bl_1.Top);
-                String A = Yatay_Analiz.BilançoKalemleri();
-                Analiz_Ortak.WebGöster(Web, A);
+                Analiz_Ortak.WebGöster(Web, Yatay_Analiz.BilançoKalemleri());
             }
             else if (Gt_1.Visible)
             {
                 Web.Size = new Size(Web.Parent.Width - Bl_1.Width - 30, Bl_1.Height);
                 Web.Location = new Point(10, Bl_1.Top);
-                String A = Yatay_Analiz.GelirTablosuKalemleri();
-                Analiz_Ortak.WebGöster(Web, A);
+                Analiz_Ortak.WebGöster(Web, Yatay_Analiz.GelirTablosuKalemleri());
             }
             else if (RB_10.Checked)
             {
                 Web.Size = new Size(Web.Parent.Width - 20, Bl_1.Height);
                 Web.Location = new Point(10, Bl_1.Top);
-                String A = Yatay_Analiz.AraBaşlik("Ana") +
+                String Metin = Yatay_Analiz.AraBaşlik("Ana") +
                            "<b>Bilanço Kalemleri</b>" + Yatay_Analiz.BilançoKalemleri() +
                            "<br><br><b>Gelir Tablosu Kalemleri</b>" + Yatay_Analiz.GelirTablosuKalemleri();
-                Analiz_Ortak.WebGöster(Web, A);
+                Analiz_Ortak.WebGöster(Web, Metin);
             }
             else if (RB_11.Checked)
             {
