@@ -12,8 +12,7 @@ public partial class FrmVeri : Form
     }
     private void MnGeriBildirim_Click(object sender, EventArgs e)
     {
-        string Konu = Dradeto_Adres.GeriBildirimMailAdres;
-        System.Diagnostics.Process.Start("mailto:" + Konu + "?Subject=Mali Tablolar Analizi Programı Hakkında");
+        System.Diagnostics.Process.Start("mailto:" + Dradeto_Adres.GeriBildirimMailAdres + "?Subject=Mali Tablolar Analizi Programı Hakkında");
     }
     private void MnLisanslama_Click(object sender, EventArgs e)
     {
@@ -27,7 +26,7 @@ public partial class FrmVeri : Form
     #endregion
 
     #region Menü ile çağırılan ekrana geçiş
-    private void BilançoToplamlamKontrolü(Mt_Bilanço Bilanço, int Konum)
+    private void BilançoToplamlariKontrolü(Mt_Bilanço Bilanço, int Konum)
     {
         //Aktif ve pasif toplamları eşit mi diye kontrol edilir.
         string Hata = "";
@@ -55,7 +54,7 @@ public partial class FrmVeri : Form
         if (!string.IsNullOrEmpty(Hata)) Genel.Uyar(Hata, "Dikkat", "");
     }
 
-    #region Mesaj Kutusu
+    #region Kullanım Filmi
     private void MnFilm_MouseDown(object sender, MouseEventArgs e)
     {
         System.Diagnostics.Process.Start(Dradeto_Adres.UrlFilm + "Analiz");
@@ -95,7 +94,7 @@ public partial class FrmVeri : Form
                     PanelAktif(Pnl_Yatay);
                     if (Pnl_Yatay.Tag == null)
                         EkraniTasarla_Yatay();
-                    BilançoToplamlamKontrolü(Bl_1, 2);
+                    BilançoToplamlariKontrolü(Bl_1, 2);
                     break;
                 case "Dikey Analiz":
                     //Önce sektör bilgilerini ekleme ekranı açılır.
@@ -109,7 +108,7 @@ public partial class FrmVeri : Form
                     PanelAktif(Pnl_Dikey);
                     if (Pnl_Dikey.Tag == null)
                         EkraniTasarla_Dikey();
-                    BilançoToplamlamKontrolü(Bl_2, 1);
+                    BilançoToplamlariKontrolü(Bl_2, 1);
                     break;
 
                 case "Rasyolar":
@@ -124,7 +123,7 @@ public partial class FrmVeri : Form
                     PanelAktif(Pnl_Rasyolar);
                     if (Pnl_Rasyolar.Tag == null)
                         EkraniTasarla_Rasyolar();
-                    BilançoToplamlamKontrolü(Bl_3, 0);
+                    BilançoToplamlariKontrolü(Bl_3, 0);
                     break;
                 case "Trend Analizi":
                     PanelAktif(Pnl_Trend);
