@@ -13,7 +13,7 @@ namespace Analiz
             Rasyo.Sonuç.Renk = false;
             Rasyo.Sonuç.RasyoAd = RasyoAd;
 
-            Boolean _KaldırılacakMi = false;
+            Boolean Yüzdesiz = false;
             switch (RasyoAd)
             {
                 case "Brüt Kâr Oranı":
@@ -39,46 +39,46 @@ namespace Analiz
                     break;
                 case "Finansal Giderleri Karşılama (Kez)":
                     Rasyo.FinansalGiderleriKarşilama();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Cari Oran":
                     Rasyo.CariOran();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Asit-Test":
                     Rasyo.Asit_Test();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Nakit Oran":
                     Rasyo.NakitOran();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Mali Borçlanma Faiz Oranı":
                     Rasyo.MaliBorçlanmaFaizOrani();
                     break;
                 case "Alacak Devir Hızı (Kez)":
                     Rasyo.AlacakDevirHizi();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Ticari Borçların Devir Hızı (Kez)":
                     Rasyo.TicariBorçlarDevirHizi();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Net Çalışma Sermayesi Devir Hızı (Kez)":
                     Rasyo.NetÇalişmaSermayesiDevirHizi();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Stok Devir Hızı (Kez)":
                     Rasyo.StokDevirHizi();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Duran Varlıklar Devir Hızı (Kez)":
                     Rasyo.DuranVarliklarDevirHizi();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Maddi Duran Varlıklar Devir Hızı (Kez)":
                     Rasyo.MaddiDuranVarliklarDevirHizi();
-                    _KaldırılacakMi = true;
+                    Yüzdesiz = true;
                     break;
                 case "Finansal Kaldıraç":
                     Rasyo.FinansalKaldiraç();
@@ -112,7 +112,7 @@ namespace Analiz
                     break;
             }
             Rasyo_GridSatirGöster(RasyoAd);
-            if (FormülGöster) Rasyo_Ekran(_KaldırılacakMi);
+            if (FormülGöster) Rasyo_Ekran(Yüzdesiz);
         }
         private void Rasyo_Ekran(Boolean Yüzdesiz = false)
         {

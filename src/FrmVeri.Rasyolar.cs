@@ -607,20 +607,20 @@ public partial class FrmVeri : System.Windows.Forms.Form {
             Lbl_Var9.BackColor = Gt_3.RakamÖğren("60", 1) > 0 ? Color.DarkGreen : Color.DarkRed;
             Lbl_Var11.BackColor = Gt_3.RakamÖğren("60", 0) > 0 ? Color.DarkGreen : Color.DarkRed;
 
-            int Tip = Ana.Bilgi.OranTip == 0 ? -1 : Proje.TarihÖğren(Rasyo.Konum_Cari, false).Year;
-            TCMB_Sektör.SektörTablolariHafizayaAl(Tip);
+            int Yil = Ana.Bilgi.OranTip == 0 ? -1 : Proje.TarihÖğren(Rasyo.Konum_Cari, false).Year;
+            TCMB_Sektör.SektörTablolariHafizayaAl(Yil);
             Rasyo_TümSonuçlar();
         }
     }
     private void Lbl_Var8_BackColorChanged(object sender, EventArgs e) {
-        Label Tanı = sender as Label;
-        string Tablo = Tanı.Equals(Lbl_Var8) || Tanı.Equals(Lbl_Var10)
+        Label Lbl = sender as Label;
+        string Tablo = Lbl.Equals(Lbl_Var8) || Lbl.Equals(Lbl_Var10)
             ? "\"Bilanço\"" : "\"Gelir Tablosu\"";
-        string Var = Tanı.BackColor == Color.DarkGreen ? "var" : "yok!";
+        string Var = Lbl.BackColor == Color.DarkGreen ? "var" : "yok!";
 
-        Tanı.Text = Tanı.BackColor == Color.DarkGreen ? "ü" : "X";
-        Tanı.Font = Tanı.BackColor == Color.DarkGreen ? new Font("Wingdings", 8.25f) : new Font("Microsoft Sans Serif", 8.25f);
-        TBilgi.SetToolTip(Tanı, "Bu dönem " + Tablo + " " + Var);
+        Lbl.Text = Lbl.BackColor == Color.DarkGreen ? "ü" : "X";
+        Lbl.Font = Lbl.BackColor == Color.DarkGreen ? new Font("Wingdings", 8.25f) : new Font("Microsoft Sans Serif", 8.25f);
+        TBilgi.SetToolTip(Lbl, "Bu dönem " + Tablo + " " + Var);
     }
     private void RB_R2_CheckedChanged(object sender, EventArgs e) {
         Rtf_3.Visible = RB_R1.Checked || RB_R2.Checked;
