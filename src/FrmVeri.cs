@@ -196,12 +196,12 @@ namespace Analiz
             int Kolon = MaliTablo.KolonÖğren(CmbÇeyrek, CmbYil);
             string[] HesapKodlari = new string[Ana.BlHs.Length];
             double[,] HR = new double[Ana.BlHs.Length, 1];
-            int Top = 0;
-            while (Top < Ana.BlHs.Length)
+            int i = 0;
+            while (i < Ana.BlHs.Length)
             {
-                HesapKodlari[Top] = Ana.BlHs[Top].Hs;
-                HR[Top, 0] = Ana.BlHs[Top].Rakam[Kolon];
-                Top++;
+                HesapKodlari[i] = Ana.BlHs[i].Hs;
+                HR[i, 0] = Ana.BlHs[i].Rakam[Kolon];
+                i++;
             }
             Bl.RakamlariAktar(HesapKodlari, HR);
         }
@@ -216,12 +216,12 @@ namespace Analiz
             int Kolon = MaliTablo.KolonÖğren(CmbÇeyrek, CmbYil);
             string[] HesapKodlari = new string[Ana.GtHs.Length];
             double[,] HR = new double[Ana.GtHs.Length, 2];
-            int Top = 0;
-            while (Top < Ana.GtHs.Length)
+            int i = 0;
+            while (i < Ana.GtHs.Length)
             {
-                HesapKodlari[Top] = Ana.GtHs[Top].Hs;
-                HR[Top, 0] = Ana.GtHs[Top].Rakam[Kolon];
-                Top++;
+                HesapKodlari[i] = Ana.GtHs[i].Hs;
+                HR[i, 0] = Ana.GtHs[i].Rakam[Kolon];
+                i++;
             }
             Gt.RakamlariAktar(HesapKodlari, HR);
         }
@@ -576,7 +576,6 @@ namespace Analiz
 
                         if (Ver == "1.00")
                         {
-                            Ana._Bilgi aBilgi = Ana.Bilgi;
                             Ana.Bilgi.Unvan = Oku.ReadString();
                             Ana.Bilgi.VergiNo = Oku.ReadString();
 
