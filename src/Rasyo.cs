@@ -24,49 +24,49 @@ internal partial class Rasyo
         if (Ekle < 0 && Ilk > 0) Ekle *= -1;
         return Ilk + Ekle;
     }
-    private static void Rasyo_Hesapla(string HsPay, string HsPayda, int FormülTip = 0, string EkPay1 = "", string EkPayda1 = "", bool PayEksi = false, bool PaydaEksi = false, int EkPayÇarp = 1, int Ortalama = 0, bool TersRenk = false)
+    private static void Rasyo_Hesapla(string HsPay, string HsPayda, int FormülTip = 0, string EkPay = "", string EkPayda = "", bool PayEksi = false, bool PaydaEksi = false, int EkPayÇarp = 1, int Ortalama = 0, bool TersRenk = false)
     {
         Sonuç.Pay = Ana.RakamÖğren(HsPay, Konum_Cari);
-        if (!string.IsNullOrEmpty(EkPay1))
+        if (!string.IsNullOrEmpty(EkPay))
         {
-            if (EkPayÇarp == -1) Sonuç.Pay -= Ana.RakamÖğren(EkPay1, Konum_Cari); else Sonuç.Pay = PayaPaydayaEkle(Sonuç.Pay, Ana.RakamÖğren(EkPay1, Konum_Cari));
+            if (EkPayÇarp == -1) Sonuç.Pay -= Ana.RakamÖğren(EkPay, Konum_Cari); else Sonuç.Pay = PayaPaydayaEkle(Sonuç.Pay, Ana.RakamÖğren(EkPay, Konum_Cari));
         }
 
         Sonuç.Payda = Ana.RakamÖğren(HsPayda, Konum_Cari);
-        if (!string.IsNullOrEmpty(EkPayda1))
+        if (!string.IsNullOrEmpty(EkPayda))
         {
-            if (EkPayÇarp == -1) Sonuç.Payda -= Ana.RakamÖğren(EkPayda1, Konum_Cari); else Sonuç.Payda = PayaPaydayaEkle(Sonuç.Payda, Ana.RakamÖğren(EkPayda1, Konum_Cari));
+            if (EkPayÇarp == -1) Sonuç.Payda -= Ana.RakamÖğren(EkPayda, Konum_Cari); else Sonuç.Payda = PayaPaydayaEkle(Sonuç.Payda, Ana.RakamÖğren(EkPayda, Konum_Cari));
         }
 
         if (Ortalama == 1) Sonuç.Payda = ((Sonuç.Payda) + (Ana.RakamÖğren(HsPayda, Konum_Önceki))) / 2;
 
         //TCMB Sektör
-        double Pay2 = TCMB_Sektör.RakamAl(HsPay);
-        if (!string.IsNullOrEmpty(EkPay1))
+        double SektörPay = TCMB_Sektör.RakamAl(HsPay);
+        if (!string.IsNullOrEmpty(EkPay))
         {
-            if (EkPayÇarp == -1) Pay2 -= TCMB_Sektör.RakamAl(EkPay1); else Pay2 = PayaPaydayaEkle(Pay2, TCMB_Sektör.RakamAl(EkPay1));
+            if (EkPayÇarp == -1) SektörPay -= TCMB_Sektör.RakamAl(EkPay); else SektörPay = PayaPaydayaEkle(SektörPay, TCMB_Sektör.RakamAl(EkPay));
         }
 
-        double Payda2 = TCMB_Sektör.RakamAl(HsPayda);
-        if (!string.IsNullOrEmpty(EkPayda1))
+        double SektörPayda = TCMB_Sektör.RakamAl(HsPayda);
+        if (!string.IsNullOrEmpty(EkPayda))
         {
-            if (EkPayÇarp == -1) Payda2 -= TCMB_Sektör.RakamAl(EkPayda1); else Payda2 = PayaPaydayaEkle(Payda2, TCMB_Sektör.RakamAl(EkPayda1));
+            if (EkPayÇarp == -1) SektörPayda -= TCMB_Sektör.RakamAl(EkPayda); else SektörPayda = PayaPaydayaEkle(SektörPayda, TCMB_Sektör.RakamAl(EkPayda));
         }
 
-        if (PayEksi) { Sonuç.Pay *= -1; Pay2 *= -1; }
-        if (PaydaEksi) { Sonuç.Payda *= -1; Payda2 *= -1; }
+        if (PayEksi) { Sonuç.Pay *= -1; SektörPay *= -1; }
+        if (PaydaEksi) { Sonuç.Payda *= -1; SektörPayda *= -1; }
 
         if (FormülTip == 1)
         {
             Sonuç.Oran = Math.Round((1 - (Sonuç.Pay / Sonuç.Payda)) * 100, 2);
             Sonuç.BirEksi = true;
-            Sonuç.SektörOran = Math.Round((1 - (Pay2 / Payda2)) * 100, 2);
+            Sonuç.SektörOran = Math.Round((1 - (SektörPay / SektörPayda)) * 100, 2);
 
         }
         else
         {
             Sonuç.Oran = Math.Round((Sonuç.Pay / Sonuç.Payda) * 100, 2);
-            Sonuç.SektörOran = Math.Round((Pay2 / Payda2) * 100, 2);
+            Sonuç.SektörOran = Math.Round((SektörPay / SektörPayda) * 100, 2);
         }
         if (TersRenk)
             Sonuç.Renk = Sonuç.Oran > Sonuç.SektörOran;
