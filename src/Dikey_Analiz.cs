@@ -354,9 +354,9 @@ class Dikey_Analiz
         {
         double FirmaOran = FirmaOrani("257", "25") + FirmaOrani("268", "26") + FirmaOrani("299", "29");
         double SektörDeğer = SektörOrani("257", "25") + SektörOrani("268", "26") + SektörOrani("299", "29");
-        double TikTutar = Ana.RakamÖğren("257", Konum_Cari) + Ana.RakamÖğren("268", Konum_Cari) + Ana.RakamÖğren("299", Konum_Cari);
+        double AmortismanTutari = Ana.RakamÖğren("257", Konum_Cari) + Ana.RakamÖğren("268", Konum_Cari) + Ana.RakamÖğren("299", Konum_Cari);
         string Metin = "";
-        if (FirmaOran > 50 && TikTutar > Genel.RakamDeğeri("100.000"))
+        if (FirmaOran > 50 && AmortismanTutari > Genel.RakamDeğeri("100.000"))
             {
             Metin = Analiz_Ortak.WebSatir(2) + "<u>Birikmiş Amortismanlar</u><br>";
 

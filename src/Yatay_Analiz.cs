@@ -264,8 +264,8 @@ internal class Yatay_Analiz
         double Fark = Durum(BuD, OncD, BlTutar);
         if (Fark > 0)
         {
-            double Fark_Kısa = Ana.RakamÖğren("121", Konum_Cari) + Ana.RakamÖğren("221", Konum_Cari) - Ana.RakamÖğren("121", Konum_Önceki) - Ana.RakamÖğren("221", Konum_Önceki);
-            if ((BuD - OncD) > Fark_Kısa)
+            double Fark_Senetli = Ana.RakamÖğren("121", Konum_Cari) + Ana.RakamÖğren("221", Konum_Cari) - Ana.RakamÖğren("121", Konum_Önceki) - Ana.RakamÖğren("221", Konum_Önceki);
+            if ((BuD - OncD) > Fark_Senetli)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Senetsiz Alacaklar Artmıştır</u><br>";
                 Yazi += " Senetsiz alacakların, senetli alacaklardan daha fazla artması, işletmenin alacaklarının kıymetli evraka bağlı olmadan arttığını ve nakde dönüşlerinin daha zor olduğunu ifade etmektedir. Bu durum, işletmenin alacak kalitesinin düştüğünü, rekabet gücünün ve pazarlık gücünün azaldığını, daha fazla taviz vererek iş almaya çalıştığını işaret edebilir.";
@@ -375,11 +375,11 @@ internal class Yatay_Analiz
             double Fark4 = Ana.RakamÖğren("4", Konum_Cari) - Ana.RakamÖğren("4", Konum_Önceki);
             if (Fark3 > Fark4) Yazi += " Ayrıca yabancı kaynaklardan kısa vadeliler, uzun vadelilere göre daha fazla artmış olup bu durum işletmenin likidite baskısı altında olduğunu göstermektedir.";
             Yazi += " Bunun yanında kısa vadeli banka borçlarının artması, işletmenin finansman giderlerinin de artıyor olması anlamına gelecektir. ";
-            double payda3 = Ana.RakamÖğren("3", Konum_Cari) + Ana.RakamÖğren("4", Konum_Cari) + Ana.RakamÖğren("5", Konum_Cari);
-            double öncpayda3 = Ana.RakamÖğren("3", Konum_Önceki) + Ana.RakamÖğren("4", Konum_Önceki) + Ana.RakamÖğren("5", Konum_Önceki);
-            double pay2 = Ana.RakamÖğren("2", Konum_Cari);
-            double öncpay2 = Ana.RakamÖğren("2", Konum_Önceki);
-            if ((BuD / OncD) > (payda3 / öncpayda3) & pay2 / öncpay2 > payda3 / öncpayda3)
+            double Pasif = Ana.RakamÖğren("3", Konum_Cari) + Ana.RakamÖğren("4", Konum_Cari) + Ana.RakamÖğren("5", Konum_Cari);
+            double OncPasif = Ana.RakamÖğren("3", Konum_Önceki) + Ana.RakamÖğren("4", Konum_Önceki) + Ana.RakamÖğren("5", Konum_Önceki);
+            double Duran = Ana.RakamÖğren("2", Konum_Cari);
+            double OncDuran = Ana.RakamÖğren("2", Konum_Önceki);
+            if ((BuD / OncD) > (Pasif / OncPasif) & Duran / OncDuran > Pasif / OncPasif)
                 Yazi += " İşletmenin hem kısa vadeli banka borcu pasife göre daha fazla artmış hem de duran varlıklar aktife göre daha hızlı artmıştır. Değişim, işletmenin kısa vadeli banka borcu ile uzun vadeli yatırım yaptığını göstermekte, olumsuz bir duruma işaret etmektedir.";
             Yazi += BilgiEkle(Fark, BuD - OncD);
         }
@@ -394,8 +394,8 @@ internal class Yatay_Analiz
         double Fark = Durum(BuD, OncD, BlTutar);
         if (Fark > 0)
         {
-            double Fark_32 = Ana.RakamÖğren("321", Konum_Cari) - Ana.RakamÖğren("321", Konum_Önceki);
-            if (Fark_32 > (BuD - OncD))
+            double Fark_321 = Ana.RakamÖğren("321", Konum_Cari) - Ana.RakamÖğren("321", Konum_Önceki);
+            if (Fark_321 > (BuD - OncD))
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Senetli Borçlar Artmıştır</u><br>";
                 Yazi += " Senetli borçların, senetsiz borçlardan daha fazla artması, işletmenin borçlarının daha fazla bir kısmının kıymetli evraka bağlı olduğunu ve işletmenin alacaklılarının hukuken daha korunmacı tavır izlediklerini ifade etmektedir.";
@@ -475,9 +475,9 @@ internal class Yatay_Analiz
         double Fark = Durum(Rakam, OncRkm, GtTutar);
         if (Fark > 0)
         {
-            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari);
-            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki);
-            if (Rakam / OncRkm > Rakam_1 / OncRkm1)
+            double Satış = Ana.RakamÖğren("60", Konum_Cari);
+            double OncSatış = Ana.RakamÖğren("60", Konum_Önceki);
+            if (Rakam / OncRkm > Satış / OncSatış)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Satış İndirimleri Artmıştır</u><br>";
                 Yazi += " Satıştan iadelerin ve satış iskontolarının, brüt satış artışından fazla artması, işletmenin satışlarında zorlandığını veya yaptığı satışlardan müşteri memnuniyetsizliği yaşadığını gösterebilmektedir.";
@@ -495,9 +495,9 @@ internal class Yatay_Analiz
         double Fark = Durum(Rakam, OncRkm, GtTutar);
         if (Fark > 0)
         {
-            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
-            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
-            if (Rakam / OncRkm > Rakam_1 / OncRkm1)
+            double Satış = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
+            double OncSatış = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
+            if (Rakam / OncRkm > Satış / OncSatış)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Satılan Malın Maliyeti Artmıştır</u><br>";
                 Yazi += " Satılan malın maliyetinin, net satışlar artışından fazla artması, işletmenin maliyetlerinde sıkıntılar yaşamakta olduğunun, sektörde yaşanacak bir fiyat rekabetine karşılık veremeyecek durumda olduğunun veya teknolojisinin yetersiz olduğunun bir göstergesidir. İşletmenin kredilerinin sıkıntıya düşmesi konusunda bir erken uyarı sinyali olarak yorumlanabilir.";
@@ -515,9 +515,9 @@ internal class Yatay_Analiz
         double Fark = Durum(Rakam, OncRkm, GtTutar);
         if (Fark > 0)
         {
-            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
-            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
-            if (Rakam / OncRkm > Rakam_1 / OncRkm1)
+            double Satış = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
+            double OncSatış = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
+            if (Rakam / OncRkm > Satış / OncSatış)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Faaliyet Giderleri Artmıştır</u><br>";
                 Yazi += " Faaliyet giderlerinin, net satışlar artışından fazla artması, işletmenin pazarlama ve satış, Ar-Ge ve genel yönetim giderlerine sektörün üzerinde harcamalar yapması anlamına gelmektedir. Bu da özellikle ilgili departmanlarının doğru çalışmaması demektir. İşletmenin dış kaynak ile bunları kompanse etmesi ile sonuçlanabilir. Bu da finansman giderlerinin artması anlamına gelmektedir.";
@@ -535,9 +535,9 @@ internal class Yatay_Analiz
         double Fark = Durum(Rakam, OncRkm, GtTutar);
         if (Fark > 0)
         {
-            double Rakam_1 = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
-            double OncRkm1 = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
-            if (Rakam / OncRkm > Rakam_1 / OncRkm1)
+            double Satış = Ana.RakamÖğren("60", Konum_Cari) + Ana.RakamÖğren("61", Konum_Cari);
+            double OncSatış = Ana.RakamÖğren("60", Konum_Önceki) + Ana.RakamÖğren("61", Konum_Önceki);
+            if (Rakam / OncRkm > Satış / OncSatış)
             {
                 Yazi = Analiz_Ortak.WebSatir(2) + "<u>Finansman Giderleri Artmıştır</u><br>";
                 Yazi += " Finansman giderlerinin, net satışlar artışından fazla artması, işletmenin dış kaynak bağımlılığını ve yabancı kaynaklara ulaşım noktasında eksik pazarlama gücünün bir göstergesidir. İşletme bankalar ile olan çalışmalarında pazarlık gücünü ya kullanamamakta ya da kullanmakta fakat mevcut durumundan dolayı yoğun bir dış kaynak gereksinimi duymaktadır. Finansman giderlerinin net satışlar içindeki payını arttıran bir diğer unsur da kambiyo zararlarıdır. Özellikle ithalat işleri yapan firmalarda döviz kurunun artmasından hareketle herhangi bir vadeli işlem sözleşmesi ile korunma sağlamamış olmaları durumunda yüklü zararlar gözlenebilmektedir. Bu zararlar da finansman giderlerinin içinde yer almaktadır.";
