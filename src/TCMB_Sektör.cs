@@ -63,8 +63,8 @@ class TCMB_Sektör
             {
                 Indeks = new List<_Indeks>();
 
-                int S = dr.ReadInt32();
-                for (int i = 0; i < S; i++)
+                int Sayi = dr.ReadInt32();
+                for (int i = 0; i < Sayi; i++)
                 {
                     _Indeks Öğe = new _Indeks();
                     Öğe.SektörAd = dr.ReadString();
@@ -191,7 +191,7 @@ class TCMB_Sektör
         if (Oran_Yil == -1)
         {
             double Rakam = 0;
-            for (int ÖncekiYil = 2009; ÖncekiYil <= SonYil; ÖncekiYil++) Rakam += RakamÖğren(HsNo, ÖncekiYil);
+            for (int Yil = 2009; Yil <= SonYil; Yil++) Rakam += RakamÖğren(HsNo, Yil);
             Rakam /= YilSayi;
             return Rakam;
         }

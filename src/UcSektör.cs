@@ -53,13 +53,13 @@ public class UcSektör : UserControl
     {
         if (TCMB_Sektör.Indeks.Count > 0)
         {
-            string Tür = Txt_Ara.Text;
-            if (!string.IsNullOrEmpty(Tür)) Tür = Tür.ToLower();
+            string Aranan = Txt_Ara.Text;
+            if (!string.IsNullOrEmpty(Aranan)) Aranan = Aranan.ToLower();
 
             List<TCMB_Sektör._Indeks> Liste = new List<TCMB_Sektör._Indeks>();
             for (int i = 0; i < TCMB_Sektör.Indeks.Count; i++)
             {
-                bool Ekleme = string.IsNullOrEmpty(Tür) || TCMB_Sektör.Indeks[i].SektörAd.ToLower().IndexOf(Tür) > -1;
+                bool Ekleme = string.IsNullOrEmpty(Aranan) || TCMB_Sektör.Indeks[i].SektörAd.ToLower().IndexOf(Aranan) > -1;
                 if (Ekleme) Liste.Add(TCMB_Sektör.Indeks[i]);
             }
 
