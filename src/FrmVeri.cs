@@ -257,10 +257,10 @@ namespace Analiz
             Label L = sender as Label;
             if (L.Equals(Lbl_Pdf))
             {
-                string S = Genel.KaydedilecekDosyaAdiÖğren("Pdf", "Bilanço Çıktısı","","");
-                if (string.IsNullOrEmpty(S))
+                string Dosya = Genel.KaydedilecekDosyaAdiÖğren("Pdf", "Bilanço Çıktısı","","");
+                if (string.IsNullOrEmpty(Dosya))
                     return;
-                DosyaAdı = S;
+                DosyaAdı = Dosya;
             }
             else if (L.Equals(Lbl_Print))
                 DosyaAdı = "-.-";

@@ -306,13 +306,13 @@ class TCMB_Sektör
         string Yazi = "";
 
         string[] Ölçekler = { "yok", "genel", "büyük", "orta", "küçük", "mikro" };
-        string Ölçek = Ölçekler[Veri.Tip];
+        string ÖlçekAdı = Ölçekler[Veri.Tip];
 
         if (Tip == 0 || Tip == 2)
             Yazi += Analiz_Ortak.WebSatir(2) +
-                "Karşılaştırma yapılacak sektör olarak " + Ölçek + " ölçekli <i>\"" + Veri.Alan + "\"</i> belirlenmiştir.";
+                "Karşılaştırma yapılacak sektör olarak " + ÖlçekAdı + " ölçekli <i>\"" + Veri.Alan + "\"</i> belirlenmiştir.";
         else if (Tip == 1)
-            Yazi = "Referans Sektör: " + Genel.IlkHarflerBüyük(Ölçek, false) + " ölçekli \"" + Ana.Bilgi.ReferansSektör.SektörAd + "\"";
+            Yazi = "Referans Sektör: " + Genel.IlkHarflerBüyük(ÖlçekAdı, false) + " ölçekli \"" + Ana.Bilgi.ReferansSektör.SektörAd + "\"";
 
         if (Tip == 0 || Tip == 2)
         {
