@@ -63,8 +63,8 @@ class TCMB_Sektör
             {
                 Indeks = new List<_Indeks>();
 
-                int S = dr.ReadInt32();
-                for (int i = 0; i < S; i++)
+                int Sayi = dr.ReadInt32();
+                for (int i = 0; i < Sayi; i++)
                 {
                     _Indeks Öğe = new _Indeks();
                     Öğe.SektörAd = dr.ReadString();
@@ -191,7 +191,7 @@ class TCMB_Sektör
         if (Oran_Yil == -1)
         {
             double Rakam = 0;
-            for (int ÖncekiYil = 2009; ÖncekiYil <= SonYil; ÖncekiYil++) Rakam += RakamÖğren(HsNo, ÖncekiYil);
+            for (int Yil = 2009; Yil <= SonYil; Yil++) Rakam += RakamÖğren(HsNo, Yil);
             Rakam /= YilSayi;
             return Rakam;
         }
@@ -306,13 +306,13 @@ class TCMB_Sektör
         string Yazi = "";
 
         string[] Ölçekler = { "yok", "genel", "büyük", "orta", "küçük", "mikro" };
-        string Ölçek = Ölçekler[Veri.Tip];
+        string ÖlçekAdı = Ölçekler[Veri.Tip];
 
         if (Tip == 0 || Tip == 2)
             Yazi += Analiz_Ortak.WebSatir(2) +
-                "Karşılaştırma yapılacak sektör olarak " + Ölçek + " ölçekli <i>\"" + Veri.Alan + "\"</i> belirlenmiştir.";
+                "Karşılaştırma yapılacak sektör olarak " + ÖlçekAdı + " ölçekli <i>\"" + Veri.Alan + "\"</i> belirlenmiştir.";
         else if (Tip == 1)
-            Yazi = "Referans Sektör: " + Genel.IlkHarflerBüyük(Ölçek, false) + " ölçekli \"" + Ana.Bilgi.ReferansSektör.SektörAd + "\"";
+            Yazi = "Referans Sektör: " + Genel.IlkHarflerBüyük(ÖlçekAdı, false) + " ölçekli \"" + Ana.Bilgi.ReferansSektör.SektörAd + "\"";
 
         if (Tip == 0 || Tip == 2)
         {
