@@ -63,54 +63,54 @@ class Ana {
     {
         if (String.IsNullOrEmpty(ZipDosyaAdi))
         {
-            string dosyayolu = Genel.KaydedilecekDosyaAdiÖğren(Application.ProductName, "", "", "");
-            if (!String.IsNullOrEmpty(dosyayolu)) ZipDosyaAdi = dosyayolu; else return;
+            string SeçilenDosya = Genel.KaydedilecekDosyaAdiÖğren(Application.ProductName, "", "", "");
+            if (!String.IsNullOrEmpty(SeçilenDosya)) ZipDosyaAdi = SeçilenDosya; else return;
         }
         Proje.AktifDosya = ZipDosyaAdi;
         Listele.Kaydet(ZipDosyaAdi, "Ekle", false);
         Proje.KaydetSorusuAktif = false;
 
-        string dosya = System.IO.Path.GetDirectoryName(ZipDosyaAdi) + "\\" + System.IO.Path.GetFileNameWithoutExtension(ZipDosyaAdi) + ".Mtb";
+        string MtbDosya = System.IO.Path.GetDirectoryName(ZipDosyaAdi) + "\\" + System.IO.Path.GetFileNameWithoutExtension(ZipDosyaAdi) + ".Mtb";
 
-        using (System.IO.FileStream fOku = new System.IO.FileStream(dosya, System.IO.FileMode.Create, System.IO.FileAccess.Write))
-        using (System.IO.BinaryWriter brdr = new System.IO.BinaryWriter(fOku))
+        using (System.IO.FileStream fYaz = new System.IO.FileStream(MtbDosya, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+        using (System.IO.BinaryWriter Yazici = new System.IO.BinaryWriter(fYaz))
         {
-            brdr.Write("1.02");
+            Yazici.Write("1.02");
 
             System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             Bilgi.Cari_Yil = DateTime.Now.Year;
 
-            formatter.Serialize(fOku, Bilgi);
-            brdr.Write(MaliTablo.KolonSayi(false));
+            formatter.Serialize(fYaz, Bilgi);
+            Yazici.Write(MaliTablo.KolonSayi(false));
 
             Array.Resize(ref Bl_DipNot, MaliTablo.KolonSayi(false));
             for (int Sütun = 0; Sütun < Bl_DipNot.Length; Sütun++)
             {
                 if (string.IsNullOrEmpty(Bl_DipNot[Sütun])) { Bl_DipNot[Sütun] = ""; }
-                brdr.Write(Bl_DipNot[Sütun]);
+                Yazici.Write(Bl_DipNot[Sütun]);
             }
 
             for (int Hs = 0; Hs < BlHs.Length; Hs++)
             {
-                for (int Sütun = 0; Sütun < MaliTablo.KolonSayi(false); Sütun++) brdr.Write(BlHs[Hs].Rakam[Sütun]);
+                for (int Sütun = 0; Sütun < MaliTablo.KolonSayi(false); Sütun++) Yazici.Write(BlHs[Hs].Rakam[Sütun]);
             }
             
             Array.Resize(ref Gt_DipNot, MaliTablo.KolonSayi(false));
             for (int Sütun = 0; Sütun < Gt_DipNot.Length; Sütun++) 
             {
                 if (string.IsNullOrEmpty(Gt_DipNot[Sütun])) { Gt_DipNot[Sütun] = ""; }
-                brdr.Write(Gt_DipNot[Sütun]);
+                Yazici.Write(Gt_DipNot[Sütun]);
             }
             
             for (int Hs = 0; Hs < GtHs.Length; Hs++)
             {
-                for (int Sütun = 0; Sütun < MaliTablo.KolonSayi(false); Sütun++) brdr.Write(GtHs[Hs].Rakam[Sütun]);
+                for (int Sütun = 0; Sütun < MaliTablo.KolonSayi(false); Sütun++) Yazici.Write(GtHs[Hs].Rakam[Sütun]);
             }
-            brdr.Close();
+            Yazici.Close();
         }
 
-        Zip.Zipla(ZipDosyaAdi, dosya);
-        Genel.DosyaSil(dosya);
+        Zip.Zipla(ZipDosyaAdi, MtbDosya);
+        Genel.DosyaSil(MtbDosya);
 
         if (MesajVer) Genel.Uyar("Mali tablo verileri kaydedildi.", "Dikkat", "");
     }
@@ -120,11 +120,11 @@ class Ana {
         BlHs = MaliTablo.Bl_HesapBilgileri(MaliTablo.KolonSayi(false));
         GtHs = MaliTablo.Gt_HesapBilgileri(MaliTablo.KolonSayi(false));
 
-        string dosya = System.IO.Path.GetDirectoryName(ZipDosyaAdi) + "\\" + System.IO.Path.GetFileNameWithoutExtension(ZipDosyaAdi) + ".Mtb";
-        Zip.ZipiAç(ZipDosyaAdi, dosya, "");
-        if (Genel.DosyaVar(dosya))
+        string MtbDosya = System.IO.Path.GetDirectoryName(ZipDosyaAdi) + "\\" + System.IO.Path.GetFileNameWithoutExtension(ZipDosyaAdi) + ".Mtb";
+        Zip.ZipiAç(ZipDosyaAdi, MtbDosya, "");
+        if (Genel.DosyaVar(MtbDosya))
         {
-            using (System.IO.FileStream fOku = new System.IO.FileStream(dosya, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            using (System.IO.FileStream fOku = new System.IO.FileStream(MtbDosya, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             using (System.IO.BinaryReader brdr = new System.IO.BinaryReader(fOku))
             {
                 string Ver = brdr.ReadString();
@@ -172,7 +172,7 @@ class Ana {
                 else { MessageBox.Show("Mali tablo veri dosyası bozulmuş!"); }
                 brdr.Close();
             }
-            Genel.DosyaSil(dosya);
+            Genel.DosyaSil(MtbDosya);
         }
     }
     
@@ -242,59 +242,59 @@ class Ana {
         {
             string sKaynakAdres = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Atc\\Dradeto_Tools\\Yavru\\Thp\\Belge\\";
             Genel.KlasörOluştur(sKaynakAdres);
-            string pdfDosya = sKaynakAdres + "Thp.Khp";
-            if (!Genel.DosyaVar(pdfDosya))
-                System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Thp);
+            string Dosya = sKaynakAdres + "Thp.Khp";
+            if (!Genel.DosyaVar(Dosya))
+                System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Thp);
 
             Genel.KlasörOluştur(PrgA.ÇalişmaKlasörü + "Belge");
 
             try
             {
-                pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\64.png";
-                Analiz.Properties.Resources.Analiz_64.Save(pdfDosya.Replace('\\', System.IO.Path.DirectorySeparatorChar));
-                pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\128.png";
-                Analiz.Properties.Resources.Analiz_128.Save(pdfDosya.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                Dosya = PrgA.ÇalişmaKlasörü + "Belge\\64.png";
+                Analiz.Properties.Resources.Analiz_64.Save(Dosya.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                Dosya = PrgA.ÇalişmaKlasörü + "Belge\\128.png";
+                Analiz.Properties.Resources.Analiz_128.Save(Dosya.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             catch { }
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Cari.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Bl_Cari);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Cari.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Bl_Cari);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Dikey.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Bl_Dikey);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Dikey.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Bl_Dikey);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Yatay.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Bl_Yatay);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Yatay.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Bl_Yatay);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Onceki.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Bl_Onceki);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Bl_Onceki.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Bl_Onceki);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Cari.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Gt_Cari);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Cari.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Gt_Cari);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Dikey.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Gt_Dikey);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Dikey.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Gt_Dikey);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Yatay.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Gt_Yatay);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Yatay.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Gt_Yatay);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Onceki.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Gt_Onceki);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Gt_Onceki.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Gt_Onceki);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Tablo.xltx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Tablo);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Tablo.xltx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Tablo);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\MB_Indeks.Mb";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.MB_Indeks);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\MB_Indeks.Mb";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.MB_Indeks);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Yatay.Dotx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Yatay_w);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Yatay.Dotx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Yatay_w);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Dikey.Dotx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Dikey_w);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Dikey.Dotx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Dikey_w);
 
-            pdfDosya = PrgA.ÇalişmaKlasörü + "Belge\\Rasyolar.Dotx";
-            System.IO.File.WriteAllBytes(pdfDosya, Analiz.Properties.Resources.Rasyolar);
+            Dosya = PrgA.ÇalişmaKlasörü + "Belge\\Rasyolar.Dotx";
+            System.IO.File.WriteAllBytes(Dosya, Analiz.Properties.Resources.Rasyolar);
         }
         catch (System.Exception)
         {
