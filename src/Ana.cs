@@ -307,7 +307,7 @@ class Ana {
     /// <summary>
     /// TCMB Endeks dosyasının güncel olup olmadığına bakıyoruz.
     /// </summary>
-    public static void YiÜfe_GüncelllikKontrolü()
+    public static void YiÜfe_GüncellikKontrolü()
     {
         string DradetoDosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Atc\\Dradeto_Tools\\Yavru\\Endeks\\Veri\\YIUfe.Mrb";
         System.Net.WebClient wClient = new System.Net.WebClient();

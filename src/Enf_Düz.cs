@@ -479,7 +479,7 @@ public class Enf_Düz
 	static void EndeskleriOku()
 	{
 		YIÜfe = new double[12, (DateTime.Today.Year - 2005) + 1];
-		Ana.YiÜfe_GüncelllikKontrolü();
+		Ana.YiÜfe_GüncellikKontrolü();
 		String Bçm = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Dradeto_Tools\Yavru\Endeks\Veri\YIUfe.Mrb";
 		if (Genel.DosyaVar(Bçm) == true)
 		{

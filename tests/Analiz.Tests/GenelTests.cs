@@ -189,14 +189,14 @@ public class GenelTests
     {
         string Yerel = AppData + @"\Atc\Dradeto_Tools\Yavru\Endeks\Veri\YIUfe.Mrb";
         if (File.Exists(Yerel)) File.Delete(Yerel);
-        İndirerek(Ana.YiÜfe_GüncelllikKontrolü);   // dosya yok: HashHesapla "" verir, FrmIndir indirir
+        İndirerek(Ana.YiÜfe_GüncellikKontrolü);   // dosya yok: HashHesapla "" verir, FrmIndir indirir
         Assert.True(File.Exists(Yerel));
         DateTime Eski = new DateTime(2001, 1, 1);
         File.SetLastWriteTime(Yerel, Eski);
-        İndirerek(Ana.YiÜfe_GüncelllikKontrolü);   // md5 sunucununkiyle aynı: indirilmez
+        İndirerek(Ana.YiÜfe_GüncellikKontrolü);   // md5 sunucununkiyle aynı: indirilmez
         Assert.Equal(Eski, File.GetLastWriteTime(Yerel));
         File.AppendAllText(Yerel, "bozuk");
-        İndirerek(Ana.YiÜfe_GüncelllikKontrolü);   // md5 farklı: yeniden indirilir
+        İndirerek(Ana.YiÜfe_GüncellikKontrolü);   // md5 farklı: yeniden indirilir
         Assert.NotEqual(Eski, File.GetLastWriteTime(Yerel));
     }
 
