@@ -50,17 +50,16 @@ class Proje
 	{
 		if (KaydetSorusuAktif) Ana.Sor_Kaydet();
 		KaydetSorusuAktif = false;
-		string Excel = PrgA.ÇalişmaKlasörü + @"Indirilen";
-		Genel.KlasörüSil(Excel);
+		Genel.KlasörüSil(PrgA.ÇalişmaKlasörü + @"Indirilen");
 	}
 
 	public static DateTime TarihÖğren(int Konum, bool EnflasyonDüzeltmesi = false)
 	{
-        DateTime Tarih2014;
-        if (EnflasyonDüzeltmesi) Tarih2014 = new DateTime(2020, 3, 1);
-        else Tarih2014 = new DateTime(2014, 3, 1);
+        DateTime İlkTarih;
+        if (EnflasyonDüzeltmesi) İlkTarih = new DateTime(2020, 3, 1);
+        else İlkTarih = new DateTime(2014, 3, 1);
 		
-		DateTime T = Tarih2014.AddMonths(Konum * 3);
+		DateTime T = İlkTarih.AddMonths(Konum * 3);
 		T = Genel.AyinSonGünü(T);
 
 		return T;
