@@ -123,12 +123,11 @@ class Listele
         }
 
 
-        using (FileStream FR = new FileStream(ProjeListesi, FileMode.Create, FileAccess.Write))
+        using (FileStream FW = new FileStream(ProjeListesi, FileMode.Create, FileAccess.Write))
         {
-            using (BinaryWriter BW = new BinaryWriter(FR))
+            using (BinaryWriter BW = new BinaryWriter(FW))
             {
-                string S = "1.00";
-                BW.Write(S);
+                BW.Write("1.00");
                 BW.Write(D.Length);
                 for (int i = 0; i < D.Length; i++)
                 {
