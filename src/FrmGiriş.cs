@@ -108,22 +108,22 @@ namespace Analiz {
                 Genel.Uyar("Yapım aşamasındadır!", "Dikkat");
                 Environment.Exit(0);
             } else {
-                string s = Genel.ParametreyiAl();
-                if (!string.IsNullOrEmpty(s)) {
-                    if (s == "uninstall") {
+                string Parametre = Genel.ParametreyiAl();
+                if (!string.IsNullOrEmpty(Parametre)) {
+                    if (Parametre == "uninstall") {
                         Genel.Uyar("Bu program \"Belgeler/Dradeto/" + Application.ProductName + "\" klasörüne yerleşmiştir.\nBu klasörü ve varsa masaüstü kısayolunu manuel silerseniz program kaldırılmış olur.", "Dikkat");
                         Environment.Exit(0);
-                    } else if (s.EndsWith(" -|?|")) {
-                        s = s.Replace(" -|?|", "");
-                        if (s == "Merhaba") {
+                    } else if (Parametre.EndsWith(" -|?|")) {
+                        Parametre = Parametre.Replace(" -|?|", "");
+                        if (Parametre == "Merhaba") {
                             Visible = true;
                             BtnGiriş.PerformClick();
-                        } else KopyaÇaliştir(s);
+                        } else KopyaÇaliştir(Parametre);
                     } else {
-                        if (s.IndexOf("|") == -1) {
+                        if (Parametre.IndexOf("|") == -1) {
                             Genel.Uyar("Lütfen güncel versiyonu kullanın!", "Hata");
                             Environment.Exit(0);
-                        } else KopyaÇaliştir(s);
+                        } else KopyaÇaliştir(Parametre);
                     }
                 } else {
                     Visible = true;
@@ -216,11 +216,11 @@ namespace Analiz {
         }
 
         private string Selamlama() {
-            int x = DateTime.Now.Hour;
-            if (x > 4 && x < 10) return "Günaydın";
-            if (x > 9 && x < 17) return "İyi günler";
-            if (x > 16 && x < 22) return "İyi akşamlar";
-            if (x > 21 || x < 5) return "İyi geceler";
+            int Saat = DateTime.Now.Hour;
+            if (Saat > 4 && Saat < 10) return "Günaydın";
+            if (Saat > 9 && Saat < 17) return "İyi günler";
+            if (Saat > 16 && Saat < 22) return "İyi akşamlar";
+            if (Saat > 21 || Saat < 5) return "İyi geceler";
             return "Hoş geldiniz.";
         }
 
@@ -497,37 +497,37 @@ namespace Analiz {
             Pnl_Lst_Klasörler.Controls.OfType<Panel>().ToList().ForEach(P => P.Dispose());
             int Yükseklik = Lbl_As3.Top;
 
-            List<string> S1 = KlasörleriÖğren(Sabitlenmiş: true);
-            for (int i = 0; i < S1.Count; i++) {
+            List<string> Sabitler = KlasörleriÖğren(Sabitlenmiş: true);
+            for (int i = 0; i < Sabitler.Count; i++) {
                 Lst_Dosya L = new Lst_Dosya();
-                L.Oluştur(Pnl_Lst_Klasörler, S1[i], Yükseklik, true, false);
+                L.Oluştur(Pnl_Lst_Klasörler, Sabitler[i], Yükseklik, true, false);
                 L.Değişti += P_Değişti;
                 L.Tiklandi += P_DosyaTiklandi;
                 Yükseklik += 45;
             }
-            if (S1.Count == 0)
+            if (Sabitler.Count == 0)
                 Lbl_Diğerleri.Top = 50;
             else
                 Lbl_Diğerleri.Top = Yükseklik + 10;
             Lbl_As4.Top = Lbl_Diğerleri.Top + 20;
             Yükseklik = Lbl_As4.Top;
-            List<string> S2 = KlasörleriÖğren();
-            for (int i = 0; i < S2.Count; i++) {
+            List<string> Diğerleri = KlasörleriÖğren();
+            for (int i = 0; i < Diğerleri.Count; i++) {
                 Lst_Dosya L = new Lst_Dosya();
-                L.Oluştur(Pnl_Lst_Klasörler, S2[i], Yükseklik, true, false);
+                L.Oluştur(Pnl_Lst_Klasörler, Diğerleri[i], Yükseklik, true, false);
                 L.Değişti += P_Değişti;
                 L.Tiklandi += P_DosyaTiklandi;
                 Yükseklik += 45;
             }
-            if (S1.Count == 0 && S2.Count == 0) {
+            if (Sabitler.Count == 0 && Diğerleri.Count == 0) {
                 Yükseklik = 90;
                 Lbl_As3.Text = "Kaydedilmiş  klasör yok!";
                 Lbl_As4.Text = "Kaydedilmiş  klasör yok!";
             } else {
                 Yükseklik += 24;
-                if ((S1.Count != 0) && (S2.Count == 0))
+                if ((Sabitler.Count != 0) && (Diğerleri.Count == 0))
                     Lbl_As4.Text = "Tüm projeler sabitlenmiş!";
-                else if ((S1.Count == 0) && (S2.Count != 0))
+                else if ((Sabitler.Count == 0) && (Diğerleri.Count != 0))
                     Lbl_As3.Text = "Kolayca bulmak istediğiniz projeleri sabitleme simgesine tıklayarak sabitleyin.";
             }
             Pnl_Lst_Klasörler.Height = Yükseklik;
@@ -570,10 +570,10 @@ namespace Analiz {
                 }
             } else {
                 string D = AktifKlasör;
-                string D1 = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                if (D.IndexOf(D1) > -1) D = D.Replace(D1, "Belgeler");
-                string D2 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                if (D.IndexOf(D2) > -1) D = D.Replace(D2, "Masaüstü");
+                string BelgelerYolu = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                if (D.IndexOf(BelgelerYolu) > -1) D = D.Replace(BelgelerYolu, "Belgeler");
+                string MasaüstüYolu = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                if (D.IndexOf(MasaüstüYolu) > -1) D = D.Replace(MasaüstüYolu, "Masaüstü");
                 TBilgi.SetToolTip(BtnKlasör, D);
                 BtnKlasör.Text = D.Replace("\\", " » ");
                 string[] Klasörler;
@@ -665,8 +665,7 @@ namespace Analiz {
         }
 
         private void Lbl_GeriBildirim_Click(object sender, EventArgs e) {
-            string Adres = Dradeto_Adres.GeriBildirimMailAdres;
-            System.Diagnostics.Process.Start("mailto:" + Adres + "?Subject=" + Text + " Hakkında");
+            System.Diagnostics.Process.Start("mailto:" + Dradeto_Adres.GeriBildirimMailAdres + "?Subject=" + Text + " Hakkında");
         }
         #endregion
 
