@@ -19,40 +19,40 @@ class Kurma
         try
         {
             BelgeTürü = new _BelgeTürü[1];
-            string P = PrgA.ÇalişmaKlasörü + Path.GetFileName(Application.ExecutablePath);
-            string A = "";
+            string Hedef = PrgA.ÇalişmaKlasörü + Path.GetFileName(Application.ExecutablePath);
+            string Tanim = "";
             switch (Application.ProductName)
             {
                 case "Dradeto_Tools":
-                    A = @"Dradeto Tools";
+                    Tanim = @"Dradeto Tools";
                     break;
                 case "Denetim":
-                    A = @"e-Denetim Çalışmaları";
+                    Tanim = @"e-Denetim Çalışmaları";
                     break;
                 case "Enflasyon":
-                    A = @"Enflasyon Düzeltmesi";
+                    Tanim = @"Enflasyon Düzeltmesi";
                     break;
                 case "Analiz":
-                    A = @"Mali Analiz";
+                    Tanim = @"Mali Analiz";
                     break;
                 case "Degerleme":
-                    A = @"Yeniden Değerleme";
+                    Tanim = @"Yeniden Değerleme";
                     break;
                 case "Tesvik":
-                    A = @"Teşvikli Yatırımlarda Vergi İndirimi";
+                    Tanim = @"Teşvikli Yatırımlarda Vergi İndirimi";
                     break;
                 default:
-                    A = Application.ProductName;
+                    Tanim = Application.ProductName;
                     break;
             }
 
-            if (!String.IsNullOrEmpty(A))
+            if (!String.IsNullOrEmpty(Tanim))
             {
-                KisayollariÜret(P, A, true, false, false);
+                KisayollariÜret(Hedef, Tanim, true, false, false);
 
                 if (AdminYetkisiVar())
                 {
-                    KurmaKaydi(P, A);
+                    KurmaKaydi(Hedef, Tanim);
                 }
             }
         }
@@ -97,15 +97,15 @@ class Kurma
             Genel.DosyaSil(KisayolAd);
 
             WshShell WsH = new WshShell();
-            IWshShortcut IWssH = (IWshShortcut)WsH.CreateShortcut(KisayolAd);
-            IWssH.Description = Açiklama;
-            IWssH.WorkingDirectory = Path.GetDirectoryName(ExeProg);
-            IWssH.TargetPath = ExeProg;
-            IWssH.Save();
+            IWshShortcut Kisayol = (IWshShortcut)WsH.CreateShortcut(KisayolAd);
+            Kisayol.Description = Açiklama;
+            Kisayol.WorkingDirectory = Path.GetDirectoryName(ExeProg);
+            Kisayol.TargetPath = ExeProg;
+            Kisayol.Save();
         }
-        catch (Exception HataOku)
+        catch (Exception Hata)
         {
-            MessageBox.Show(HataOku.Message);
+            MessageBox.Show(Hata.Message);
         }
     }
 
