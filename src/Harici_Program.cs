@@ -6,8 +6,7 @@ class Harici_Program
 {
     static public string KökÖğren()
     {
-        string Klasör = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Dradeto_Tools\Yavru\";
-        return Klasör;
+        return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Dradeto_Tools\Yavru\";
     }
 
     static public void Program(string Program, string Parametre = "")
@@ -124,8 +123,7 @@ class Harici_Program
         try
         {
             WebClient R = new WebClient();
-            string U = Dradeto_Adres.ŞirketRating + Uygulama;
-            string T = Genel.ByteMetneÇevir(R.DownloadData(U));
+            Genel.ByteMetneÇevir(R.DownloadData(Dradeto_Adres.ŞirketRating + Uygulama));
         }
         catch { }
     }
