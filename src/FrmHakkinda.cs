@@ -9,8 +9,8 @@ using System.IO.Compression;
 
 public partial class FrmHakkinda : Form
 {
-    private int LblX;
-    private int LblY;
+    private int FareX;
+    private int FareY;
     internal Label LblKredi;
     internal Label LblUnvan;
     internal Label LblAd;
@@ -69,7 +69,7 @@ public partial class FrmHakkinda : Form
 
     private void FrmHakkinda_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar == (char)27)
+        if (e.KeyChar == (char)Keys.Escape)
             Close();
     }
 
@@ -111,19 +111,19 @@ public partial class FrmHakkinda : Form
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (LblX == 0)
+            if (FareX == 0)
             {
-                LblX = e.X;
-                LblY = e.Y;
+                FareX = e.X;
+                FareY = e.Y;
             }
             else
             {
-                Left = Left + e.X - LblX;
+                Left = Left + e.X - FareX;
                 if (Left < 0)
                     Left = 0;
                 else if (Left + Width > Screen.PrimaryScreen.Bounds.Width)
                     Left = Screen.PrimaryScreen.Bounds.Width - Width;
-                Top = Top + e.Y - LblY;
+                Top = Top + e.Y - FareY;
                 if (Top < 0)
                     Top = 0;
                 else if (Top + Height > Screen.PrimaryScreen.Bounds.Height)
@@ -132,8 +132,8 @@ public partial class FrmHakkinda : Form
         }
         else if (e.Button == MouseButtons.None)
         {
-            LblX = 0;
-            LblY = 0;
+            FareX = 0;
+            FareY = 0;
         }
     }
 }
