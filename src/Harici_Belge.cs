@@ -9,38 +9,38 @@ class Harici_Belge
     static string YerelDosya = "";
     static string Belge = "";
 
-    public static void Dosya(string Dosya, string Uzanti = "Pdf")
+    public static void Dosya(string Dosya, string Tür = "Pdf")
     {
         Cursor.Current = Cursors.WaitCursor;
 
         string DisDosya = Dradeto_Adres.UrlDosya;
         YerelDosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Dradeto_Tools\Belge\";
-        if (Uzanti == "Pdf")
+        if (Tür == "Pdf")
         {
             YerelDosya += @"Pdf\";
             DisDosya += @"Pdf/";
         }
-        else if (Uzanti == "Excel")
+        else if (Tür == "Excel")
         {
             YerelDosya += @"Excel\";
             DisDosya += @"Excel/";
         }
-        else if (Uzanti == "Word")
+        else if (Tür == "Word")
         {
             YerelDosya += @"Word\";
             DisDosya += @"Word/";
         }
-        else if (Uzanti == "Monografi")
+        else if (Tür == "Monografi")
         {
             YerelDosya += @"Monografi\";
             DisDosya += @"Pdf/Monografi/";
         }
-        else if (Uzanti == "Sunum")
+        else if (Tür == "Sunum")
         {
             YerelDosya += @"Sunum\";
             DisDosya += @"Sunum/";
         }
-        else if (Uzanti == "Sirküler")
+        else if (Tür == "Sirküler")
         {
             YerelDosya += @"Pdf\Sirkuler\";
             DisDosya += @"Pdf/Sirkuler/";
