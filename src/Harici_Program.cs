@@ -18,10 +18,10 @@ class Harici_Program
         if (String.IsNullOrEmpty(Parametre))
             Parametre = " -|dradeto|";
 
-        WebClient Server = new WebClient();
+        WebClient Wc = new WebClient();
         try
         {
-            byte[] Veri = Server.DownloadData(Dradeto_Adres.UrlKök + @"Dradeto_Tools/Yavru/" + Program + @"_md5.txt");
+            byte[] Veri = Wc.DownloadData(Dradeto_Adres.UrlKök + @"Dradeto_Tools/Yavru/" + Program + @"_md5.txt");
             if (Veri != null)
                 if (Genel.ByteMetneÇevir(Veri) != Genel.HashHesapla(P, "Md5", "Hex"))
                 {
