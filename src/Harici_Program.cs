@@ -6,8 +6,7 @@ class Harici_Program
 {
     static public string KökÖğren()
     {
-        string Klasör = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Dradeto_Tools\Yavru\";
-        return Klasör;
+        return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\Dradeto_Tools\Yavru\";
     }
 
     static public void Program(string Program, string Parametre = "")
@@ -19,10 +18,10 @@ class Harici_Program
         if (String.IsNullOrEmpty(Parametre))
             Parametre = " -|dradeto|";
 
-        WebClient Server = new WebClient();
+        WebClient Wc = new WebClient();
         try
         {
-            byte[] Veri = Server.DownloadData(Dradeto_Adres.UrlKök + @"Dradeto_Tools/Yavru/" + Program + @"_md5.txt");
+            byte[] Veri = Wc.DownloadData(Dradeto_Adres.UrlKök + @"Dradeto_Tools/Yavru/" + Program + @"_md5.txt");
             if (Veri != null)
                 if (Genel.ByteMetneÇevir(Veri) != Genel.HashHesapla(P, "Md5", "Hex"))
                 {
@@ -124,8 +123,7 @@ class Harici_Program
         try
         {
             WebClient R = new WebClient();
-            string U = Dradeto_Adres.ŞirketRating + Uygulama;
-            string T = Genel.ByteMetneÇevir(R.DownloadData(U));
+            Genel.ByteMetneÇevir(R.DownloadData(Dradeto_Adres.ŞirketRating + Uygulama));
         }
         catch { }
     }
