@@ -20,7 +20,7 @@ public class FrmGüncelle : Form {
 	private Ex_RichTextBox Rtf_1;
 	private Button BtnIndirveKur;
 	private Ex_Süreç Süreç;
-	private Label LblPellevan;
+	private Label LblWebAdresi;
 
 	private System.ComponentModel.IContainer components =null;
 	#endregion
@@ -72,7 +72,7 @@ public class FrmGüncelle : Form {
 				}
 			}
 		}
-	private void LblPellevan_MouseDown(object sender, MouseEventArgs e) {
+	private void LblWebAdresi_MouseDown(object sender, MouseEventArgs e) {
 		Process.Start (Dradeto_Adres.Url);
 		}
 	private void Yükleme_Bitti(object sender, System.ComponentModel.AsyncCompletedEventArgs e) {
@@ -115,7 +115,7 @@ public class FrmGüncelle : Form {
 
 	private void InitializeComponent() {
 			this.BtnIndirveKur =new System.Windows.Forms.Button();
-			this.LblPellevan =new System.Windows.Forms.Label();
+			this.LblWebAdresi =new System.Windows.Forms.Label();
 			this.Süreç =new global::Ex_Süreç();
 			this.Rtf_1 =new global::Ex_RichTextBox();
 			this.SuspendLayout();
@@ -135,18 +135,18 @@ public class FrmGüncelle : Form {
 			this.BtnIndirveKur.UseVisualStyleBackColor =false;
 			this.BtnIndirveKur.Click +=new System.EventHandler(this.BtnIndirveKur_Click);
 			// 
-			// LblPellevan
+			// LblWebAdresi
 			// 
-			this.LblPellevan.AutoSize =true;
-			this.LblPellevan.Cursor =System.Windows.Forms.Cursors.Hand;
-			this.LblPellevan.Font =new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-			this.LblPellevan.ForeColor =System.Drawing.Color.DimGray;
-			this.LblPellevan.Location =new System.Drawing.Point(6, 195);
-			this.LblPellevan.Name ="LblPellevan";
-			this.LblPellevan.Size =new System.Drawing.Size(377, 13);
-			this.LblPellevan.TabIndex =3;
-			this.LblPellevan.Text ="Otom. güncelleme başarısız olursa web adresinden indirip manuel güncelleyiniz.";
-			this.LblPellevan.MouseDown +=new System.Windows.Forms.MouseEventHandler(this.LblPellevan_MouseDown);
+			this.LblWebAdresi.AutoSize =true;
+			this.LblWebAdresi.Cursor =System.Windows.Forms.Cursors.Hand;
+			this.LblWebAdresi.Font =new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+			this.LblWebAdresi.ForeColor =System.Drawing.Color.DimGray;
+			this.LblWebAdresi.Location =new System.Drawing.Point(6, 195);
+			this.LblWebAdresi.Name ="LblWebAdresi";
+			this.LblWebAdresi.Size =new System.Drawing.Size(377, 13);
+			this.LblWebAdresi.TabIndex =3;
+			this.LblWebAdresi.Text ="Otom. güncelleme başarısız olursa web adresinden indirip manuel güncelleyiniz.";
+			this.LblWebAdresi.MouseDown +=new System.Windows.Forms.MouseEventHandler(this.LblWebAdresi_MouseDown);
 			// 
 			// Süreç
 			// 
@@ -180,7 +180,7 @@ public class FrmGüncelle : Form {
 			this.AutoScaleMode =System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor =System.Drawing.Color.PowderBlue;
 			this.ClientSize =new System.Drawing.Size(386, 219);
-			this.Controls.Add(this.LblPellevan);
+			this.Controls.Add(this.LblWebAdresi);
 			this.Controls.Add(this.Süreç);
 			this.Controls.Add(this.BtnIndirveKur);
 			this.Controls.Add(this.Rtf_1);

@@ -123,7 +123,7 @@ class Harici_Program
         try
         {
             WebClient R = new WebClient();
-            Genel.ByteMetneÇevir(R.DownloadData(Dradeto_Adres.ŞirketRating + Uygulama));
+            R.DownloadData(Dradeto_Adres.ŞirketRating + Uygulama);
         }
         catch { }
     }
