@@ -738,13 +738,13 @@ public class Mt_Bilanço : Panel
 
     private int ÇizgiKonumÖğren(int Konum)
     {
-        int Top = 0;
+        int YTop = 0;
         for (int Sy = 0; Sy < HesapAd.Length; Sy++)
         {
             if (Sy == Konum)
-                return Top;
+                return YTop;
             if (Göster[Sy] > 0)
-                Top += 21;
+                YTop += 21;
         }
         return 0;
     }

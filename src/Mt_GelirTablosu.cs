@@ -606,11 +606,11 @@ class Mt_GelirTablosu : Panel
 
     private int ÇizgiKonumÖğren(int Konum)
     {
-        int Top = 0;
+        int YTop = 0;
         for (int i = 0; i < HesapAd.Length; i++)
         {
-            if (i == Konum) return Top;
-            if (Göster[i] > 0) Top += 21;
+            if (i == Konum) return YTop;
+            if (Göster[i] > 0) YTop += 21;
         }
         return 0; // Hata
     }
@@ -692,7 +692,7 @@ class Mt_GelirTablosu : Panel
     int YatayÖğren(int Ekle)
     {
         int Konum = AktifHs;
-        int Top = TKutu.Top;
+        int YTop = TKutu.Top;
         if (Ekle > 0)
         {
             for (int i = Konum + 1; i < HesapAd.Length; i++)
@@ -701,15 +701,15 @@ class Mt_GelirTablosu : Panel
                 switch (Yr)
                 {
                     case 2: // yy
-                        if (Göster[i] > 0) Top += 21;
+                        if (Göster[i] > 0) YTop += 21;
                         break;
                     case 3: // xxx
                         if (Göster[i] > 0)
                         {
-                            Top += 21;
+                            YTop += 21;
                             Konum = i;
                             AktifHs = Konum;
-                            return Top;
+                            return YTop;
                         }
                         break;
                 }
@@ -723,15 +723,15 @@ class Mt_GelirTablosu : Panel
                 switch (Yr)
                 {
                     case 2: // yy
-                        if (Göster[i] > 0) Top -= 21;
+                        if (Göster[i] > 0) YTop -= 21;
                         break;
                     case 3: // xxx
                         if (Göster[i] > 0)
                         {
-                            Top -= 21;
+                            YTop -= 21;
                             Konum = i;
                             AktifHs = Konum;
-                            return Top;
+                            return YTop;
                         }
                         break;
                 }
